@@ -1,0 +1,117 @@
+using System;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+using CalmeVik.BRIMETEC.StatisticalReport.Common;
+using CrystalDecisions.CrystalReports.Engine;
+using CalmeVik.BRIMETEC.DBUtility;
+using System.Data.SqlClient;
+namespace CalmeVik.BRIMETEC.StatisticalReport
+{
+    /// <summary>
+    ///饮片（中药村）拆零记录表
+    /// </summary>
+    public class ScrapsMdcChsReport : Common.ReportBase
+    {
+        /// <summary>
+        /// Raised only after a caller subscribes; Show calls it with no null check.
+        /// </summary>
+        public override event Common.CompleteHandler Completed;
+
+        private string strTitle = "饮片（中药材）拆零记录表";
+
+        private GroupBox paramGPBControl;
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public ScrapsMdcChsReport()
+        {
+            // Defaults to the last month; Show reads "dtpStart" and "dtpEnd" by name.
+            paramGPBControl = GetParametDate(DateTime.Now.AddMonths(-1), DateTime.Now);
+            // Forwards base-class progress to this class's event.
+            base.Completed += Completing;
+        }
+
+        public override string Title
+        {
+            get { return strTitle; }
+        }
+
+        public override GroupBox ParametControl
+        {
+            get
+            {
+                return paramGPBControl;
+            }
+            set
+            {
+                paramGPBControl = value;
+            }
+        }
+
+        public override Common.ReportType Type
+        {
+            get { return Common.ReportType.中药材报表; }
+        }
+
+        void Completing(int present)
+        {
+            Completed(present);
+        }
+
+        public override void Show()
+        {
+            Completed(10);
+            CurReportViewer = new CrystalDecisions.Windows.Forms.CrystalReportViewer();
+            CurReportDocument = new ReportDocument();
+            Completed(20);
+            // ScrapsMdcChsReport.rpt must declare ReportTitle, @StartDate and @EndDate parameters.
+            CurReportDocument.Load(GetReportPath(Report_PaperSize.A4_Horizontal) + "ScrapsMdcChsReport.rpt");
+            // Any value other than "默认打印机" is used as the printer name.
+            if (CalmeVik.BRIMETEC.Facade.SysDispositionFCD.ReportPrinter != "默认打印机")
+            {
+                CurReportDocument.PrintOptions.PrinterName = CalmeVik.BRIMETEC.Facade.SysDispositionFCD.ReportPrinter;
+            }
+            // A negative raw kind keeps the paper size stored in the .rpt file.
+            if (CalmeVik.BRIMETEC.Facade.SysDispositionFCD.A4_RawKind > -1)
+                CurReportDocument.PrintOptions.PaperSize = (CrystalDecisions.Shared.PaperSize)CalmeVik.BRIMETEC.Facade.SysDispositionFCD.A4_RawKind; ;
+            CurReportViewer.ShowGroupTreeButton = false;
+            CurReportViewer.DisplayGroupTree = false;
+            CurReportViewer.ReportSource = CurReportDocument;
+            Completed(30);
+            ConnectReports(CurReportDocument);
+            CrystalDecisions.Shared.ParameterFields paramFieldInfo = CurReportViewer.ParameterFieldInfo;
+            Completed(40);
+            CrystalDecisions.Shared.ParameterValues currentValues = new CrystalDecisions.Shared.ParameterValues();
+            CrystalDecisions.Shared.ParameterDiscreteValue title = new CrystalDecisions.Shared.ParameterDiscreteValue();
+            title.Value = Title;
+
+            CrystalDecisions.Shared.ParameterDiscreteValue beginDate = new CrystalDecisions.Shared.ParameterDiscreteValue();
+            Completed(50);
+            DateTime startTime = ((DateTimePicker)paramGPBControl.Controls["dtpStart"]).Value;
+            // Display text only; filtering uses the DateTime parameters.
+            beginDate.Value = startTime.Date.ToString("yyyy年MM月dd日");
+            CrystalDecisions.Shared.ParameterDiscreteValue endDate = new CrystalDecisions.Shared.ParameterDiscreteValue();
+            DateTime endTime = ((DateTimePicker)paramGPBControl.Controls["dtpEnd"]).Value;
+            endDate.Value = endTime.Date.ToString("yyyy年MM月dd日");
+            paramFieldInfo["ReportTitle"].CurrentValues.Add(title);
+            paramFieldInfo["@StartDate"].CurrentValues.Add(beginDate);
+            paramFieldInfo["@EndDate"].CurrentValues.Add(endDate);
+            Completed(55);
+            // Only ChsMdcID values ending in '*', the rows the herbal purchase report leaves out,
+            // filtered by InDate.
+            string strSql = @"SELECT(select Name from BaseInfo Where (MdsType='Z' and NodeType='FL' and Code=TypeCode)) as Type,
+              (select Name from BaseInfo Where (MdsType='Z' and NodeType='DW' and Code=UnitCode)) as Unit,
+              (select Name from BaseInfo Where (MdsType='Z' and NodeType='CD' and Code=ProductionAreaCode)) as ProductionArea,  
+              (select Name from BaseInfo Where (MdsType='Z' and NodeType='GY' and Code=SupplyFactoryCode)) as SupplyFactory , 
+               ChsMdcID,Name,[Count],Standards,InStorageDate,Worker ,InDate   
+                FROM InChsStorageHistory  where ChsMdcID  like '%*'  and InDate >=@StartDate and InDate<=@EndDate";
+            // Midnight bounds: with <=, only entries at exactly 00:00 on the end day are included.
+            CurReportDocument.SetDataSource(SQLHelper.ExecuteDataTable(strSql, new SqlParameter[] { new SqlParameter("@StartDate", startTime.Date), new SqlParameter("@EndDate", endTime.Date) }));
+            Completed(70);
+            ShowReport();
+            Completed(100);
+        }
+
+    }
+}
