@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace CalmeVik.BRIMETEC.Common
 {
-    public class SQLData : SQLDataBase
+    public class SQLData : SQLDatabase
     {
         private DESInternal des;
         /// <summary>

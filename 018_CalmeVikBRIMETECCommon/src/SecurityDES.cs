@@ -12,7 +12,7 @@ namespace CalmeVik.BRIMETEC.Common
     {
 
         static private byte[] keyPwd = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
-        static private DES desPwd = new DES(); 
+        static private DESInternal desPwd = new DESInternal(); 
 
         /// <summary>
         /// 加密算法
