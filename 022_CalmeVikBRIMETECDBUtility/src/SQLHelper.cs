@@ -78,7 +78,7 @@ namespace CalmeVik.BRIMETEC.DBUtility
                 {
                     double percent = (DateTime.Now - start).TotalMilliseconds / (Math.Max(openDBTime, 1) * 10.0);
                     OnDBCompleted((int)Math.Min(percent, 99));
-                }, null, 0, 100);
+                }, null, 100, 100);
             }
             try
             {
