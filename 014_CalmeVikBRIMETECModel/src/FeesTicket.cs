@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Xml;
 
 namespace CalmeVik.BRIMETEC.Model
 {
@@ -66,6 +67,24 @@ namespace CalmeVik.BRIMETEC.Model
 
         public string PayWayCode;
 
+        public string PatientID;
+        public string LoginID;
+        public string LoginName;
+        /// <summary>
+        /// 开方医生
+        /// </summary>
+        public string PrescribingDoctorID;
+        public string SubjectTypeCode;
+        public string SubjectTypeName;
+
+        /// <summary>
+        /// 支付接口返回的关键数据; "" until a pay plug-in answers
+        /// </summary>
+        public string Response_KeyData = "";
+        public string CardAccountCash;
+        public string[] CardCashPayItems;
+        public Dictionary<string, string> CardPayItems;
+
         /// <summary>
         /// The list starts empty rather than null, so a new ticket can be iterated or appended to
         /// without a null check; assigning null through the setter removes that.
@@ -120,6 +139,65 @@ namespace CalmeVik.BRIMETEC.Model
             get { return sumfraction; }
             set { sumfraction = value; }
         }
+
+        /// <summary>
+        /// 收费单XML (交给支付接口 IPay.Paying): the FeesTicket layout of YB_CardInterface.GetReturnXML,
+        /// with a medicine block only for a section that has lines.
+        /// </summary>
+        public string ToXml()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.AppendChild(doc.CreateXmlDeclaration("1.0", "GB2312", ""));
+            XmlElement root = doc.CreateElement("FeesTicket");
+            string[,] items = {{"LoginID", LoginID}, {"LoginName", LoginName}, {"ID", ID}, {"PatientID", PatientID},
+                {"PatientName", PatientName}, {"PrescribingDoctorID", PrescribingDoctorID}, {"SubjectTypeCode", SubjectTypeCode},
+                {"SubjectTypeName", SubjectTypeName}, {"TotalSum", TotalSum.ToString()}, {"PayDate", PayDate.ToString("yyyy-MM-dd")},
+                {"PayWay", PayWay}, {"PayWayCode", PayWayCode}};
+            for (int i = 0; i < items.GetLength(0); i++)
+                AppendText(root, items[i, 0], items[i, 1]);
+            XmlNode rows = doc.CreateElement("FeesRows");
+            foreach (FeesItem item in FeesItemList)
+                rows.AppendChild(item.ToXmlNode(doc));
+            root.AppendChild(rows);
+            if (MedicineFees.MedicineList.Count > 0)
+            {
+                XmlNode block = MedicineBlock(root, "FeesMedicine", MedicineFees.ID, MedicineFees.TotalSum, null);
+                foreach (MedicineR mr in MedicineFees.MedicineList)
+                    block.AppendChild(mr.ToXmlNode(doc));
+            }
+            if (ChineseMedicineFees.MedicineList.Count > 0)
+            {
+                XmlNode block = MedicineBlock(root, "FeesChineseMedicine", ChineseMedicineFees.ID, ChineseMedicineFees.TotalSum,
+                    ChineseMedicineFees.Recipes.ToString());
+                foreach (ChineseMedicineR cmr in ChineseMedicineFees.MedicineList)
+                    block.AppendChild(cmr.ToXmlNode(doc));
+            }
+            doc.AppendChild(root);
+            return doc.InnerXml;
+        }
+
+        private static void AppendText(XmlElement parent, string name, string text)
+        {
+            XmlNode elem = parent.OwnerDocument.CreateElement(name);
+            elem.InnerText = text ?? "";
+            parent.AppendChild(elem);
+        }
+
+        /// <summary>
+        /// Adds a medicine section (ID, TotalSum, Recipes for herbs) to the ticket and returns its DataRows node.
+        /// </summary>
+        private static XmlNode MedicineBlock(XmlElement root, string name, string id, decimal totalSum, string recipes)
+        {
+            XmlElement block = root.OwnerDocument.CreateElement(name);
+            AppendText(block, "ID", id);
+            AppendText(block, "TotalSum", totalSum.ToString());
+            if (recipes != null)
+                AppendText(block, "Recipes", recipes);
+            XmlNode rows = root.OwnerDocument.CreateElement("DataRows");
+            block.AppendChild(rows);
+            root.AppendChild(block);
+            return rows;
+        }
     }
 
     public class FeesChineseMedicine
@@ -147,9 +225,9 @@ namespace CalmeVik.BRIMETEC.Model
             set { totalSum = value; }
         }
 
-        private List<ChineseMedicine> medicineList = new List<ChineseMedicine>();
+        private List<ChineseMedicineR> medicineList = new List<ChineseMedicineR>();
 
-        public List<ChineseMedicine> MedicineList
+        public List<ChineseMedicineR> MedicineList
         {
             get { return medicineList; }
             set { medicineList = value; }
@@ -200,9 +278,9 @@ namespace CalmeVik.BRIMETEC.Model
             set { totalSum = value; }
         }
 
-        private List<Medicine> medicineList = new List<Medicine>();
+        private List<MedicineR> medicineList = new List<MedicineR>();
 
-        public List<Medicine> MedicineList
+        public List<MedicineR> MedicineList
         {
             get { return medicineList; }
             set { medicineList = value; }

@@ -13,6 +13,7 @@ namespace CalmeVik.BRIMETEC.Model
         public string Worker;
         public string PayWay;
         public string PatientName;
+        public string PatientID;
     }
 
     public class RetailFees
@@ -23,5 +24,7 @@ namespace CalmeVik.BRIMETEC.Model
         public float Count;
         public float Discount;
         public DateTime PayDate;
+        public string PayWayCode;
+        public string KeyData;
     }
 }

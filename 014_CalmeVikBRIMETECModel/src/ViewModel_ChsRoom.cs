@@ -39,6 +39,16 @@ namespace CalmeVik.BRIMETEC.Model
         /// 系统字典
         /// </summary>
         public bool IsSysMdc;
+
+        /// <summary>
+        /// 云端编号
+        /// </summary>
+        public string CloundID;
+
+        /// <summary>
+        /// 医保统筹ID
+        /// </summary>
+        public string MedicalInsuranceID;
     }
 
     /// <summary>

@@ -29,6 +29,16 @@ namespace CalmeVik.BRIMETEC.Model
         /// 有效
         /// </summary>
         public bool IsEffective;
+
+        /// <summary>
+        /// 科室编码
+        /// </summary>
+        public string SubjectTypeCode;
+
+        /// <summary>
+        /// 用户类型
+        /// </summary>
+        public bool UserType;
     }
 
     /// <summary>

@@ -153,6 +153,11 @@ namespace CalmeVik.BRIMETEC.Model
         /// 剂型
         /// </summary>
         public string DrugForm;
+
+        /// <summary>
+        /// 身份码
+        /// </summary>
+        public string IDCode;
     }
     /// <summary>
     /// InStorageHistoryView 的摘要说明

@@ -86,6 +86,16 @@ namespace CalmeVik.BRIMETEC.Model
         /// GSP认证有效期        
         /// </summary>
         public System.DateTime GSPEnableDate = DateTime.Parse("1573-1-1");
+
+        /// <summary>
+        /// 经营范围
+        /// </summary>
+        public string ManageRange = "";
+
+        /// <summary>
+        /// 首营日期
+        /// </summary>
+        public System.DateTime FirstManageDate = DateTime.Parse("1573-1-1");
     }
 
     /// <summary>

@@ -96,6 +96,11 @@ namespace CalmeVik.BRIMETEC.Model
         /// 限售数量
         /// </summary>
         public int LimiteCount = 0;
+
+        /// <summary>
+        /// 用法
+        /// </summary>
+        public string UseWay;
     }
 
     /// <summary>
