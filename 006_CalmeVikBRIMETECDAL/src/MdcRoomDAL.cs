@@ -58,8 +58,8 @@ namespace CalmeVik.BRIMETEC.DAL
                                                 UnitCode=@UnitCode,LicenseTitle=@LicenseTitle,Standards=@Standards,ProductionFactoryCode=@ProductionFactoryCode,MinStorage=@MinStorage,MaxStorage=@MaxStorage,IsFraction=@IsFraction,IsDiscount=@IsDiscount,IsUnSell=@IsUnSell,DrugFormCode=@DrugFormCode,WorkMoney=@WorkMoney,Name=@Name,UseWay=@UseWay
                                               WHERE (BarCode=@BarCode)";
 
-       private const string SQL_INSERT = @"INSERT INTO MdcRoom(BarCode,TypeCode ,ChsCode,Name,UnitCode,LicenseTitle,Standards,ProductionFactoryCode,MinStorage,MaxStorage,IsFraction,IsDiscount,IsUnSell,FractionBase,Discount,DrugFormCode,WorkMoney)
-                                                              VALUES(@BarCode,@TypeCode ,@ChsCode,@Name,@UnitCode,@LicenseTitle,@Standards,@ProductionFactoryCode,@MinStorage,@MaxStorage,@IsFraction,@IsDiscount,@IsUnSell,@FractionBase,@Discount,@DrugFormCode,@WorkMoney)";
+       private const string SQL_INSERT = @"INSERT INTO MdcRoom(BarCode,TypeCode ,ChsCode,Name,UnitCode,LicenseTitle,Standards,ProductionFactoryCode,MinStorage,MaxStorage,IsFraction,IsDiscount,IsUnSell,FractionBase,Discount,DrugFormCode,WorkMoney,UseWay)
+                                                              VALUES(@BarCode,@TypeCode ,@ChsCode,@Name,@UnitCode,@LicenseTitle,@Standards,@ProductionFactoryCode,@MinStorage,@MaxStorage,@IsFraction,@IsDiscount,@IsUnSell,@FractionBase,@Discount,@DrugFormCode,@WorkMoney,@UseWay)";
 
        private const string SQL_DELETE = @"DELETE MdcRoom  WHERE (BarCode=@BarCode)";
 
