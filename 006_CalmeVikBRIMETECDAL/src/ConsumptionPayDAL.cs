@@ -21,6 +21,7 @@ namespace CalmeVik.BRIMETEC.DAL
                                         FROM dbo.Consumption INNER JOIN
                                               dbo.ConsumptionPay ON dbo.Consumption.ID = dbo.ConsumptionPay.ConsumptionID
                                        {0} group by ConsumptionPay.PayWay ";
+        private const string SQL_PAY_WORKER = "where Consumption.PayDate>=@PayDate and Consumption.PayDate<@NextDate and Consumption.Worker=@Worker and Consumption.ID like @PreID+'%'";
         private const string SQL_BACKUP_CONPPAY = "SELECT distinct ConsumptionPay.* into TempConsumptionPay  FROM ConsumptionPay ,TempConsumption where   ConsumptionPay.ConsumptionID= TempConsumption.ID";
         private const string SQL_RESTORE_CONPPAY = "insert   into ConsumptionPay   select *  from TempConsumptionPay";
         private const string SQL_DROP_CONPPAY = "if exists(select   *   from  sysobjects  where   name='TempConsumptionPay') drop table TempConsumptionPay";
@@ -95,6 +96,18 @@ namespace CalmeVik.BRIMETEC.DAL
         {
 
             return SQLHelper.ExecuteDataTable(string.Format(SQL_PAY,where), null);
+        }
+
+        /// <summary>
+        /// 按支付方式汇总某人某天的收款; preID 为消费流水号头 (X 西药, Z 中药)
+        /// </summary>
+        public DataTable GetPay(System.DateTime payDate, string worker, string preID)
+        {
+            SqlParameter[] parms = { new SqlParameter("@PayDate", SqlDbType.DateTime) { Value = payDate.Date },
+                new SqlParameter("@NextDate", SqlDbType.DateTime) { Value = payDate.Date.AddDays(1) },
+                new SqlParameter("@Worker", SqlDbType.VarChar, 20) { Value = worker ?? string.Empty },
+                new SqlParameter("@PreID", SqlDbType.VarChar, 18) { Value = preID } };
+            return SQLHelper.ExecuteDataTable(string.Format(SQL_PAY, SQL_PAY_WORKER), parms);
         }
 
         public int BackUpCurBatch()
