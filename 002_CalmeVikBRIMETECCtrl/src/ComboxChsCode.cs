@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
+using CalmeVik.BRIMETEC.Facade;
 
 
 namespace CalmeVik.BRIMETEC.Ctrl
