@@ -65,4 +65,5 @@ namespace CalmeVik.BRIMETEC.Ctrl
         {
             this.components = new System.ComponentModel.Container();
         }
+    }
 }
