@@ -551,12 +551,11 @@ namespace CalmeVik.BRIMETEC.Facade
         }
 
         /// <summary>
-        /// Calls the same BLL method as GetSupplyMdc, so the id string is passed where a condition
-        /// is otherwise expected.
+        /// Calls the same BLL method as GetSupplyMdc with a condition on the numeric ID.
         /// </summary>
         public DataTable GetSupplyMdcByID(string id)
         {
-            return SupplyMdcBLL.GetSupplyMdc(id);
+            return SupplyMdcBLL.GetSupplyMdc(" where ID=" + int.Parse(id));
         }
 
         public int DeleteSupplyMdc(string strSqlWhere)
@@ -565,11 +564,11 @@ namespace CalmeVik.BRIMETEC.Facade
         }
 
         /// <summary>
-        /// Uses the same BLL delete as DeleteSupplyMdc; the id goes in the condition argument.
+        /// Uses the same BLL delete as DeleteSupplyMdc with a condition on the numeric ID.
         /// </summary>
         public int DeleteSupplyMdcByID(string id)
         {
-            return SupplyMdcBLL.DeleteSupplyMdc(id);
+            return SupplyMdcBLL.DeleteSupplyMdc(" where ID=" + int.Parse(id));
         }
 
         /// <summary>
@@ -610,11 +609,11 @@ namespace CalmeVik.BRIMETEC.Facade
         }
 
         /// <summary>
-        /// Shares the BLL call with GetSupplyMdcChs, passing the id as the argument.
+        /// Shares the BLL call with GetSupplyMdcChs, with a condition on the numeric ID.
         /// </summary>
         public DataTable GetSupplyMdcChsByID(string id)
         {
-            return SupplyMdcChsBLL.GetSupplyMdcChs(id);
+            return SupplyMdcChsBLL.GetSupplyMdcChs(" where ID=" + int.Parse(id));
         }
 
         public int DeleteSupplyMdcChs(string strSqlWhere)
@@ -627,7 +626,7 @@ namespace CalmeVik.BRIMETEC.Facade
         /// </summary>
         public int DeleteSupplyMdcChsByID(string id)
         {
-            return SupplyMdcChsBLL.DeleteSupplyMdcChs(id);
+            return SupplyMdcChsBLL.DeleteSupplyMdcChs(" where ID=" + int.Parse(id));
         }
 
         /// <summary>

@@ -791,7 +791,7 @@ namespace CalmeVik.BRIMETEC.Facade
                     this.DeletePrescriptionMedicine(mdcConID);
 
                     //删除处方处方信息
-                    this.DeletePatientInfo(mdcConID);
+                    this.DeletePatientInfo(patientID);
                     this.DeletePrescriptionInfo(mdcConID);
                 }
             }
@@ -1396,9 +1396,7 @@ namespace CalmeVik.BRIMETEC.Facade
         /// <returns></returns>
         public int DeleteGuideRecord()
         {
-            // This calls Delete with no filter. Whatever the BLL deletes is not limited to any one
-            // consumption.
-            return consumptionBLL.Delete();
+            return consumptionBLL.DeleteGuideRecord();
         }
 
     }
