@@ -291,6 +291,7 @@ namespace CalmeVik.BRIMETEC.Facade
             mdcRoom.Standards = view.Standards;
             mdcRoom.ProductionFactoryCode = view.ProductionFactoryCode;
             mdcRoom.DrugFormCode = view.DrugFormCode;
+            mdcRoom.UseWay = "";
             mdcRoom.IsDiscount = true;
             mdcRoom.Discount = 100;
             return mdcRoom;
@@ -312,6 +313,7 @@ namespace CalmeVik.BRIMETEC.Facade
             mdcBatch.EffectiveDate = view.EffectiveDate;
             mdcBatch.SupplyFactoryCode = view.SupplyFactoryCode;
             mdcBatch.Location = view.Location;
+            mdcBatch.PriceCode = "";
             mdcBatch.InStorageDate = DateTime.Now;
             return mdcBatch;
         }
@@ -388,6 +390,7 @@ namespace CalmeVik.BRIMETEC.Facade
             mdcChsBatch.EffectiveDate = view.EffectiveDate;
             mdcChsBatch.SupplyFactoryCode = view.SupplyFactoryCode;
             mdcChsBatch.Location = view.Location;
+            mdcChsBatch.PriceCode = "";
             mdcChsBatch.InStorageDate = DateTime.Now;
             return mdcChsBatch;
         }
