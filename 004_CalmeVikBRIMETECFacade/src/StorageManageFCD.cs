@@ -202,7 +202,7 @@ namespace CalmeVik.BRIMETEC.Facade
             outPrice = float.Parse(dr["OutPrice"].ToString());
             count = int.Parse(dr["Count"].ToString());
             inCount = int.Parse(dr["InCount"].ToString());
-            inStorageDate = DateTime.Parse(dr["InStorageDate"].ToString());
+            inStorageDate = Convert.ToDateTime(dr["InStorageDate"]);
             productionDate = dr["ProductionDate"].ToString() == "" ? new DateTime(1753, 1, 1) : DateTime.Parse(dr["ProductionDate"].ToString());
             effectiveDate = dr["EffectiveDate"].ToString() == "" ? new DateTime(1753, 1, 1) : DateTime.Parse(dr["EffectiveDate"].ToString());
         }
@@ -236,7 +236,7 @@ namespace CalmeVik.BRIMETEC.Facade
                 view.SupplyFactoryCode = dr["SupplyFactoryCode"].ToString();
                 view.VoucherNo = dr["VoucherNo"].ToString();
                 view.InWorker = dr["InWorker"].ToString();
-                view.VoucherDate = DateTime.Parse(dr["VoucherDate"].ToString());
+                view.VoucherDate = Convert.ToDateTime(dr["VoucherDate"]);
                 view.InStorageTypeCode = dr["InStorageTypeCode"].ToString();
                 view.Memo = dr["Memo"].ToString();
                 view.PayState = dr["PayState"].ToString();

@@ -34,7 +34,9 @@ namespace CalmeVik.BRIMETEC.Facade
             if (sysDispositionDAL.Update(keyCode, value) <= 0)
             {
                 SysDisposition sysDisp = new SysDisposition();
-                sysDisp.ID = sysDispositionDAL.GetSysDisposition().Rows.Count + 1;
+                foreach (DataRow dr in sysDispositionDAL.GetSysDisposition().Rows)
+                    sysDisp.ID = Math.Max(sysDisp.ID, Convert.ToInt32(dr["ID"]));
+                sysDisp.ID++;
                 sysDisp.KeyCode = keyCode;
                 sysDisp.Name = keyCode;
                 sysDisp.Value = value;
