@@ -16,9 +16,9 @@ namespace CalmeVik.BRIMETEC.Facade
         private static Dictionary<string, string> values;
 
         /// <summary>
-        /// 从数据库重新载入全部设置
+        /// 从数据库载入全部设置
         /// </summary>
-        public static void Load()
+        private static void Load()
         {
             Dictionary<string, string> list = new Dictionary<string, string>();
             foreach (DataRow dr in sysDispositionDAL.GetSysDisposition().Rows)
