@@ -11,13 +11,13 @@ namespace UpdateBRIMETEC
         private const string SETUP_KEY = "Software\\CalmeVik\\BRIMETEC\\Setup";
 
         /// <summary>补丁版本</summary>
-        public const float UPDATE_VER = 2.60f;
+        public const float UPDATE_VER = 1.10f;
         /// <summary>补丁可升级的最低已安装版本</summary>
-        public const float UPDATE_MIN_VER = 2.50f;
+        public const float UPDATE_MIN_VER = 1.00f;
         /// <summary>补丁数据库版本</summary>
-        public const float UPDATE_DB_VER = 2.60f;
+        public const float UPDATE_DB_VER = 1.10f;
         /// <summary>补丁要求的零售端最低版本</summary>
-        public const float UPDATE_RHPS_MINVER = 2.60f;
+        public const float UPDATE_RHPS_MINVER = 1.10f;
         /// <summary>补丁适用的版本类型</summary>
         public const string UPDATE_TYPE = "Computers";
         /// <summary>显示升级窗口；否则直接升级</summary>

@@ -58,7 +58,7 @@ namespace UpdateBRIMETEC
                         // toPath is joined directly, so it must end with a separator. Example:
                         // startup C:\P, file C:\P\UpdateFile\bin\a.dll, toPath D:\App\ gives
                         // D:\App\bin\a.dll.
-                        string newPath = file.FullName.Replace(string.Format(UPDATE_FILE, Application.StartupPath), toPath);
+                        string newPath = file.FullName.Replace(Path.GetFullPath(string.Format(UPDATE_FILE, Application.StartupPath)), toPath);
                         Tool.CreateDir(newPath);
                         lblMsg.Text = "正在升级文件：" + newPath;
                         Application.DoEvents();
