@@ -138,15 +138,25 @@ namespace BRIMETEC.Tests
         [Fact]
         public void PatchUpdatesDatabaseFilesAndVersion()
         {
-            Sql("update SysDisposition set [Value]=@Value where KeyCode='DBVersion'", new SqlParameter("@Value", "1.00"));
+            const string SetValue = "update SysDisposition set [Value]=@Value where KeyCode=@KeyCode";
+            object rhps = Sql("select [Value] from SysDisposition where KeyCode='RHPS_MinVer'");
+            Sql(SetValue, new SqlParameter("@Value", "1.00"), new SqlParameter("@KeyCode", "DBVersion"));
             WriteFile(patch + "UpdateDB/01.sql", "update SysDisposition set [Value]=[Value] where KeyCode='IsSysDB'\nGO\n");
             WriteFile(patch + "UpdateFile/Report/New.rpt", "new");
             SetupInfo.GetRegeditValue();
-            using (UpdateFrm frm = new UpdateFrm())
-                CloseMessages(frm.StartUpdate);
-            Assert.Equal("1.10", InstalledVersion());
-            Assert.Equal("new", File.ReadAllText(install + "Report/New.rpt"));
-            Assert.Equal("1.10", Sql("select [Value] from SysDisposition where KeyCode='DBVersion'"));
+            try
+            {
+                using (UpdateFrm frm = new UpdateFrm())
+                    CloseMessages(frm.StartUpdate);
+                Assert.Equal("1.10", InstalledVersion());
+                Assert.Equal("new", File.ReadAllText(install + "Report/New.rpt"));
+                Assert.Equal("1.10", Sql("select [Value] from SysDisposition where KeyCode='DBVersion'"));
+            }
+            finally
+            {
+                Sql(SetValue, new SqlParameter("@Value", "1.00"), new SqlParameter("@KeyCode", "DBVersion"));
+                Sql(SetValue, new SqlParameter("@Value", rhps), new SqlParameter("@KeyCode", "RHPS_MinVer"));
+            }
         }
 
         /// <summary>Opens the online update, checks the version against the update server and returns the form.</summary>
