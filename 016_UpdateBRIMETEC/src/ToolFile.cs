@@ -19,7 +19,6 @@ namespace UpdateBRIMETEC
             CertificationInfo info = new CertificationInfo();
             info.SoftType = SetupInfo.CurVerType;
             info.IdentityNo = "";
-            info.ID = "";
             if (File.Exists(setupPath + FILE_REG_INFO))
             {
                 foreach (string line in File.ReadAllLines(setupPath + FILE_REG_INFO))
@@ -27,7 +26,6 @@ namespace UpdateBRIMETEC
                     int i = line.IndexOf(':');
                     if (i < 0) continue;
                     if (line.Substring(0, i) == "IdentityNo") info.IdentityNo = line.Substring(i + 1);
-                    if (line.Substring(0, i) == "Code") info.ID = line.Substring(i + 1);
                 }
             }
             VerificationInfo verInfo = null;
