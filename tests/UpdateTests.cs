@@ -195,7 +195,7 @@ namespace BRIMETEC.Tests
                     Assert.Contains("UpdateBRIMETEC_110.exe Ver.1.10", Text(frm, "rchUpdateInfo"));
                     Assert.Equal("开始升级", Text(frm, "btnUpdate"));
                 }
-                finally { server.Kill(); Thread.CurrentThread.IsBackground = true; }
+                finally { if (!server.HasExited) server.Kill(); Thread.CurrentThread.IsBackground = true; }
             }
         }
 
@@ -211,7 +211,7 @@ namespace BRIMETEC.Tests
                     Assert.Equal("检测到：升级包共 0 个。", Text(frm, "lblCheckVer"));
                     Assert.Equal("目前版本已经最新，不用升级！", Text(frm, "rchUpdateInfo"));
                 }
-                finally { server.Kill(); Thread.CurrentThread.IsBackground = true; }
+                finally { if (!server.HasExited) server.Kill(); Thread.CurrentThread.IsBackground = true; }
             }
         }
     }

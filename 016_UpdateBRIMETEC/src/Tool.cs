@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.IO;
 using System.Text.RegularExpressions;
-using System.Xml;
+using CalmeVik.BRIMETEC.Common;
 
 namespace UpdateBRIMETEC
 {
@@ -30,19 +30,13 @@ namespace UpdateBRIMETEC
         /// </summary>
         public static string GetDBConnect(string setupPath)
         {
-            XmlDocument doc = new XmlDocument();
-            doc.Load(setupPath + APP_FILE);
+            SettingsXml.Read(setupPath + APP_FILE);
             SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
-            builder.DataSource = GetNodeText(doc, "Server");
-            builder.InitialCatalog = GetNodeText(doc, "Database");
-            builder.UserID = GetNodeText(doc, "User");
-            builder.Password = GetNodeText(doc, "Password");
+            builder.DataSource = SettingsXml.Server;
+            builder.InitialCatalog = SettingsXml.Database;
+            builder.UserID = SettingsXml.User;
+            builder.Password = SettingsXml.Password;
             return builder.ConnectionString;
-        }
-        static string GetNodeText(XmlDocument doc, string name)
-        {
-            XmlNode node = doc.SelectSingleNode("//" + name);
-            return node == null ? "" : node.InnerText;
         }
 
         public static void Connect(string connect)

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using CalmeVik.BRIMETEC.Common;
 using CalmeVik.Windows.OnLineUpdate.CalmeVikClient;
 
 namespace UpdateBRIMETEC
@@ -21,12 +22,8 @@ namespace UpdateBRIMETEC
             info.IdentityNo = "";
             if (File.Exists(setupPath + FILE_REG_INFO))
             {
-                foreach (string line in File.ReadAllLines(setupPath + FILE_REG_INFO))
-                {
-                    int i = line.IndexOf(':');
-                    if (i < 0) continue;
-                    if (line.Substring(0, i) == "IdentityNo") info.IdentityNo = line.Substring(i + 1);
-                }
+                RegisterInfo.Read(setupPath + FILE_REG_INFO);
+                info.IdentityNo = RegisterInfo.IdentityNo;
             }
             VerificationInfo verInfo = null;
             try

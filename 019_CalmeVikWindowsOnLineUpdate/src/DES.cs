@@ -1,29 +1,20 @@
-using System;
-using System.Security.Cryptography;
-using System.Text;
+using CalmeVik.BRIMETEC.Common;
 
 namespace CalmeVik.Windows.OnLineUpdate
 {
     /// <summary>
-    /// 授权文件的密钥和本机机器码。
+    /// 授权文件的密钥和本机机器码，与主程序共用 SecurityDES、KeyCode。
     /// </summary>
     public static class DES
     {
-        /// <summary>
-        /// 验证授权文件的密钥
-        /// </summary>
-        public static byte[] GetYearBytes(string str)
+        public static byte[] GetYearBytes(string year)
         {
-            return new byte[8];
+            return SecurityDES.GetYearBytes(year);
         }
 
-        /// <summary>
-        /// 本机机器码：由计算机名和各版本的种子数得出
-        /// </summary>
-        public static string GetCodes(int seed)
+        public static string GetCodes(int softCode)
         {
-            byte[] hash = MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(Environment.MachineName + seed));
-            return BitConverter.ToString(hash, 0, 8).Replace("-", "");
+            return KeyCode.GetCodes(softCode);
         }
     }
 }

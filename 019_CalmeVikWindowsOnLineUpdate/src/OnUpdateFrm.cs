@@ -8,6 +8,8 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.IO;
+using VerifiFile = CalmeVik.BRIMETEC.Common.MakeFile;
+using RegisterLocalInfo = CalmeVik.BRIMETEC.Common.RegisterInfo;
 
 namespace CalmeVik.Windows.OnLineUpdate
 {

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Windows.Forms;
+using CalmeVik.BRIMETEC.Common;
 using Microsoft.Win32;
 
 namespace CalmeVik.Windows.OnLineUpdate
@@ -12,28 +13,23 @@ namespace CalmeVik.Windows.OnLineUpdate
     public static class Tool
     {
         private const string SETUP_KEY = "Software\\CalmeVik\\BRIMETEC\\Setup";
-        private const string REG_INFO_FILE = "LoginOut.dll";  //新安装的注册信息文件在程序目录下
 
         public static float CurVerson = 0;
         public static string VerType = "";
 
         public static string AppPath()
         {
-            string path = AppDomain.CurrentDomain.BaseDirectory;
-            return path.EndsWith("\\") || path.EndsWith("/") ? path : path + "\\";
+            return DataBaseInfo.AppPath();
         }
 
         public static string GetSysPath()
         {
-            return Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\";
+            return DataBaseInfo.GetSysPath();
         }
 
-        /// <summary>
-        /// 新的安装程序把注册文件写在程序目录下，旧的写在系统目录下
-        /// </summary>
         public static bool IsNewSetup()
         {
-            return File.Exists(AppPath() + REG_INFO_FILE);
+            return DataBaseInfo.IsNewSetup();
         }
 
         /// <summary>
