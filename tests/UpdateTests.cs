@@ -29,8 +29,7 @@ namespace BRIMETEC.Tests
                 foreach (string name in new[] { "Path", "Version", "VersionType", "DBVersion" })
                     saved[name] = key.GetValue(name);
             Directory.CreateDirectory(install);
-            File.WriteAllText(install + "BaseInfo.dll", "<Settings><Server>127.0.0.1</Server><Database>BRIMETEC</Database>"
-                + "<User>sa</User><Password>sa</Password></Settings>");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BaseInfo.dll"), install + "BaseInfo.dll", true);
             SetInstalled("1.00", "Computers");
         }
 
@@ -91,9 +90,9 @@ namespace BRIMETEC.Tests
             File.WriteAllText(file, text);
         }
 
-        static object Sql(string sql, params SqlParameter[] parameters)
+        object Sql(string sql, params SqlParameter[] parameters)
         {
-            using (SqlConnection conn = new SqlConnection(UpdateBRIMETEC.Tool.GetDBConnect(Path.Combine(Path.GetTempPath(), "brimetec-update-test") + "/")))
+            using (SqlConnection conn = new SqlConnection(UpdateBRIMETEC.Tool.GetDBConnect(install)))
             {
                 conn.Open();
                 SqlCommand cmd = new SqlCommand(sql, conn);
