@@ -33,7 +33,7 @@ namespace CalmeVik.BRIMETEC.Model
         /// <summary>
         /// 科室编码
         /// </summary>
-        public string SubjectTypeCode;
+        public string SubjectTypeCode = "";
 
         /// <summary>
         /// 用户类型

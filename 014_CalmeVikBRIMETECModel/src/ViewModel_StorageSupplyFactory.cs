@@ -95,7 +95,7 @@ namespace CalmeVik.BRIMETEC.Model
         /// <summary>
         /// 首营日期
         /// </summary>
-        public System.DateTime FirstManageDate = DateTime.Parse("1573-1-1");
+        public System.DateTime FirstManageDate = DateTime.Parse("1753-1-1");
     }
 
     /// <summary>

@@ -100,7 +100,7 @@ namespace CalmeVik.BRIMETEC.Model
         /// <summary>
         /// 用法
         /// </summary>
-        public string UseWay;
+        public string UseWay = "";
     }
 
     /// <summary>
