@@ -10,9 +10,7 @@ using CalmeVik.BRIMETEC.Ctrl;
 using CalmeVik.BRIMETEC.Facade;
 using CalmeVik.BRIMETEC.Model;
 using CalmeVik.BRIMETEC.Windows.POS.Print;
-using CalmeVik.BRIMETEC.Windows.POS.Frm;
 using CalmeVik.BRIMETEC.DBUtility;
-using CalmeVik.CSharp.Db;
 using CalmeVik.CSharp.Ctrl;
 
 namespace CalmeVik.BRIMETEC.Windows.POS

@@ -5,15 +5,11 @@ using System.Windows.Forms;
 using System.Threading;
 
 
-using CalmeVik.Win2K.UIProcess;
-using CalmeVik.Win2K.UIProcess.ComponentModel;
 using CalmeVik.CSharp.Ctrl;
 
 using CalmeVik.BRIMETEC.Common;
 using CalmeVik.BRIMETEC.Facade;
 using CalmeVik.BRIMETEC.Model;
-using CalmeVik.BRIMETEC.Model.BRIMETECConst;
-using CalmeVik.BRIMETEC.Common.METPermissionManager;
 using CalmeVik.BRIMETEC.Windows.POS.Print;
 
 using NormeTra.BRIMETEC.PayBase;
@@ -931,9 +927,8 @@ namespace CalmeVik.BRIMETEC.Windows.POS
             // payment methods.
             mdcChsUserPay.Add(RETURN_MDC, 0); //增加退药key
 
-            // The handler is added again on every call, so repeated calls refresh the display more
-            // than once.
-            GetAllUserPaySum += new GetUserPaySum(ReflashAllUserPay);
+            // The handler is set, not added, so repeated calls refresh the display once.
+            GetAllUserPaySum = new GetUserPaySum(ReflashAllUserPay);
             Thread sumThread = new Thread(new ThreadStart(RunUserPaySum));
             sumThread.IsBackground = true;
             sumThread.Start();

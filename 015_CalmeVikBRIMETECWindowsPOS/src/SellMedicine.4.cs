@@ -284,9 +284,9 @@ namespace CalmeVik.BRIMETEC.Windows.POS
             this.cboDoctor.Items.Clear();
             this.cboDoctor.ValueMember = "ID";
             this.cboDoctor.DisplayMember = "Name";
-            // "无" with ID "-1" is always listed first as the no-doctor choice and is selected by
-            // default.
-            this.cboDoctor.Items.Add(new Bind("无", "-1"));
+            // "无" with ID "-1" (and empty subject type parts, in the doctors' "ID|code|name" form)
+            // is always listed first as the no-doctor choice and is selected by default.
+            this.cboDoctor.Items.Add(new Bind("无", "-1||"));
             this.cboDoctor.Items.AddRange(this.loginFCD.GetUserInfoSubjectType());
             cboDoctor.Text = "无";
 

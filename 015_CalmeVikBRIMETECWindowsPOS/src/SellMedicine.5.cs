@@ -6,7 +6,6 @@ using CalmeVik.BRIMETEC.Ctrl;
 using CalmeVik.BRIMETEC.Common;
 using CalmeVik.BRIMETEC.Windows.POS.PrintBase;
 using System.Drawing;
-using Report;
 using System.Data;
 
 namespace CalmeVik.BRIMETEC.Windows.POS
@@ -363,7 +362,7 @@ namespace CalmeVik.BRIMETEC.Windows.POS
 
 			// An existing patient record for the identity number is reused; otherwise a new
 			// patient id is issued.
-			if (sellMedicineFCD.IsPatientInfoMember(txtIdentity.Text,DateTime.Now.Date, ref lblPatientIDText, ref datTime))
+			if (sellMedicineFCD.IsPatientInfoMember(txtIdentity.Text,DateTime.Now.Date, out lblPatientIDText, out datTime))
 			{
 				lblPatientID.Text = lblPatientIDText;
 			}

@@ -6,22 +6,12 @@ using System.Xml.XPath;
 using System.Data;
 using System.Data.SqlClient;
 using CalmeVik.BRIMETEC.Common;
-using CalmeVik.BRIMETEC.POSPrint;
-using CalmeVik.BRIMETEC.POSPrintBase;
-using CalmeVik.BRIMETEC.Extend;
-using CalmeVik.BRIMETEC.Ctrl.Forms;
-using CalmeVik.BRIMETEC.Ctrl.Common;
 using CalmeVik.BRIMETEC.DBUtility;
 using CalmeVik.BRIMETEC.Model;
 using CalmeVik.BRIMETEC.Facade;
-using CalmeVik.BRIMETEC.Login;
 using CalmeVik.BRIMETEC.Windows.BaseCommon;
 using CalmeVik.BRIMETEC.Windows.Member;
 using CalmeVik.BRIMETEC.Windows.Find;
-using CalmeVik.BRIMETEC.Report;
-using CalmeVik.BRIMETEC.Common.Config;
-using CalmeVik.BRIMETEC.Common.DataBaseInfo;
-using FastReport;
 
 namespace CalmeVik.BRIMETEC.Windows.POS
 {

@@ -11,18 +11,11 @@ using NormeTra.BRIMETEC.PayBase;
 using CalmeVik.BRIMETEC.Common;
 using CalmeVik.BRIMETEC.DBUtility;
 using CalmeVik.BRIMETEC.Model;
-using CalmeVik.BRIMETEC.Windows.Facade;
-using CalmeVik.BRIMETEC.Windows.Model;
-using CalmeVik.BRIMETEC.Windows.Ctrl;
 using CalmeVik.BRIMETEC.Facade;
 using CalmeVik.BRIMETEC.Windows.POS.PrintBase;
 using CalmeVik.BRIMETEC.Windows.POS.Print;
 
-using POS_Print;
 
-using CCommonCtrl;
-using POSPrintBase;
-using Report;
 
 namespace CalmeVik.BRIMETEC.Windows.POS
 {
@@ -105,9 +98,7 @@ namespace CalmeVik.BRIMETEC.Windows.POS
                             curDelay.Name = txtName.Text.Trim();
                         }
                         curDelay.Identfy = txtIdentity.Text.Trim();
-                        // The format "hh" gives a 12-hour clock with no AM/PM marker. A time of
-                        // 14:05:09 is stored as "02:05:09".
-                        curDelay.Time = System.DateTime.Now.ToString("hh:mm:ss");
+                        curDelay.Time = System.DateTime.Now.ToString("HH:mm:ss");
                         curDelay.Doctor = cboDoctor.Text;
                         curDelay.PatientID = lblPatientID.Text;
                         curDelay.State = lblState.Text;

@@ -4,10 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using CalmeVik.BRIMETEC.Facade;
 using CalmeVik.BRIMETEC.Model;
-using CalmeVik.BRIMETEC.Station;
 using CalmeVik.BRIMETEC.Ctrl;
 using CalmeVik.CSharp.Ctrl;
-using CalmeVik.BRIMETEC.Windows.UComm;
 using CalmeVik.BRIMETEC.Windows.POS.Print;
 using CalmeVik.BRIMETEC.Windows.POS.PrintBase;
 
