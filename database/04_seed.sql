@@ -111,22 +111,52 @@ INSERT INTO Permission(Code,Name,[Key]) VALUES('10','发药','Take')
 INSERT INTO Permission(Code,Name,[Key]) VALUES('12','药品发药','TakeMdc')
 -- 11 库存管理 (StorageManage / StorageChsManage: sub codes "X11"/"Z11"; PermissionConst holds the 4 digits)
 INSERT INTO Permission(Code,Name,[Key]) VALUES('11','库存管理','MdcRoom')
-INSERT INTO Permission(Code,Name,[Key]) SELECT K.P+R.Code, K.N+R.Name, R.[Key] FROM
- (SELECT 'X' AS P,'西药' AS N UNION ALL SELECT 'Z','中药') AS K,
- (SELECT '1101' AS Code,'查看' AS Name,'MdcRoom_View' AS [Key] UNION ALL SELECT '1102','添加','MdcRoom_Add'
-  UNION ALL SELECT '1103','修改','MdcRoom_Edit' UNION ALL SELECT '1104','删除','MdcRoom_Delete'
-  UNION ALL SELECT '1105','报表','MdcRoom_Report' UNION ALL SELECT '1106','导出Excel','MdcRoom_Excel'
-  UNION ALL SELECT '1107','报损','MdcRoom_Scarps' UNION ALL SELECT '1108','查询','MdcRoom_Find'
-  UNION ALL SELECT '1109','盘点','MdcRoom_Check' UNION ALL SELECT '1110','出库','MdcRoom_Out'
-  UNION ALL SELECT '1111','批次管理','MdcRoom_BatchMng' UNION ALL SELECT '1112','查看进价','MdcRoom_InPrice'
-  UNION ALL SELECT '1113','查看售价','MdcRoom_OutPrice' UNION ALL SELECT '1114','购销存登记卡','MdcRoom_InOutCard'
-  UNION ALL SELECT '1115','入库报表','MdcRoom_InStgReport' UNION ALL SELECT '1116','价格标签','MdcRoom_PriceTag') AS R
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1101','西药查看','MdcRoom_View')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1102','西药添加','MdcRoom_Add')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1103','西药修改','MdcRoom_Edit')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1104','西药删除','MdcRoom_Delete')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1105','西药报表','MdcRoom_Report')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1106','西药导出Excel','MdcRoom_Excel')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1107','西药报损','MdcRoom_Scarps')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1108','西药查询','MdcRoom_Find')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1109','西药盘点','MdcRoom_Check')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1110','西药出库','MdcRoom_Out')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1111','西药批次管理','MdcRoom_BatchMng')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1112','西药查看进价','MdcRoom_InPrice')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1113','西药查看售价','MdcRoom_OutPrice')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1114','西药购销存登记卡','MdcRoom_InOutCard')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1115','西药入库报表','MdcRoom_InStgReport')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1116','西药价格标签','MdcRoom_PriceTag')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1101','中药查看','MdcRoom_View')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1102','中药添加','MdcRoom_Add')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1103','中药修改','MdcRoom_Edit')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1104','中药删除','MdcRoom_Delete')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1105','中药报表','MdcRoom_Report')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1106','中药导出Excel','MdcRoom_Excel')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1107','中药报损','MdcRoom_Scarps')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1108','中药查询','MdcRoom_Find')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1109','中药盘点','MdcRoom_Check')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1110','中药出库','MdcRoom_Out')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1111','中药批次管理','MdcRoom_BatchMng')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1112','中药查看进价','MdcRoom_InPrice')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1113','中药查看售价','MdcRoom_OutPrice')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1114','中药购销存登记卡','MdcRoom_InOutCard')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1115','中药入库报表','MdcRoom_InStgReport')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1116','中药价格标签','MdcRoom_PriceTag')
 -- 14 销售 (SellMedicine: sub codes "X14"/"Z14"; any row grants Sell; PermissionConst holds the 4 digits)
 INSERT INTO Permission(Code,Name,[Key]) VALUES('14','销售','SellOut')
-INSERT INTO Permission(Code,Name,[Key]) SELECT K.P+R.Code, K.N+R.Name, R.[Key] FROM
- (SELECT 'X' AS P,'西药' AS N UNION ALL SELECT 'Z','中药') AS K,
- (SELECT '1400' AS Code,'销售' AS Name,'Sell' AS [Key] UNION ALL SELECT '1401','退药','SellOut_Return'
-  UNION ALL SELECT '1402','查询','Sell_Find' UNION ALL SELECT '1403','修改价格','Sell_EditPrice'
-  UNION ALL SELECT '1404','拆零','Sell_EditFraction' UNION ALL SELECT '1405','报损','Sell_Scarps'
-  UNION ALL SELECT '1406','打折','Sell_Discount') AS R
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1400','西药销售','Sell')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1401','西药退药','SellOut_Return')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1402','西药查询','Sell_Find')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1403','西药修改价格','Sell_EditPrice')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1404','西药拆零','Sell_EditFraction')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1405','西药报损','Sell_Scarps')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('X1406','西药打折','Sell_Discount')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1400','中药销售','Sell')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1401','中药退药','SellOut_Return')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1402','中药查询','Sell_Find')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1403','中药修改价格','Sell_EditPrice')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1404','中药拆零','Sell_EditFraction')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1405','中药报损','Sell_Scarps')
+INSERT INTO Permission(Code,Name,[Key]) VALUES('Z1406','中药打折','Sell_Discount')
 GO
