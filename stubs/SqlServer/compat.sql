@@ -15,6 +15,8 @@ create view dbo.sysobjects as
 create function dbo.object_id(text, text default null) returns int language sql stable as
   $$ select id from dbo.sysobjects where name = regexp_replace($1, '^.*[.]', '')::citext limit 1 $$;
 create function dbo.isnull(anycompatible, anycompatible) returns anycompatible language sql immutable as 'select coalesce($1, $2)';
+create function dbo.isnull(citext, int) returns citext language sql immutable as 'select coalesce($1, $2::citext)';
+create function dbo.isnull(citext, citext) returns citext language sql immutable as 'select coalesce($1, $2)';
 create function dbo.len(text) returns int language sql immutable as 'select length(rtrim($1))';
 create function dbo.year(timestamp) returns int language sql immutable as 'select extract(year from $1)::int';
 create function dbo.month(timestamp) returns int language sql immutable as 'select extract(month from $1)::int';
@@ -50,6 +52,11 @@ create operator dbo.= (leftarg = boolean, rightarg = int, function = dbo.booleq)
 create operator dbo.<> (leftarg = boolean, rightarg = int, function = dbo.boolne);
 create operator dbo.= (leftarg = int, rightarg = boolean, function = dbo.intbooleq);
 create operator dbo.<> (leftarg = int, rightarg = boolean, function = dbo.intboolne);
+-- a string compared with a number, as T-SQL converts one to the other
+create function dbo.texteqint(text, int) returns boolean language sql immutable as 'select $1 = $2::text';
+create function dbo.inteqtext(int, text) returns boolean language sql immutable as 'select $1::text = $2';
+create operator dbo.= (leftarg = text, rightarg = int, function = dbo.texteqint);
+create operator dbo.= (leftarg = int, rightarg = text, function = dbo.inteqtext);
 -- COUNT and SUM over int return int, as in T-SQL
 create function dbo.cnt(int, anyelement) returns int language sql immutable strict as 'select $1 + 1';
 create aggregate dbo.count(*) (sfunc = int4inc, stype = int, initcond = '0');

@@ -125,7 +125,8 @@ def split_statements(toks):
         elif t == ')': depth -= 1
         if depth or body or t in ('(', ')'): cur.append(t); continue
         if k == 'case': case += 1
-        if k == 'end' and case: case -= 1; cur.append(t); continue
+        if case:
+            case -= k == 'end'; cur.append(t); continue
         if t != ';' and k not in STARTERS and k != 'end': cur.append(t); continue
         prev = low(cur[-1]) if cur else ''
         nxt = low(toks[i + 1]) if i + 1 < len(toks) else ''
@@ -218,6 +219,8 @@ class Rewriter:
             elif g and k in ('datediff', 'dateadd', 'datepart', 'datename') and low(g[1]) in DATEPARTS:
                 g[1] = "'%s'" % DATEPARTS[low(g[1])]
                 if k == 'datename': L[i] = 'datepart'
+            elif g and k == 'count' and low(L[i - 1] if i else '') != '.':
+                L[i:i + 1] = ['dbo', '.', 'count']; i += 2
             elif k == 'with' and g and any(low(y) == 'nolock' for y in g):
                 del L[i:i + 2]; continue
             i += 1
@@ -402,13 +405,13 @@ class Reader:
             if n == 4:
                 d, m = struct.unpack('<HH', b); return EPOCH + datetime.timedelta(days=d, minutes=m)
             d, tk = struct.unpack('<iI', b); return EPOCH + datetime.timedelta(days=d, milliseconds=round(tk * 10 / 3))
-        if t == 0x24: return str(uuid.UUID(bytes_le=bytes(b)))
+        if t == 0x24: return uuid.UUID(bytes_le=bytes(b))
 
 
 # ---------------------------------------------------------------- session: one client connection
 class Session:
     def __init__(self, sock):
-        self.sock = sock; self.pg = None; self.db = ''; self.out = []; self.rowcount = 0; self.size = 4096
+        self.sock = sock; self.pg = None; self.spell = {}; self.db = ''; self.out = []; self.rowcount = 0; self.size = 4096
 
     # -- PostgreSQL side
     def connect(self, db):
@@ -437,6 +440,8 @@ class Session:
     def lit(self, v):
         if v is None: return 'NULL'
         if isinstance(v, bytes): return "'\\x%s'::bytea" % v.hex()
+        if isinstance(v, float): return "'%r'::float8" % v
+        if isinstance(v, uuid.UUID): return "'%s'::uuid" % v
         with self.cur() as c: return c.mogrify('%s', (v,)).decode()
 
     def run_pg(self, sql, retry=True):
@@ -508,7 +513,7 @@ class Session:
         if k == 'alter' and k1 == 'database': return self.done(0, 0, 0)
         if k == 'begin' or k in ('commit', 'rollback'):
             self.run_pg({'begin': 'begin', 'commit': 'commit', 'rollback': 'rollback'}[k]); return self.done(0, 0, 0)
-        sql = Rewriter(self.vars, self.lit).sql(s)
+        sql = Rewriter(self.vars, self.lit).sql(s); self.spell = self.names(s)
         if k in ('create', 'alter'): self.remember(s)
         c = self.run_pg(sql)
         self.result(c, s)
@@ -649,7 +654,7 @@ class Session:
         self.out.append(tok_error(4035, 'Processed pages for database \'%s\'.' % db, 0, 1, True)); self.done(0, 0, 0)
 
     # -- errors
-    def error(self, e):
+    def error(self, e, stmt=None):
         if isinstance(e, SqlError): n, msg = e.number, e.msg
         else:
             code = getattr(e, 'pgcode', None) or ''
@@ -658,7 +663,8 @@ class Session:
                  '42P07': 2714, '42883': 195, '22P02': 245, '22007': 241, '22008': 242, '22001': 8152, '42804': 206,
                  '42725': 8144, '3D000': 4060, '42702': 209, '42803': 8120}.get(code, 50000)
             if n == 208:
-                m = re.search(r'"([^"]*)"', msg); msg = "Invalid object name '%s'." % (m.group(1) if m else msg)
+                m = re.search(r'"([^"]*)"', msg); n1 = m.group(1) if m else msg
+                msg = "Invalid object name '%s'." % self.spell.get(n1, n1)
             if n == 2627:
                 msg = "Violation of PRIMARY KEY constraint. Cannot insert duplicate key. (%s)" % (diag.message_detail or msg)
         log('ERROR', n, msg)
