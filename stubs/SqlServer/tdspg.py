@@ -4,7 +4,7 @@ and runs each T-SQL statement on the local PostgreSQL after a rewrite (database 
 Usage: tdspg.py                       serve
        tdspg.py sqlcmd -d DB [-Q sql] [-i file ...]   send a query or GO-separated scripts through the server
 """
-import json, os, re, socket, socketserver, struct, subprocess, sys, threading, datetime, decimal, uuid
+import json, os, queue, re, socket, socketserver, struct, subprocess, sys, threading, datetime, decimal, uuid
 import psycopg2, psycopg2.extensions
 
 HERE = os.path.dirname(os.path.abspath(__file__))
@@ -695,9 +695,19 @@ class Session:
             b += c
         return b
 
+    def reader(self, q):
+        try:
+            while True:
+                typ, data = self.recv()
+                if typ == 0x06 and self.pg: self.pg.cancel()  # attention: cancel the running statement
+                q.put((typ, data))
+                if typ is None: return
+        except (OSError, psycopg2.Error): q.put((None, None))
+
     def serve(self):
+        q = queue.Queue(); threading.Thread(target=self.reader, args=(q,), daemon=True).start()
         while True:
-            typ, data = self.recv()
+            typ, data = q.get()
             if typ is None: break
             self.out = []
             try:
