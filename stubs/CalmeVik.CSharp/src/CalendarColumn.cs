@@ -26,7 +26,7 @@ namespace CalmeVik.CSharp.Ctrl
 
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // No base call: Mono's DataGridViewTextBoxCell would put its own text box in place of this editing control.
             CalendarEditingControl control = (CalendarEditingControl)DataGridView.EditingControl;
             DateTime date;
             // Cells hold a DateTime or yyyy-MM-dd text.

@@ -121,7 +121,7 @@ namespace CalmeVik.CSharp.Ctrl
                         if (IsNumber(value))
                             row.CreateCell(c).SetCellValue(Convert.ToDouble(value));
                         else if (value != null && value != DBNull.Value)
-                            row.CreateCell(c).SetCellValue(Convert.ToString(value));
+                            row.CreateCell(c).SetCellValue(Text(value));
                     }
                     Completing((r + 1) * 100 / table.Rows.Count);
                 }
@@ -159,7 +159,7 @@ namespace CalmeVik.CSharp.Ctrl
                     for (int r = 0; r < table.Rows.Count; r++)
                     {
                         for (int c = 0; c < fields.Length; c++)
-                            fields[c] = CsvField(Convert.ToString(table.Rows[r][c], CultureInfo.CurrentCulture));
+                            fields[c] = CsvField(Text(table.Rows[r][c]));
                         sw.WriteLine(string.Join(",", fields));
                         Completing((r + 1) * 100 / table.Rows.Count);
                     }
@@ -174,6 +174,16 @@ namespace CalmeVik.CSharp.Ctrl
                 owner.Cursor = cursor;
                 Completing(100);
             }
+        }
+
+        /// <summary>
+        /// Dates as yyyy-MM-dd (with the time when there is one), the rest as text.
+        /// </summary>
+        static string Text(object value)
+        {
+            if (value is DateTime)
+                return ((DateTime)value).ToString(((DateTime)value).TimeOfDay == TimeSpan.Zero ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss");
+            return Convert.ToString(value, CultureInfo.CurrentCulture);
         }
 
         static string CsvField(string text)

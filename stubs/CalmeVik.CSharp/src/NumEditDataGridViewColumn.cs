@@ -56,7 +56,7 @@ namespace CalmeVik.CSharp.Ctrl
 
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // No base call: Mono's DataGridViewTextBoxCell would put its own text box in place of this editing control.
             NumEditingControl control = (NumEditingControl)DataGridView.EditingControl;
             control.DecimalLength = DecimalLength;
             control.Text = Convert.ToString(initialFormattedValue);
