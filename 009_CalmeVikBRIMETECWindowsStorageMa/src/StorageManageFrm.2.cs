@@ -8,7 +8,6 @@ using CalmeVik.BRIMETEC.Windows.Login;
 using CalmeVik.CSharp.Ctrl;
 using CalmeVik.BRIMETEC.MdcRoomBLL.Inteface;
 using CalmeVik.BRIMETEC.BLL;
-using CalmeVik.CSharp.Util;
 using CalmeVik.BRIMETEC.Windows.BaseCommon;
 using CalmeVik.BRIMETEC.Windows.Find;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using CalmeVik.BRIMETEC.Windows.Login;
 using CalmeVik.BRIMETEC.Model;
 using CalmeVik.BRIMETEC.Facade;
-using CalmeVik.CSharp.Common;
 using CalmeVik.CSharp.Ctrl;
 using CalmeVik.BRIMETEC.Windows.Report;
 

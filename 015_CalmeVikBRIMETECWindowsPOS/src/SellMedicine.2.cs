@@ -12,7 +12,6 @@ using CalmeVik.BRIMETEC.Model;
 using CalmeVik.BRIMETEC.Windows.POS.Print;
 using CalmeVik.BRIMETEC.Windows.POS.Frm;
 using CalmeVik.BRIMETEC.DBUtility;
-using CalmeVik.CSharp.Db;
 using CalmeVik.CSharp.Ctrl;
 
 namespace CalmeVik.BRIMETEC.Windows.POS
