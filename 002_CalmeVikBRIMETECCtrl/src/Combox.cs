@@ -38,8 +38,6 @@ namespace CalmeVik.BRIMETEC.Ctrl
         protected override void OnKeyDown(KeyEventArgs e)
         {
             Keys key = e.KeyCode;
-            // base.OnKeyDown is never called, so KeyDown handlers attached to this box are not
-            // raised.
             switch (key)
             {
                 case System.Windows.Forms.Keys.Return:
@@ -50,6 +48,7 @@ namespace CalmeVik.BRIMETEC.Ctrl
                 default:
                     break;
             }
+            base.OnKeyDown(e);
         }
 
         protected override void Dispose(bool disposing)
