@@ -27,8 +27,10 @@ namespace CalmeVik.BRIMETEC.Ctrl
         {
             InitializeComponent();
             // Simple style draws the list inside the control, so Height alone decides whether
-            // suggestions show: 20 closed, 100 open.
+            // suggestions show: 20 closed (the box's least height, 21 under Mono; designers set 18-25),
+            // 100 open.
             DropDownStyle = ComboBoxStyle.Simple;
+            IntegralHeight = false;
             this.Height = 20;
         }
 
@@ -94,9 +96,9 @@ namespace CalmeVik.BRIMETEC.Ctrl
                 case System.Windows.Forms.Keys.Return:
                     if (SelectedItem != null)
                     {
-                        // Height 20 means the list is closed. With the list open, Enter only
+                        // A height under 100 means the list is closed. With the list open, Enter only
                         // closes it and a second Enter moves on. Returning skips the base.
-                        if (enterFoucCtrl != null && this.Height == 20)
+                        if (enterFoucCtrl != null && this.Height < 100)
                         {
                             enterFoucCtrl.Focus();
                         }
@@ -114,16 +116,16 @@ namespace CalmeVik.BRIMETEC.Ctrl
                 case System.Windows.Forms.Keys.Up:
                     // While the list is open the arrows are left to the box instead of moving
                     // focus.
-                    if (upFoucCtrl != null && this.Height == 20) upFoucCtrl.Focus();
+                    if (upFoucCtrl != null && this.Height < 100) upFoucCtrl.Focus();
                     break;
                 case System.Windows.Forms.Keys.Down:
-                    if (downFoucCtrl != null && this.Height == 20) downFoucCtrl.Focus();
+                    if (downFoucCtrl != null && this.Height < 100) downFoucCtrl.Focus();
                     break;
                 case System.Windows.Forms.Keys.Right:
-                    if (rightFoucCtrl != null && this.Height == 20) rightFoucCtrl.Focus();
+                    if (rightFoucCtrl != null && this.Height < 100) rightFoucCtrl.Focus();
                     break;
                 case System.Windows.Forms.Keys.Left:
-                    if (leftFoucCtrl != null && this.Height == 20) leftFoucCtrl.Focus();
+                    if (leftFoucCtrl != null && this.Height < 100) leftFoucCtrl.Focus();
                     break;
             }
          
