@@ -80,8 +80,23 @@ namespace CalmeVik.BRIMETEC.Windows.POS
         public SellMedicine()
         {
             InitializeComponent();
+            RecomputeOnRowsRemoved(dgvSellList, dgvSellList_RowsRemoved);
+            RecomputeOnRowsRemoved(dgvSellChsList, dgvSellChsList_RowsRemoved);
+            RecomputeOnRowsRemoved(dgvInfos, dgvInfos_RowsRemoved);
             posPrinter = new POSPrinter(POSConfig.PrinterName);
             SellMedicineInit();
+        }
+
+        /// <summary>
+        /// 删除行后重新计算。Mono 清空空表格时也发出 RowsRemoved（行数 0），窗体释放时也会发出：这两种不计算。
+        /// </summary>
+        private void RecomputeOnRowsRemoved(DataGridView dgv, DataGridViewRowsRemovedEventHandler handler)
+        {
+            dgv.RowsRemoved -= handler;
+            dgv.RowsRemoved += delegate(object sender, DataGridViewRowsRemovedEventArgs e)
+            {
+                if (e.RowCount > 0 && !Disposing && !IsDisposed) handler(sender, e);
+            };
         }
 
         /// <summary>
@@ -153,14 +168,17 @@ namespace CalmeVik.BRIMETEC.Windows.POS
         }
 
         /// <summary>
-        /// 初始化与支付方式对应的支付接口
+        /// 初始化与支付方式对应的支付接口。
+        /// 系统支付方式（现金 000001、诊疗卡 000002）不在"支付方式设置"列表中，排在支付方式最前。
         /// </summary>
-        /// <param name="payWays">支付方式列表</param>
+        /// <param name="payWays">支付方式设置列表</param>
         private void PayDllInit(Bind[] payWays)
         {
+            cboPayWay.Items.Insert(0, new Bind("现金", "000001"));
+            cboPayWay.Items.Insert(1, new Bind(MEMBERCARD, "000002"));
             Tool.PayDllList.Clear();
             Dictionary<string, string> systemPayWay = new Dictionary<string, string>();
-            foreach (Bind bind in payWays)
+            foreach (Bind bind in cboPayWay.Items)
             {
                 systemPayWay[bind.Name] = bind.Code;
             }
@@ -220,19 +238,15 @@ namespace CalmeVik.BRIMETEC.Windows.POS
         #region 控件事件
         private void dgvSellList_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // 数量、价格在格中修改后重新计算
-            if (e.RowIndex < 0) return;
-            string name = dgvSellList.Columns[e.ColumnIndex].Name;
-            if (name == "SellCount" || name == "OutPrice" || name == "Discount")
-                ComputeRow(dgvSellList.Rows[e.RowIndex]);
+            // 只处理在表格中直接修改的单元格，程序赋值不重复计算
+            if (e.RowIndex < 0 || !dgvSellList.IsCurrentCellInEditMode) return;
+            ReCompute();
         }
 
         private void dgvSellChsList_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0) return;
-            string name = dgvSellChsList.Columns[e.ColumnIndex].Name;
-            if (name == "SellCount" || name == "OutPrice" || name == "Discount")
-                ComputeChsRow(dgvSellChsList.Rows[e.RowIndex]);
+            if (e.RowIndex < 0 || !dgvSellChsList.IsCurrentCellInEditMode) return;
+            ReChsCompute();
         }
 
         private void dgvInfos_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)

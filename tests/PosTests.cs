@@ -1,0 +1,281 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Reflection;
+using System.Windows.Forms;
+using CalmeVik.BRIMETEC.Common;
+using CalmeVik.BRIMETEC.Facade;
+using CalmeVik.BRIMETEC.Windows.POS;
+using NormeTra.BRIMETEC.PayBase;
+using Xunit;
+
+namespace BRIMETEC.Tests
+{
+    /// <summary>
+    /// The point of sale (015 SellMedicine) against the database stand-in, as its menus and keys drive it.
+    /// </summary>
+    public class PosTests : IDisposable
+    {
+        private const string W1 = "POS-W1", W2 = "POS-W2", H1 = "POSH1", CARD = "POS银行卡";
+        private SellMedicine form;
+        private List<string> messages = new List<string>();
+        private Timer closer = new Timer();
+
+        public PosTests()
+        {
+            DataBaseInfo.Server = "127.0.0.1,14339";
+            DataBaseInfo.Database = "BRIMETEC";
+            DataBaseInfo.User = "sa";
+            DataBaseInfo.Password = "sa";
+            UserLogin.UserID = 0;
+            UserLogin.UserName = "Admin";
+            UserLogin.RoleID = 0;
+            UserLogin.RoleName = "系统管理员";
+            Exec("DELETE FROM MdcRoom WHERE BarCode LIKE 'POS-%'; DELETE FROM MdcBatch WHERE BarCode LIKE 'POS-%';" +
+                 "DELETE FROM MdcChsRoom WHERE ID LIKE 'POSH%'; DELETE FROM MdcChsBatch WHERE ID LIKE 'POSH%'");
+            foreach (string barCode in new string[] { W1, W2 })
+            {
+                Exec("INSERT INTO MdcRoom(BarCode,TypeCode,ChsCode,Name,UnitCode,Standards,ProductionFactoryCode,MinStorage,MaxStorage,IsFraction,IsDiscount,IsUnSell,FractionBase,Discount,MedicalInsuranceID) " +
+                     "VALUES(@ID,'','TEST',@Name,'','10片','',0,100,0,0,0,0,100,'')", barCode, "测试西药" + barCode);
+                Exec("INSERT INTO MdcBatch(BarCode,[Count],InCount,SupplyFactoryCode,BatchNumber,ProductionDate,EffectiveDate,InPrice,PriceCode,OutPrice,InStorageDate,Location) " +
+                     "VALUES(@ID,50,50,'','B1','2026-01-01','2028-01-01',5,'',12.5,'2026-02-01','')", barCode, null);
+            }
+            Exec("INSERT INTO MdcChsRoom(ID,TypeCode,ChsCode,Name,UnitCode,Standards,ProductionAreaCode,MinStorage,MaxStorage,IsFraction,IsDiscount,IsUnSell,ProductionFactoryCode,FractionBase,Discount,MedicalInsuranceID) " +
+                 "VALUES(@ID,'','GC',@Name,'','','',0,1000,0,0,0,'',0,100,'')", H1, "测试甘草");
+            Exec("INSERT INTO MdcChsBatch(ID,[Count],InCount,SupplyFactoryCode,InPrice,PriceCode,OutPrice,BatchNumber,ProductionDate,EffectiveDate,InStorageDate,Location) " +
+                 "VALUES(@ID,500,500,'',0.1,'',0.2,'B1','2026-01-01','2028-01-01','2026-02-01','')", H1, null);
+            Exec("DELETE FROM BaseInfo WHERE MdsType='C' AND NodeType='JS' AND Code=@ID", "POS999");
+            Exec("INSERT INTO BaseInfo(MdsType,NodeType,Code,Name,ChsCode) VALUES('C','JS',@ID,@Name,'')", "POS999", CARD);
+            Tool.PayDllList.Clear();
+            AppDomain.CurrentDomain.FirstChanceException += (o, ev) => { if (ev.Exception is NullReferenceException || ev.Exception is ArgumentException) Console.WriteLine("FCE " + ev.Exception.Message + "\n" + Environment.StackTrace); };//DBG
+            closer.Interval = 50;
+            closer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open.GetType().Name != "MessageBoxForm" || !open.Visible) continue;
+                    foreach (FieldInfo f in open.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+                        if (f.FieldType == typeof(string)) messages.Add((string)f.GetValue(open));
+                    foreach (string l in Environment.StackTrace.Split('\n')) if (l.Contains("CalmeVik")) messages.Add("   " + l);//DBG
+                    open.DialogResult = DialogResult.OK;
+                    return;
+                }
+            };
+            closer.Start();
+            form = new SellMedicine();
+            form.Show();
+            WaitPaySum();
+        }
+
+        /// <summary>
+        /// The per-pay-way totals are summed on a background thread after the form shows, a return or a handover.
+        /// </summary>
+        private void WaitPaySum()
+        {
+            Label sum = (Label)Field("lblPayChsSum");
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!sum.Text.StartsWith("累计") && DateTime.Now < end) Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            Set("nebSum", "0");
+            form.Close();
+            form.Dispose();
+            closer.Dispose();
+            foreach (string m in messages) Console.WriteLine("MSG: " + m);
+        }
+
+        [Fact]
+        public void CashSaleOfTwoWesternAndOneHerbal()
+        {
+            Scan(W1);
+            Scan(W2);
+            ScanHerb(H1);
+            string mdcID = Text("lblConsumptionID"), chsID = Text("lblChsConsumptionID");
+            decimal given = -1;
+            WhenShown<PayCash>(pay =>
+            {
+                Assert.Equal(25m + 2m, decimal.Parse(Control(pay, "txtRealPay").Text));
+                Control(pay, "txtRealPay").Text = "30";
+                given = pay.Givesmall;
+                pay.DialogResult = DialogResult.OK;
+            });
+            Call("mnuPay_Click", null, EventArgs.Empty);
+            Assert.Equal(3m, given);
+            Assert.Equal(49, Scalar("SELECT [Count] FROM MdcBatch WHERE BarCode=@ID", W1));
+            Assert.Equal(490, Scalar("SELECT [Count] FROM MdcChsBatch WHERE ID=@ID", H1));
+            Assert.Equal(2, Scalar("SELECT COUNT(*) FROM Retail WHERE ConsumptionID=@ID", mdcID));
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM RetailChs WHERE ConsumptionID=@ID", chsID));
+            Assert.Equal(2, Scalar("SELECT COUNT(*) FROM Consumption WHERE ID IN (@ID, @Name)", mdcID, chsID));
+            Assert.Equal(0, Grid("dgvSellList").RowCount);
+        }
+
+        [Fact]
+        public void HoldAndRecallABill()
+        {
+            Scan(W1);
+            Call("mnuDelayPay_Click", null, EventArgs.Empty);
+            Assert.Equal(0, Grid("dgvSellList").RowCount);
+            Call("mnuDelayPay_Click", null, EventArgs.Empty);
+            Assert.Equal(1, Grid("dgvSellList").RowCount);
+            Assert.Equal("测试西药" + W1, Grid("dgvSellList").Rows[0].Cells["Name"].Value);
+            Assert.Equal("12.50", Text("nebSum"));
+        }
+
+        [Fact]
+        public void ReturnASale()
+        {
+            Scan(W1);
+            string mdcID = Text("lblConsumptionID");
+            WhenShown<PayCash>(pay => pay.DialogResult = DialogResult.OK);
+            Call("mnuPay_Click", null, EventArgs.Empty);
+            Assert.Equal(49, Scalar("SELECT [Count] FROM MdcBatch WHERE BarCode=@ID", W1));
+            WhenShown<ReturnedMedicineFrm>(frm =>
+            {
+                frm.Find(mdcID);
+                DataGridView dgv = (DataGridView)Control(frm, "dgvReturn");
+                dgv.Rows[0].Cells["ReturnCount"].Value = 1;
+                Assert.Equal(1, frm.Return());
+                frm.Close();
+            });
+            ((Label)Field("lblPayChsSum")).Text = "";
+            Call("mnuReturnMdc_Click", null, EventArgs.Empty);
+            WaitPaySum();
+            Assert.Equal(50, Scalar("SELECT [Count] FROM MdcBatch WHERE BarCode=@ID", W1));
+            Assert.Equal(0, Scalar("SELECT [Count] FROM Retail WHERE ConsumptionID=@ID", mdcID));
+        }
+
+        [Fact]
+        public void PlugInAnsweringUnpaidLeavesTheBillOpen()
+        {
+            IPay plugIn = new UnpaidPay();
+            plugIn.PayName = CARD;
+            Tool.PayDllList[plugIn.PayName] = plugIn;
+            Scan(W1);
+            string mdcID = Text("lblConsumptionID");
+            Set("cboPayWay", CARD);
+            Call("mnuPay_Click", null, EventArgs.Empty);
+            Assert.Contains("未支付", string.Join("|", messages.ToArray()));
+            Assert.Equal(1, Grid("dgvSellList").RowCount);
+            Assert.Equal(50, Scalar("SELECT [Count] FROM MdcBatch WHERE BarCode=@ID", W1));
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM Consumption WHERE ID=@ID", mdcID));
+        }
+
+        [Fact]
+        public void PrintedTicketCarriesTheSoldLines()
+        {
+            Scan(W1);
+            ScanHerb(H1);
+            try
+            {
+                Call("Print", Call("ToFeesTicket"));
+            }
+            catch (TargetInvocationException)
+            {
+                // no printer on this machine: the ticket text is laid out before the document is sent
+            }
+            string text = ((CalmeVik.BRIMETEC.Windows.POS.PrintBase.PrintTicketBase)Field("posPrinter")).GetPrintTXT();
+            Assert.Contains("测试西药" + W1, text);
+            Assert.Contains("测试甘草", text);
+            Assert.Contains("应付:14.50", text);
+        }
+
+        private class UnpaidPay : IPay
+        {
+            public override ResponsePay Paying(string ticketXML)
+            {
+                return ResponsePayed(1, "", "未支付");
+            }
+        }
+
+        private void Scan(string barCode)
+        {
+            Set("txtBarCode", barCode);
+            Call("txtBarCode_KeyDown", null, new KeyEventArgs(Keys.Enter));
+        }
+
+        private void ScanHerb(string id)
+        {
+            TabControl tab = (TabControl)Field("tabSellMdc");
+            tab.SelectedTab = (TabPage)Field("tabMdcChsPage");
+            Set("txtChsID", id);
+            Call("txtChsID_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Set("txtSellCount", "10");
+            Call("txtSellCount_Validating", null, new System.ComponentModel.CancelEventArgs());
+        }
+
+        /// <summary>
+        /// Acts on the next modal dialog of type T; message boxes shown meanwhile are noted and closed.
+        /// </summary>
+        private void WhenShown<T>(Action<T> action) where T : Form
+        {
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open is T && open.Visible)
+                    {
+                        timer.Stop();
+                        action((T)open);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        private object Field(string name)
+        {
+            return typeof(SellMedicine).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static Control Control(Form owner, string name)
+        {
+            return (Control)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private DataGridView Grid(string name) { return (DataGridView)Field(name); }
+        private string Text(string name) { return ((Control)Field(name)).Text; }
+        private void Set(string name, string text) { ((Control)Field(name)).Text = text; }
+
+        private object Call(string name, params object[] args)
+        {
+            foreach (MethodInfo method in typeof(SellMedicine).GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (method.Name == name && method.GetParameters().Length == args.Length)
+                    return method.Invoke(form, args);
+            }
+            throw new MissingMethodException(name);
+        }
+
+        private static SqlCommand Command(SqlConnection conn, string sql, string id, string name)
+        {
+            SqlCommand cmd = new SqlCommand(sql, conn);
+            cmd.Parameters.AddWithValue("@ID", id);
+            cmd.Parameters.AddWithValue("@Name", (object)name ?? DBNull.Value);
+            return cmd;
+        }
+
+        private static void Exec(string sql, string id = "", string name = null)
+        {
+            using (SqlConnection conn = new SqlConnection(DataBaseInfo.SqlConnectionString))
+            {
+                conn.Open();
+                Command(conn, sql, id, name).ExecuteNonQuery();
+            }
+        }
+
+        private static int Scalar(string sql, string id, string name = null)
+        {
+            using (SqlConnection conn = new SqlConnection(DataBaseInfo.SqlConnectionString))
+            {
+                conn.Open();
+                return Convert.ToInt32(Command(conn, sql, id, name).ExecuteScalar());
+            }
+        }
+    }
+}
