@@ -30,6 +30,8 @@ namespace CalmeVik.BRIMETEC.Facade
         public static Bind[] GetMdsChsType() { return GetBaseInfo('Z', "FL"); }
         /// <summary>中药单位</summary>
         public static Bind[] GetMdsChsUnit() { return GetBaseInfo('Z', "DW"); }
+        /// <summary>出库类型</summary>
+        public static Bind[] GetOutStorageType() { return GetBaseInfo('C', "CK"); }
 
         /// <summary>
         /// 表格某列之和，空单元格不计

@@ -159,6 +159,43 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage {
         }
 
         /// <summary>
+        /// 布局中药库存列，代码列隐藏
+        /// </summary>
+        private void GridSMChsColumnOrder(bool setSize) {
+            string[] order = { "Type", "Name", "Unit", "ProductionArea", "Standards", "ProductionFactory", "ID", "ChsCode",
+                "MinStorage", "MaxStorage", "IsFraction", "FractionBase", "IsDiscount", "Discount", "IsUnSell",
+                "Add", "Edit", "Delete", "TypeCode", "UnitCode", "ProductionAreaCode", "ProductionFactoryCode" };
+            for (int i = 0; i < order.Length; i++) {
+                dgveStorageChsManage.Columns[order[i]].DisplayIndex = i;
+            }
+            dgveStorageChsManage.Columns["TypeCode"].Visible = false;
+            dgveStorageChsManage.Columns["UnitCode"].Visible = false;
+            dgveStorageChsManage.Columns["ProductionAreaCode"].Visible = false;
+            dgveStorageChsManage.Columns["ProductionFactoryCode"].Visible = false;
+
+            if (setSize) {
+                dgveStorageChsManage.Columns["Type"].Width = 70;
+                dgveStorageChsManage.Columns["Name"].Width = 100;
+                dgveStorageChsManage.Columns["Unit"].Width = 40;
+                dgveStorageChsManage.Columns["ProductionArea"].Width = 60;
+                dgveStorageChsManage.Columns["ProductionFactory"].Width = 100;
+                dgveStorageChsManage.Columns["ID"].Width = 60;
+                dgveStorageChsManage.Columns["ChsCode"].Width = 60;
+                dgveStorageChsManage.Columns["MinStorage"].Width = 60;
+                dgveStorageChsManage.Columns["MaxStorage"].Width = 60;
+                dgveStorageChsManage.Columns["IsFraction"].Width = 60;
+                dgveStorageChsManage.Columns["FractionBase"].Width = 60;
+                dgveStorageChsManage.Columns["IsDiscount"].Width = 60;
+                dgveStorageChsManage.Columns["Discount"].Width = 40;
+                dgveStorageChsManage.Columns["IsUnSell"].Width = 60;
+                dgveStorageChsManage.Columns["Add"].Width = 40;
+                dgveStorageChsManage.Columns["Edit"].Width = 40;
+                dgveStorageChsManage.Columns["Delete"].Width = 40;
+                dgveStorageChsManage.RowHeadersWidth = 25;
+            }
+        }
+
+        /// <summary>
         /// 布局文本中药列信息
         /// </summary>
         /// <param name="setSize"></param>

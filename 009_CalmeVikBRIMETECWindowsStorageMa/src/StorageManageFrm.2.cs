@@ -6,9 +6,7 @@ using CalmeVik.BRIMETEC.Model;
 using CalmeVik.BRIMETEC.Windows.Report;
 using CalmeVik.BRIMETEC.Windows.Login;
 using CalmeVik.CSharp.Ctrl;
-using CalmeVik.BRIMETEC.MdcRoomBLL.Inteface;
 using CalmeVik.BRIMETEC.BLL;
-using CalmeVik.CSharp.Util;
 using CalmeVik.BRIMETEC.Windows.BaseCommon;
 using CalmeVik.BRIMETEC.Windows.Find;
 

@@ -366,6 +366,186 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
             this.dgveInStorage.Columns["ChsCode"].Visible = false;
             this.dgveInStorage.Columns["DrugFormCode"].Visible = false;
         }
+
+        /// <summary>
+        /// 初始化西药库存表格（与 InitMdcChsGrid 相同的做法）
+        /// </summary>
+        private void InitMdcGrid()
+        {
+            this.dgveStorageManage.Columns.Clear();
+            this.dgveStorageManage.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
+            this.dgveStorageManage.ColumnHeadersHeight = 30;
+            this.dgveStorageManage.AutoGenerateColumns = false;
+
+            string[,] textColumns = {
+                { "Type", "分类" }, { "Name", "名称" }, { "Unit", "单位" }, { "DrugForm", "剂型" }, { "Standards", "规格" },
+                { "LicenseTitle", "批准文号" }, { "ProductionFactory", "生产厂商" }, { "BarCode", "条形码" }, { "ChsCode", "拼音码" },
+                { "MinStorage", "最小库存" }, { "MaxStorage", "最大库存" }, { "UseWay", "用法" },
+                { "TypeCode", "分类代码" }, { "UnitCode", "单位代码" }, { "DrugFormCode", "剂型代码" }, { "ProductionFactoryCode", "生产厂商代码" } };
+            for (int i = 0; i < textColumns.GetLength(0); i++)
+            {
+                var column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+                column.HeaderText = textColumns[i, 1];
+                column.DataPropertyName = textColumns[i, 0];
+                column.Name = textColumns[i, 0];
+                this.dgveStorageManage.Columns.Add(column);
+            }
+
+            string[,] checkColumns = { { "IsFraction", "是否积分" }, { "IsDiscount", "是否打折" }, { "IsUnSell", "是否停售" } };
+            for (int i = 0; i < checkColumns.GetLength(0); i++)
+            {
+                var column = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+                column.HeaderText = checkColumns[i, 1];
+                column.DataPropertyName = checkColumns[i, 0];
+                column.Name = checkColumns[i, 0];
+                this.dgveStorageManage.Columns.Add(column);
+            }
+
+            var columnFractionBase = new CalmeVik.CSharp.Ctrl.NumEditDataGridViewColumn();
+            columnFractionBase.HeaderText = "积分基数";
+            columnFractionBase.DataPropertyName = "FractionBase";
+            columnFractionBase.Name = "FractionBase";
+            columnFractionBase.DecimalLength = 2;
+            this.dgveStorageManage.Columns.Add(columnFractionBase);
+
+            var columnDiscount = new CalmeVik.CSharp.Ctrl.NumEditDataGridViewColumn();
+            columnDiscount.HeaderText = "打折";
+            columnDiscount.DataPropertyName = "Discount";
+            columnDiscount.Name = "Discount";
+            columnDiscount.DecimalLength = 0;
+            this.dgveStorageManage.Columns.Add(columnDiscount);
+
+            var columnWorkMoney = new CalmeVik.CSharp.Ctrl.NumEditDataGridViewColumn();
+            columnWorkMoney.HeaderText = "提成";
+            columnWorkMoney.DataPropertyName = "WorkMoney";
+            columnWorkMoney.Name = "WorkMoney";
+            columnWorkMoney.DecimalLength = 2;
+            this.dgveStorageManage.Columns.Add(columnWorkMoney);
+
+            this.dgveStorageManage.Columns.Add(ImageColumn("Add", "添加", CalmeVik.BRIMETEC.Windows.StorageManage.Properties.Resources.FORMATDO));
+            this.dgveStorageManage.Columns.Add(ImageColumn("Edit", "修改", CalmeVik.BRIMETEC.Windows.StorageManage.Properties.Resources.FORMATED));
+            this.dgveStorageManage.Columns.Add(ImageColumn("Delete", "删除", CalmeVik.BRIMETEC.Windows.StorageManage.Properties.Resources.Delete1));
+
+            GridSMColumnOrder(true);
+        }
+
+        private System.Windows.Forms.DataGridViewImageColumn ImageColumn(string name, string headerText, System.Drawing.Image image)
+        {
+            var column = new System.Windows.Forms.DataGridViewImageColumn();
+            column.HeaderText = headerText;
+            column.Name = name;
+            column.Image = image;
+            column.ImageLayout = System.Windows.Forms.DataGridViewImageCellLayout.Zoom;
+            return column;
+        }
+
+        /// <summary>
+        /// 布局西药库存列，代码列隐藏
+        /// </summary>
+        private void GridSMColumnOrder(bool setSize)
+        {
+            string[] order = { "Type", "Name", "Unit", "DrugForm", "Standards", "LicenseTitle", "ProductionFactory", "BarCode", "ChsCode",
+                "MinStorage", "MaxStorage", "IsFraction", "FractionBase", "IsDiscount", "Discount", "WorkMoney", "IsUnSell", "UseWay",
+                "Add", "Edit", "Delete", "TypeCode", "UnitCode", "DrugFormCode", "ProductionFactoryCode" };
+            for (int i = 0; i < order.Length; i++)
+            {
+                this.dgveStorageManage.Columns[order[i]].DisplayIndex = i;
+            }
+            this.dgveStorageManage.Columns["TypeCode"].Visible = false;
+            this.dgveStorageManage.Columns["UnitCode"].Visible = false;
+            this.dgveStorageManage.Columns["DrugFormCode"].Visible = false;
+            this.dgveStorageManage.Columns["ProductionFactoryCode"].Visible = false;
+
+            if (setSize)
+            {
+                this.dgveStorageManage.Columns["Type"].Width = 70;
+                this.dgveStorageManage.Columns["Name"].Width = 100;
+                this.dgveStorageManage.Columns["Unit"].Width = 40;
+                this.dgveStorageManage.Columns["DrugForm"].Width = 55;
+                this.dgveStorageManage.Columns["ProductionFactory"].Width = 100;
+                this.dgveStorageManage.Columns["BarCode"].Width = 100;
+                this.dgveStorageManage.Columns["ChsCode"].Width = 60;
+                this.dgveStorageManage.Columns["MinStorage"].Width = 60;
+                this.dgveStorageManage.Columns["MaxStorage"].Width = 60;
+                this.dgveStorageManage.Columns["IsFraction"].Width = 60;
+                this.dgveStorageManage.Columns["FractionBase"].Width = 60;
+                this.dgveStorageManage.Columns["IsDiscount"].Width = 60;
+                this.dgveStorageManage.Columns["Discount"].Width = 40;
+                this.dgveStorageManage.Columns["WorkMoney"].Width = 40;
+                this.dgveStorageManage.Columns["IsUnSell"].Width = 60;
+                this.dgveStorageManage.Columns["Add"].Width = 40;
+                this.dgveStorageManage.Columns["Edit"].Width = 40;
+                this.dgveStorageManage.Columns["Delete"].Width = 40;
+                this.dgveStorageManage.RowHeadersWidth = 25;
+            }
+        }
+
+        /// <summary>
+        /// 初始化西药批次库存表格（与 InitMdcChsBatchGrid 相同的做法）
+        /// </summary>
+        private void InitMdcBatchGrid()
+        {
+            this.dgvMdcBatch.Columns.Clear();
+            this.dgvMdcBatch.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
+            this.dgvMdcBatch.ColumnHeadersHeight = 30;
+            this.dgvMdcBatch.AutoGenerateColumns = false;
+
+            string[,] columns = {
+                { "Count", "当前库存", "" }, { "InPrice", "进价", "" }, { "OutPrice", "售价", "" }, { "PriceName", "价格类型", "" },
+                { "PriceCode", "价格代码", "" }, { "BarCode", "条形码", "" }, { "SupplyFactoryCode", "供应厂商代码", "" },
+                { "SupplyFactory", "供应厂商", "" }, { "ProductionDate", "生产日期", "D" }, { "EffectiveDate", "有效日期", "D" },
+                { "BatchNumber", "产品批号", "" }, { "InCount", "入库数量", "" }, { "InStorageDate", "入库时间", "D" }, { "Location", "货位", "" } };
+            for (int i = 0; i < columns.GetLength(0); i++)
+            {
+                System.Windows.Forms.DataGridViewColumn column;
+                if (columns[i, 2] == "D")
+                    column = new CalmeVik.CSharp.Ctrl.CalendarColumn();
+                else
+                    column = new System.Windows.Forms.DataGridViewTextBoxColumn();
+                column.HeaderText = columns[i, 1];
+                column.DataPropertyName = columns[i, 0];
+                column.Name = columns[i, 0];
+                column.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+                this.dgvMdcBatch.Columns.Add(column);
+            }
+            this.dgvMdcBatch.Columns.Add(ImageColumn("Edit", "修改", CalmeVik.BRIMETEC.Windows.StorageManage.Properties.Resources.FORMATED));
+            this.dgvMdcBatch.Columns.Add(ImageColumn("Delete", "删除", CalmeVik.BRIMETEC.Windows.StorageManage.Properties.Resources.Delete1));
+
+            GridMdcBatchColumnOrder(true);
+        }
+
+        /// <summary>
+        /// 布局西药批次列（与 GridMdcChsBatchColumnOrder 相同）
+        /// </summary>
+        private void GridMdcBatchColumnOrder(bool setSize)
+        {
+            string[] order = { "Count", "InPrice", "OutPrice", "PriceName", "BarCode", "BatchNumber", "ProductionDate", "EffectiveDate",
+                "SupplyFactoryCode", "SupplyFactory", "InCount", "InStorageDate", "Location", "Edit", "Delete", "PriceCode" };
+            for (int i = 0; i < order.Length; i++)
+            {
+                this.dgvMdcBatch.Columns[order[i]].DisplayIndex = i;
+            }
+            this.dgvMdcBatch.Columns["BarCode"].Visible = false;
+            this.dgvMdcBatch.Columns["SupplyFactoryCode"].Visible = false;
+            this.dgvMdcBatch.Columns["PriceCode"].Visible = false;
+
+            if (setSize)
+            {
+                this.dgvMdcBatch.Columns["Count"].Width = 60;
+                this.dgvMdcBatch.Columns["InPrice"].Width = 60;
+                this.dgvMdcBatch.Columns["OutPrice"].Width = 60;
+                this.dgvMdcBatch.Columns["Edit"].Width = 40;
+                this.dgvMdcBatch.Columns["Delete"].Width = 40;
+                this.dgvMdcBatch.Columns["SupplyFactory"].Width = 100;
+                this.dgvMdcBatch.Columns["InCount"].Width = 100;
+                this.dgvMdcBatch.Columns["InStorageDate"].Width = 80;
+                this.dgvMdcBatch.Columns["PriceName"].Width = 45;
+                this.dgvMdcBatch.Columns["BatchNumber"].Width = 60;
+                this.dgvMdcBatch.Columns["ProductionDate"].Width = 70;
+                this.dgvMdcBatch.Columns["EffectiveDate"].Width = 70;
+                this.dgvMdcBatch.Columns["Location"].Width = 60;
+            }
+        }
     }
 }
 

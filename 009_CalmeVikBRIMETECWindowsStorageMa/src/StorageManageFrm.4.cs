@@ -1,9 +1,6 @@
 namespace CalmeVik.BRIMETEC.Windows.StorageManage
 {
     using CalmeVik.BRIMETEC.Common;
-    using CalmeVik.BRIMETEC.Common.MdcCost;
-    using CalmeVik.BRIMETEC.Common.SqlString;
-    using CalmeVik.BRIMETEC.Controls;
     using CalmeVik.BRIMETEC.Facade;
     using CalmeVik.BRIMETEC.Model;
     using CalmeVik.BRIMETEC.Windows.StorageManage.Properties;
@@ -283,7 +280,7 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
                     this.dgvMdcBatch.DataSource = this.storageManageFCD.GetMdcBatch(str);
                     // The enumerator is disposed in finally to match what foreach does. This only
                     // matters if the row enumerator implements IDisposable.
-                    IEnumerator enumerator = this.dgvMdcBatch.Rows.GetEnumerator();
+                    IEnumerator enumerator = ((IEnumerable)this.dgvMdcBatch.Rows).GetEnumerator();
                     try
                     {
                         while (enumerator.MoveNext())
@@ -506,7 +503,7 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
                     this.lblName.Text = "当前中药：" + this.dgveStorageChsManage.SelectedRows[0].Cells["Name"].Value.ToString();
                     this.dtpInStorageDate.Value = DateTime.Now;
                     this.dgvMdcChsBatch.DataSource = this.storageManageFCD.GetMdcChsBatch(str);
-                    IEnumerator enumerator = this.dgvMdcChsBatch.Rows.GetEnumerator();
+                    IEnumerator enumerator = ((IEnumerable)this.dgvMdcChsBatch.Rows).GetEnumerator();
                     try
                     {
                         while (enumerator.MoveNext())

@@ -1,15 +1,11 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using CalmeVik.BRIMETEC.Window;
 using CalmeVik.BRIMETEC.Common;
 using CalmeVik.BRIMETEC.Model;
-using ControlLibrary;
-using CalmeVik.BRIMETEC.Model.MdcView;
 using CalmeVik.BRIMETEC.Windows.Find;
 using CalmeVik.BRIMETEC.Windows.OutStorage;
 using CalmeVik.BRIMETEC.Windows.CheckStorage;
-using CCommonCtrl;
 
 namespace CalmeVik.BRIMETEC.Windows.StorageManage
 {

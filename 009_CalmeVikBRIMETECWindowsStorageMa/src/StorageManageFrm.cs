@@ -1,18 +1,233 @@
+using System;
+using System.Data;
 using System.Windows.Forms;
 using CalmeVik.CSharp.Ctrl;
-using CalmeVik.BRIMETEC.WinComm.Forms;
 using CalmeVik.BRIMETEC.Facade;
-using CalmeVik.BRIMETEC.Util;
 using CalmeVik.BRIMETEC.Windows.OutStorage;
 using CalmeVik.BRIMETEC.Model;
 using CalmeVik.BRIMETEC.Windows.Find;
-using CalmeVik.BRIMETEC.Windows.Find.OutStorage;
 using CalmeVik.BRIMETEC.Windows.CheckStorage;
 
 namespace CalmeVik.BRIMETEC.Windows.StorageManage
 {
     public partial class StorageManageFrm : Form
     {
+        #region 字段
+
+        private StorageManageFCD storageManageFCD = new StorageManageFCD();
+        private UserFCD userFCD = new UserFCD();
+
+        /// <summary>
+        /// 西药、中药库房权限；SelectRoomPermission 指向当前页的那一个
+        /// </summary>
+        private MdcRoomPermission mdcRoomPermission = new MdcRoomPermission();
+        private MdcRoomPermission mdcChsRoomPermission = new MdcRoomPermission();
+        private MdcRoomPermission SelectRoomPermission;
+
+        /// <summary>
+        /// 显示类型：cboView 与“查看”菜单的项目文字
+        /// </summary>
+        private readonly string ALL = "全部";
+        private readonly string UNSELL = "停售药品";
+        private readonly string NOPRICE = "未定价药品";
+        private readonly string PRICE_ERR = "售价异常药品";
+        private readonly string NOFRACTION = "无积分药品";
+        private readonly string NOSTRAGE_ARRAGE = "未设库存上下限";
+        private readonly string EFFECTIVED = "已过期药品";
+        private readonly string EFFECTIVING = "近效期药品";
+
+        #endregion
+
+        public StorageManageFrm()
+        {
+            InitializeComponent();
+
+            GetRolePermission();
+            SelectRoomPermission = mdcRoomPermission;
+
+            // 表格列须在绑定数据前建立
+            InitMdcGrid();
+            InitMdcBatchGrid();
+            InitSellMdc();
+            InitInStorage();
+            InitMdcOutStorage();
+            InitMdcCheckGrid();
+            InitMdcChsGrid();
+            InitMdcChsBatchGrid();
+            InitSellChsMdc();
+            InitInChsStorage();
+            InitMdcChsOutStorage();
+            InitMdcChsCheckGrid();
+
+            // 分类树：根节点 Tag 为空（全部），子节点 Tag 为分类代码
+            InitTypeTree(tvwMedicine, "西药", CommonFCD.GetMdsType());
+            InitTypeTree(tvwChsMedicine, "中药", CommonFCD.GetMdsChsType());
+
+            InitMdcCombox();
+            CheckRolePermission();
+        }
+
+        #region 初始化
+
+        private void InitTypeTree(TreeView tree, string rootText, Bind[] types)
+        {
+            tree.Nodes.Clear();
+            TreeNode root = tree.Nodes.Add(rootText);
+            foreach (Bind type in types)
+            {
+                TreeNode node = root.Nodes.Add(type.Name);
+                node.Tag = type.Code;
+                node.ImageIndex = node.SelectedImageIndex = 1;
+            }
+            root.Expand();
+        }
+
+        /// <summary>
+        /// 西药显示类型
+        /// </summary>
+        private void InitMdcCombox()
+        {
+            InitViewItems(new string[] { ALL, UNSELL, NOPRICE, PRICE_ERR, NOFRACTION, NOSTRAGE_ARRAGE, EFFECTIVED, EFFECTIVING });
+        }
+
+        /// <summary>
+        /// 中药显示类型（无效期）
+        /// </summary>
+        private void InitMdcChsCombox()
+        {
+            InitViewItems(new string[] { ALL, UNSELL, NOPRICE, PRICE_ERR, NOFRACTION, NOSTRAGE_ARRAGE });
+        }
+
+        /// <summary>
+        /// Fills cboView and the view items of mnuView (before its separator and 拆零), and the
+        /// out-type items (BaseInfo 'C'/'CK') of the two stock-out menus. The current view is kept
+        /// when the new list has it; the reload is left to the caller.
+        /// </summary>
+        private void InitViewItems(string[] views)
+        {
+            string curView = cboView.Text;
+            cboView.SelectedIndexChanged -= cboView_SelectedIndexChanged;
+            cboView.Items.Clear();
+            cboView.Items.AddRange(views);
+            cboView.SelectedIndex = Math.Max(0, Array.IndexOf(views, curView));
+            cboView.SelectedIndexChanged += cboView_SelectedIndexChanged;
+
+            mnuView.DropDownItems.Clear();
+            foreach (string view in views)
+            {
+                mnuView.DropDownItems.Add(view, null, MnuView_Click);
+            }
+            mnuView.DropDownItems.Add(new ToolStripSeparator());
+            mnuView.DropDownItems.Add(mnuScrapsView);
+            MnuViewState(cboView.Text);
+
+            mnuOutStorage.DropDownItems.Clear();
+            mnuBatchOutStorage.DropDownItems.Clear();
+            foreach (Bind outType in CommonFCD.GetOutStorageType())
+            {
+                mnuOutStorage.DropDownItems.Add(outType.Name, null, mnuOutStorage_Click);
+                mnuBatchOutStorage.DropDownItems.Add(outType.Name, null, mnuBatchOutStorage_Click);
+            }
+        }
+
+        #endregion
+
+        #region 权限
+
+        /// <summary>
+        /// Role 0 has every right; any other role gains the rights of its "X11"/"Z11" rows, whose
+        /// Code.Substring(1,4) is compared with PermissionConst.
+        /// </summary>
+        private void GetRolePermission()
+        {
+            if (UserLogin.RoleID == 0)
+            {
+                mdcRoomPermission = new MdcRoomPermission(true);
+                mdcChsRoomPermission = new MdcRoomPermission(true);
+                return;
+            }
+            SetRoomPermission(mdcRoomPermission, userFCD.GetRolePermissionSubCode(UserLogin.RoleID, "X11"));
+            SetRoomPermission(mdcChsRoomPermission, userFCD.GetRolePermissionSubCode(UserLogin.RoleID, "Z11"));
+        }
+
+        private void SetRoomPermission(MdcRoomPermission permission, DataTable rolePermissions)
+        {
+            foreach (DataRow rp in rolePermissions.Rows)
+            {
+                string code = rp["Code"].ToString().Substring(1, 4);
+                if (PermissionConst.MdcRoom_View.Equals(code)) permission.View = true;
+                if (PermissionConst.MdcRoom_Add.Equals(code)) permission.Add = true;
+                if (PermissionConst.MdcRoom_Edit.Equals(code)) permission.Edit = true;
+                if (PermissionConst.MdcRoom_Delete.Equals(code)) permission.Delete = true;
+                if (PermissionConst.MdcRoom_Report.Equals(code)) permission.Report = true;
+                if (PermissionConst.MdcRoom_Excel.Equals(code)) permission.Excel = true;
+                if (PermissionConst.MdcRoom_Scarps.Equals(code)) permission.ScarpsMdc = true;
+                if (PermissionConst.MdcRoom_Find.Equals(code)) permission.Find = true;
+                if (PermissionConst.MdcRoom_Check.Equals(code)) permission.Check = true;
+                if (PermissionConst.MdcRoom_Out.Equals(code)) permission.Out = true;
+                if (PermissionConst.MdcRoom_BatchMng.Equals(code)) permission.BatchMng = true;
+                if (PermissionConst.MdcRoom_InPrice.Equals(code)) permission.ViewInPrice = true;
+                if (PermissionConst.MdcRoom_OutPrice.Equals(code)) permission.ViewOutPrice = true;
+                if (PermissionConst.MdcRoom_InOutCard.Equals(code)) permission.InOutCard = true;
+                if (PermissionConst.MdcRoom_InStgReport.Equals(code)) permission.InStgReport = true;
+                if (PermissionConst.MdcRoom_PriceTag.Equals(code)) permission.PriceTag = true;
+            }
+        }
+
+        /// <summary>
+        /// A page without View is removed; buttons and menus follow SelectRoomPermission, the
+        /// price columns the permission of their own page. Edit/Delete of the stock rows are set
+        /// again by ShowData.
+        /// </summary>
+        private void CheckRolePermission()
+        {
+            if (!mdcRoomPermission.View && tbcMedicine.TabPages.Contains(tabMdcPage))
+            {
+                tbcMedicine.TabPages.Remove(tabMdcPage);
+            }
+            if (!mdcChsRoomPermission.View && tbcMedicine.TabPages.Contains(tabChsMdcPage))
+            {
+                tbcMedicine.TabPages.Remove(tabChsMdcPage);
+            }
+
+            mnuItemAdd.Enabled = SelectRoomPermission.Add;
+            mnuItemEdit.Enabled = SelectRoomPermission.Edit;
+            mnuItemDelete.Enabled = SelectRoomPermission.Delete;
+            btnReport.Enabled = SelectRoomPermission.Report;
+            btnExcel.Enabled = mnuExcelMdcMng.Enabled = mnuInStorageExcel.Enabled = SelectRoomPermission.Excel;
+            btnScraps.Enabled = mnuScraps.Enabled = SelectRoomPermission.ScarpsMdc;
+            btnFind.Enabled = mnuFind.Enabled = SelectRoomPermission.Find;
+            mnuCheckStorage.Visible = mnuCheckBatchStorage.Visible = SelectRoomPermission.Check;
+            mnuOutStorage.Visible = mnuBatchOutStorage.Visible = SelectRoomPermission.Out;
+            btnBatchManage.Enabled = mnuBatchMng.Enabled = SelectRoomPermission.BatchMng;
+            mnuInOutStorage.Visible = SelectRoomPermission.InOutCard;
+            btnPriceTag.Enabled = SelectRoomPermission.PriceTag;
+
+            dgvMdcBatch.Columns["InPrice"].Visible = mdcRoomPermission.ViewInPrice;
+            dgvMdcBatch.Columns["OutPrice"].Visible = mdcRoomPermission.ViewOutPrice;
+            dgvMdcChsBatch.Columns["InPrice"].Visible = mdcChsRoomPermission.ViewInPrice;
+            dgvMdcChsBatch.Columns["OutPrice"].Visible = mdcChsRoomPermission.ViewOutPrice;
+        }
+
+        #endregion
+
+        #region 事件
+
+        public event CompleteHandler Completed;
+
+        /// <summary>
+        /// 进度（百分比），转给订阅者
+        /// </summary>
+        private void Completing(int present)
+        {
+            if (Completed != null)
+            {
+                Completed(present);
+            }
+        }
+
+        #endregion
+
         /// <summary>
         /// 出库单显示列排序
         /// </summary>
