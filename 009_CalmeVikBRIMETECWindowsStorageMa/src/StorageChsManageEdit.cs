@@ -514,6 +514,7 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
             this.txtDiscount.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtDiscount.Size = new System.Drawing.Size(120, 21);
             this.txtDiscount.TabIndex = 123;
+            this.txtDiscount.Validating += new System.ComponentModel.CancelEventHandler(this.txtDiscount_Validating);
             this.txtDiscount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtDiscount.Value = new decimal(new int[] {
             100,
@@ -611,7 +612,6 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
             this.txtFractionBase.Name = "txtFractionBase";
             this.txtFractionBase.Size = new System.Drawing.Size(86, 21);
             this.txtFractionBase.TabIndex = 121;
-            this.txtFractionBase.Validating += new System.ComponentModel.CancelEventHandler(this.txtDiscount_Validating);
             // 
             // nebMinStorage
             // 

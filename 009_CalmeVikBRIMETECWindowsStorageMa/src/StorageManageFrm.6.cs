@@ -186,13 +186,13 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 
                         CalmeVik.BRIMETEC.Windows.BaseCommon.ScrapsMdcFrm form = new CalmeVik.BRIMETEC.Windows.BaseCommon.ScrapsMdcFrm(curBarCode, this.mdcRoomPermission);
                         form.ShowDialog();
-                        // This re-runs a stock grid's selection handler so its dependent batch
-                        // view is reloaded after scrapping.
-                        this.dgveStorageChsManage_SelectionChanged(null, null);
+                        // This re-runs the stock grid's selection handler so its batch view is
+                        // reloaded after scrapping.
+                        this.dgveStorageManage_SelectionChanged(null, null);
                     }
                     else
                     {
-                        CalmeVik.BRIMETEC.Windows.BaseCommon.ScrapsMdcFrm form = new CalmeVik.BRIMETEC.Windows.BaseCommon.ScrapsMdcFrm(this.mdcChsRoomPermission);
+                        CalmeVik.BRIMETEC.Windows.BaseCommon.ScrapsMdcFrm form = new CalmeVik.BRIMETEC.Windows.BaseCommon.ScrapsMdcFrm(this.mdcRoomPermission);
                         form.ShowDialog();
                         this.dgveStorageManage_SelectionChanged(null, null);
                     }

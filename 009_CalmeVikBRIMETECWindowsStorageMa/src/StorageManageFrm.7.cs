@@ -148,7 +148,9 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
             try
             {
                 string barCode = "";
-                if (dgveStorageManage.SelectedRows.Count > 0)
+                // The card is kept for Western medicine only (by bar code), so the Chinese tab
+                // prints nothing.
+                if (tbcMedicine.SelectedTab.Name == "tabMdcPage" && dgveStorageManage.SelectedRows.Count > 0)
                 {
                     // Only the first selected row is used. A null BarCode cell would throw here,
                     // and the error is shown by the catch below.
