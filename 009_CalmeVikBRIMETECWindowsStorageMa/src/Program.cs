@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using CalmeVik.BRIMETEC.Windows.Login;
 
 namespace CalmeVik.BRIMETEC.Windows.StorageManage
 {
@@ -15,6 +16,8 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
+            // The storage screen reads the rights of the user who signs in here.
+            if (new LoginFrm().ShowDialog() != DialogResult.OK) return;
             Application.Run(new StorageManageFrm());
         }
     }
