@@ -246,14 +246,13 @@ namespace BRIMETEC.Tests
             string barCode = Data.Stocked(10, 2f, 5f, DateTime.Now.AddDays(-1));
             string id = Data.Sell(barCode, 4);
 
-            // as YB_CardInterface.ReturnItemAll returns a medicine sale
-            ReturnedMedicineFCD fcd = new ReturnedMedicineFCD();
-            foreach (DataRow row in fcd.GetReturnMedicine(id).Rows)
-            {
-                DateTime inDate = DateTime.Parse(row["InStorageDate"].ToString());
-                fcd.ReturnMdcRoom(row["BarCode"].ToString(), Convert.ToInt32(row["Count"]), float.Parse(row["OutPrice"].ToString()), inDate);
-                fcd.UpdateRetail(row["SNO"].ToString(), row["BarCode"].ToString(), id, 0, inDate);
-            }
+            // the sale's fee line as the POS writes it, then the whole ticket returned
+            SellMedicineFCD fcd = new SellMedicineFCD();
+            string feesID = "M" + Data.Unique();
+            RetailFees fees = new RetailFees { Count = 1, Discount = 100, FeesID = feesID, ItemID = id, PayDate = DateTime.Now.Date, Price = 20, PayWayCode = "000001" };
+            Assert.Equal(1, fcd.InsertRetailFees(fees));
+            Assert.True(YB_CardInterface.ReturnItemAll(feesID) > 0);
+
             Assert.Equal(10, Data.Stock(barCode));
             Assert.Equal(0, Convert.ToInt32(new SellMedicineFCD().GetRetailList(id).Rows[0]["Count"]));
         }

@@ -373,7 +373,7 @@ namespace CalmeVik.BRIMETEC.Facade
                         // non-numeric value throws and stops the reversal partway.
                         int count = Convert.ToInt32(row["Count"].ToString());//数量
                         float outprice = float.Parse(row["OutPrice"].ToString());//出售单价
-                        DateTime instoragedate = DateTime.Parse(row["InStorageDate"].ToString());//入库时间
+                        DateTime instoragedate = Convert.ToDateTime(row["InStorageDate"]);//入库时间
                         string sno = row["SNO"].ToString();
                         // The Western medicine goes back to stock by barcode, price and storage
                         // date, and then its retail row is updated to zero by SNO.
@@ -396,7 +396,7 @@ namespace CalmeVik.BRIMETEC.Facade
                         // OutPrice is parsed here but is not passed on; Chinese medicine goes back
                         // to stock by ID and count only.
                         float outprice = float.Parse(row["OutPrice"].ToString());//出售单价
-                        DateTime instoragedate = DateTime.Parse(row["InStorageDate"].ToString());
+                        DateTime instoragedate = Convert.ToDateTime(row["InStorageDate"]);
                         result += returnedMedicineFCD.ReturnMdcChsRoom(barcode, count);
                         result += returnedMedicineFCD.UpdateRetailChs(barcode, itemid, 0,instoragedate);
                     }
