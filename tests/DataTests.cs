@@ -146,8 +146,8 @@ namespace BRIMETEC.Tests
             string typeCode = new StorageManageFCD().GetMdcRoomByCode(barCode).TypeCode;
 
             // as 003 MdcSellTypeReport calls it
-            SqlParameter start = new SqlParameter("@StartDate", SqlDbType.DateTime) { Value = DateTime.Now.Date.AddDays(-1) };
-            SqlParameter end = new SqlParameter("@EndDate", SqlDbType.DateTime) { Value = DateTime.Now.Date };
+            SqlParameter start = new SqlParameter("@StartDate", SqlDbType.DateTime) { Value = DateTime.Now.Date.AddDays(-1).ToString("yyyy年MM月dd日") };
+            SqlParameter end = new SqlParameter("@EndDate", SqlDbType.DateTime) { Value = DateTime.Now.Date.ToString("yyyy年MM月dd日") };
             SqlParameter type = new SqlParameter("@TypeCode", SqlDbType.VarChar, 8) { Value = typeCode };
             SqlParameter isOut = new SqlParameter("@IsContanOut", SqlDbType.Bit) { Value = false };
             DataTable dt = SQLHelper.ExecuteDataTable("MdcSellTypeSumReport", true, start, end, type, isOut);
@@ -158,8 +158,8 @@ namespace BRIMETEC.Tests
             Assert.Equal(15.0, Convert.ToDouble(dt.Rows[0]["RealPay"]), 3);
             Assert.Equal(9.0, Convert.ToDouble(dt.Rows[0]["InCome"]), 3);
 
-            start.Value = DateTime.Now.Date.AddDays(1);
-            end.Value = DateTime.Now.Date.AddDays(2);
+            start.Value = DateTime.Now.Date.AddDays(1).ToString("yyyy年MM月dd日");
+            end.Value = DateTime.Now.Date.AddDays(2).ToString("yyyy年MM月dd日");
             Assert.Equal(0, SQLHelper.ExecuteDataTable("MdcSellTypeSumReport", true, start, end, type, isOut).Rows.Count);
         }
     }
