@@ -450,7 +450,7 @@ namespace CalmeVik.BRIMETEC
         #endregion
 
         #region 事件
-        public event CompleteHandler Completed;
+        public event CompleteHandler Completed = delegate { };
 
         /// <summary>
         /// 百分比
@@ -469,6 +469,8 @@ namespace CalmeVik.BRIMETEC
             folder.Create();
             FileInfo[] fileInfos;
             fileInfos = folder.GetFiles("*.bak", SearchOption.TopDirectoryOnly);
+            // yyMMdd names: in name order the oldest come first (GetFiles gives no order on every system).
+            Array.Sort(fileInfos, delegate(FileInfo x, FileInfo y) { return string.CompareOrdinal(x.Name, y.Name); });
             // When the folder already holds fewer than maxFileCount files, this is zero or
             // negative and nothing is deleted.
             int otherFileCount = fileInfos.Length - maxFileCount + 1;
