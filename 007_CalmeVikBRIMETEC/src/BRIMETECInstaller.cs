@@ -45,6 +45,14 @@ namespace CalmeVik.BRIMETEC
         {
             InitializeComponent();
         }
+        /// <summary>
+        /// The installed assembly: "assemblypath" from the installer host, or, when the host passes no
+        /// context (Mono's installutil), the assembly holding this installer.
+        /// </summary>
+        private string AssemblyPath
+        {
+            get { return Context != null && Context.Parameters[SETUP_FILE] != null ? Context.Parameters[SETUP_FILE] : GetType().Assembly.Location; }
+        }
         protected override void OnAfterInstall(System.Collections.IDictionary savedState)
         {
             //创建授权信息等
@@ -56,7 +64,7 @@ namespace CalmeVik.BRIMETEC
                 // "assemblypath" holds the full path of the installed assembly. Its directory plus
                 // "\\" gives the install folder with a trailing separator, so file names can be
                 // appended directly, e.g. C:\App\BRIMETEC.exe becomes C:\App\.
-                string fileAssem = Context.Parameters[BRIMETECInstaller.SETUP_FILE].ToString();
+                string fileAssem = AssemblyPath;
                 string path = System.IO.Path.GetDirectoryName(fileAssem) + "\\";
                 CreateInstallerFile(path);
                 CreateRegedit(path);
@@ -172,7 +180,7 @@ namespace CalmeVik.BRIMETEC
         }
         public void DeleteInstallerFile()
         {
-            string fileAssem = Context.Parameters[BRIMETECInstaller.SETUP_FILE].ToString();
+            string fileAssem = AssemblyPath;
             string path = System.IO.Path.GetDirectoryName(fileAssem) + "\\";            
 
             // File.Delete does nothing when the file is absent, so a partly created set still
