@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using CalmeVik.BRIMETEC.Common;
@@ -13,7 +11,7 @@ using Xunit;
 
 namespace BRIMETEC.Tests
 {
-    /// <summary>Start-up: login and registration (the SQL Server stand-in from stubs/start must be up).</summary>
+    /// <summary>Start-up: login and registration (the stand-ins of stubs/start must be up).</summary>
     public class StartTests
     {
         static object Field(object form, string name)
@@ -101,13 +99,6 @@ namespace BRIMETEC.Tests
             MakeFile.State = "Book";
             MakeFile.ValidDate = DateTime.Now.AddDays(30).ToString("yyyy-MM-dd");
             MakeFile.Write(verification, SecurityDES.GetYearBytes(""));
-            Process server = null;
-            if (!Listening(8091))
-            {
-                string script = Path.GetFullPath(app + "../../stubs/LicenceServer/licence_server.py");
-                server = Process.Start(new ProcessStartInfo("/usr/bin/python3", script) { UseShellExecute = false, RedirectStandardOutput = true });
-                for (int i = 0; i < 50 && !Listening(8091); i++) System.Threading.Thread.Sleep(100);
-            }
             try
             {
                 DataBaseInfo.IsRegister = false;
@@ -130,16 +121,9 @@ namespace BRIMETEC.Tests
             }
             finally
             {
-                if (server != null) server.Kill();
                 File.Delete(info);
                 File.Delete(verification);
             }
-        }
-
-        static bool Listening(int port)
-        {
-            try { using (new TcpClient("127.0.0.1", port)) return true; }
-            catch (SocketException) { return false; }
         }
     }
 }
