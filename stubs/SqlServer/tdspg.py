@@ -637,6 +637,7 @@ class Session:
         if s[2][:1] == '@': db = self.vars[s[2][1:].lower()].strip("'").lower()
         if fi and s[fi + 2][:1] == '@': path = self.vars[s[fi + 2][1:].lower()].strip("'")
         if not path: raise SqlError(3201, 'Cannot open backup device. No file given.')
+        path = path.replace('\\', '/')  # the callers' Windows separators
         if k == 'backup':
             p = subprocess.run(['pg_dump', '-Fc', '-f', path, db], capture_output=True, text=True)
             if p.returncode: raise SqlError(3201, "Cannot open backup device '%s'. %s BACKUP DATABASE is terminating abnormally." % (path, p.stderr.strip()))
