@@ -8,6 +8,7 @@ using CrystalDecisions.Windows.Forms;
 using CalmeVik.BRIMETEC.Common;
 using CalmeVik.BRIMETEC.DBUtility;
 using CalmeVik.BRIMETEC.Facade; 
+using CalmeVik.BRIMETEC.Model;
 
 namespace CalmeVik.BRIMETEC.Windows.Report
 {
@@ -35,9 +36,9 @@ namespace CalmeVik.BRIMETEC.Windows.Report
         public delegate void CompleteHandler(int present);
         /// <summary>
         /// A handler receives the progress value. 100 is sent both at the end of Show and on
-        /// failure.
+        /// failure. With no handler attached the progress goes nowhere.
         /// </summary>
-        public static event CompleteHandler Completed;
+        public static event CompleteHandler Completed = delegate { };
 
         /// <summary>
         /// 建立进货计划报表
@@ -467,7 +468,7 @@ namespace CalmeVik.BRIMETEC.Windows.Report
                     reportDocument.SetDataSource(chkTable);
                 }
                 else
-                    reportDocument.SetDataSource(SQLHelper.ExecuteDataTable(string.Format("CheckMdcStorageReport", start.Date.ToString(), end.Date.ToString())));
+                    reportDocument.SetDataSource(SQLHelper.ExecuteDataTable("CheckMdcStorageReport", true, param));
                 Completed(75);
                 Show(title, true);
             }
@@ -538,7 +539,7 @@ namespace CalmeVik.BRIMETEC.Windows.Report
                 if (chkTable != null)
                     reportDocument.SetDataSource(chkTable);
                 else
-                    reportDocument.SetDataSource(SQLHelper.ExecuteDataTable(string.Format("CheckMdcChsStorageReport", start.Date.ToString(), end.Date.ToString())));
+                    reportDocument.SetDataSource(SQLHelper.ExecuteDataTable("CheckMdcChsStorageReport", true, param));
                 Completed(75);
 
                 Show(title, true);
@@ -1061,6 +1062,77 @@ namespace CalmeVik.BRIMETEC.Windows.Report
         }
 
         /// <summary>
+        /// 建立药品入库单
+        /// </summary>
+        /// <param name="paperSize">纸张尺寸</param>
+        /// <param name="mdcInVouchersView">入库单据</param>
+        public static void InStorageReport(BRIMETEC_PaperSize paperSize, MdcInVouchersView mdcInVouchersView)
+        {
+            InStorageReport(paperSize, mdcInVouchersView, "药品入库单", "InStorageReport.rpt", true);
+        }
+
+        /// <summary>
+        /// 建立中药入库单
+        /// </summary>
+        /// <param name="paperSize">纸张尺寸</param>
+        /// <param name="mdcInVouchersView">入库单据</param>
+        public static void InChsStorageReport(BRIMETEC_PaperSize paperSize, MdcInVouchersView mdcInVouchersView)
+        {
+            InStorageReport(paperSize, mdcInVouchersView, "中药入库单", "InChsStorageReport.rpt", false);
+        }
+
+        /// <summary>
+        /// The voucher header goes into the report parameters. The lines are the voucher's
+        /// pending in-storage lines, or its posted history lines once it has been stored.
+        /// </summary>
+        private static void InStorageReport(BRIMETEC_PaperSize paperSize, MdcInVouchersView voucher, string title, string reportFile, bool isMdc)
+        {
+            try
+            {
+                Completed(0);
+                CurReportViewer = new CrystalReportViewer();
+                reportDocument = new ReportDocument();
+                Completed(5);
+                reportDocument.Load(GetReportPath(paperSize) + reportFile);
+                Completed(10);
+                if (SysDispositionFCD.ReportPrinter != "默认打印机")
+                {
+                    reportDocument.PrintOptions.PrinterName = SysDispositionFCD.ReportPrinter;
+                }
+                if (SysDispositionFCD.A4_RawKind > -1) reportDocument.PrintOptions.PaperSize = (PaperSize)SysDispositionFCD.A4_RawKind;
+                Completed(20);
+                CurReportViewer.ReportSource = reportDocument;
+                ParameterFields parameterFields = CurReportViewer.ParameterFieldInfo;
+                Completed(30);
+                object[,] values = {
+                    { "ReportTitle", title }, { "Company", RegisterInfo.Drugstore }, { "ID", voucher.ID },
+                    { "VoucherNo", voucher.VoucherNo }, { "InWorker", voucher.InWorker },
+                    { "VoucherDate", voucher.VoucherDate.ToString(DATE_FOMAT) }, { "SupplyFactory", voucher.SupplyFactory },
+                    { "InStorageType", voucher.InStorageType }, { "Memo", voucher.Memo } };
+                for (int i = 0; i < values.GetLength(0); i++)
+                {
+                    ParameterDiscreteValue parameterDiscreteValue = new ParameterDiscreteValue();
+                    parameterDiscreteValue.Value = values[i, 1] ?? "";
+                    parameterFields[(string)values[i, 0]].CurrentValues.Add(parameterDiscreteValue);
+                }
+                Completed(50);
+                InStorageFCD inStorageFCD = new InStorageFCD();
+                DataTable dt = isMdc ? inStorageFCD.GetInStorage(voucher.ID) : inStorageFCD.GetInChsStorage(voucher.ID);
+                if (dt.Rows.Count == 0)
+                    dt = isMdc ? inStorageFCD.GetInStorageByID(voucher.ID) : inStorageFCD.GetInChsStorageByID(voucher.ID);
+                reportDocument.SetDataSource(dt);
+                Completed(75);
+                Show(title, false);
+            }
+            catch (Exception e)
+            {
+                Dispose();
+                Completed(100);
+                throw e;
+            }
+        }
+
+        /// <summary>
         /// 药品交班销售明细报表
         /// </summary>
         /// <param name="worker">换班人(登录ID)</param>
@@ -1473,6 +1545,15 @@ namespace CalmeVik.BRIMETEC.Windows.Report
         /// <param name="title"></param>
         /// <param name="style"></param>
         /// <param name="tbl"></param>
+        public static void MdcPriceTagReport(BRIMETEC_PaperSize paperSize, string title, string style)
+        {
+            // 打印已保存的药品价签列表
+            MdcPriceTagReport(paperSize, title, style, new StorageManageFCD().GetMdcPriceTag());
+        }
+
+        /// <summary>
+        /// 药品价格标签报表
+        /// </summary>
         public static void MdcPriceTagReport(BRIMETEC_PaperSize paperSize, string title, string style, DataTable tbl)
         {
           
@@ -1550,6 +1631,15 @@ namespace CalmeVik.BRIMETEC.Windows.Report
         /// <param name="title"></param>
         /// <param name="style"></param>
         /// <param name="tbl"></param>
+        public static void MdcChsPriceTagReport(BRIMETEC_PaperSize paperSize, string title, string style)
+        {
+            // 打印已保存的中药价签列表
+            MdcChsPriceTagReport(paperSize, title, style, new StorageManageFCD().GetMdcChsPriceTag());
+        }
+
+        /// <summary>
+        /// 中药价格标签报表
+        /// </summary>
         public static void MdcChsPriceTagReport(BRIMETEC_PaperSize paperSize, string title, string style, DataTable tbl)
         {
           
