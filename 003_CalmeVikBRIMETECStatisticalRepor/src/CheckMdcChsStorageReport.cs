@@ -10,7 +10,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 
 using CalmeVik.BRIMETEC.StatisticalReport.Common;
-using CalmeVik.BRIMETEC.Service;
 using CalmeVik.BRIMETEC.Facade;
 using CalmeVik.BRIMETEC.Model;
 

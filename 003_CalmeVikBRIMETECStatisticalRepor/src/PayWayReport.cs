@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using CrystalDecisions.Windows.Forms;
 using System.Data;
 using CalmeVik.BRIMETEC.Facade;
-using CalmeVik.BRIMETEC.StatisticalReport.BLL;
 
 namespace CalmeVik.BRIMETEC.StatisticalReport
 {

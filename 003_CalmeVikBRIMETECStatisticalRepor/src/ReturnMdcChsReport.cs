@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using CalmeVik.BRIMETEC.DBUtility;
 using CrystalDecisions.Shared;
 using System.Data;
-using CalmeVik.BRIMETEC.StatisticalReport.BLL;
 
 namespace CalmeVik.BRIMETEC.StatisticalReport
 {

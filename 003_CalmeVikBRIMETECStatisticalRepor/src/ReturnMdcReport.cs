@@ -8,7 +8,6 @@ using CalmeVik.BRIMETEC.Facade;
 using System.Data.SqlClient;
 using CalmeVik.BRIMETEC.DBUtility;
 using System.Data;
-using CalmeVik.BRIMETEC.StatisticalReport.BLL;
 
 namespace CalmeVik.BRIMETEC.StatisticalReport
 {
