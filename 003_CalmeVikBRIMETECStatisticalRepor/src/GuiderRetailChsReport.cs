@@ -64,6 +64,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             CurReportDocument = new ReportDocument();
             this.Completed(10);
             CurReportDocument.Load(GetReportPath(Report_PaperSize.A4) + "GuiderRetailReport.rpt");
+            this.CurReportViewer.DrillDownSubreport += new DrillSubreportEventHandler(GuiderChs_DrillDownSubreport);
             this.CurReportViewer.ShowGroupTreeButton = false;
             this.CurReportViewer.DisplayGroupTree = false;
             this.Completed(20);
@@ -134,16 +135,16 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             ParameterDiscreteValue endValue = view1.ParameterFieldInfo["EndDate"].CurrentValues[0] as ParameterDiscreteValue;
             // GuideRecord is kept by the RIGHT JOIN even when Consumption has no row. SumPay
             // treats Discount as a percent, e.g. price 20 × count 2 × 80 / 100 = 32.
-            string strSql = @"SELECT   (select Name from BaseInfo Where (MdsType='X' and NodeType='DW' and Code =Retail.UnitCode)) as Unit ,
-                                    (select Name from BaseInfo Where (MdsType='X' and NodeType='SC' and Code =MdcRoom.ProductionFactoryCode )) as ProductionFactory ,       
-                                     Retail.BarCode,  Retail.[Count],    Retail.InPrice,OutPrice*[Count]*Retail.Discount/100 as  SumPay,
-                                       Retail.OutPrice,  Retail.Discount,  Retail.RetailDate,  MdcRoom.Name, 
-                                       MdcRoom.LicenseTitle,  MdcRoom.Standards, 
+            string strSql = @"SELECT   (select Name from BaseInfo Where (MdsType='Z' and NodeType='DW' and Code =RetailChs.UnitCode)) as Unit ,
+                                    (select Name from BaseInfo Where (MdsType='X' and NodeType='SC' and Code =MdcChsRoom.ProductionFactoryCode )) as ProductionFactory ,       
+                                     RetailChs.ChsMdcID as BarCode,  RetailChs.[Count],    RetailChs.InPrice,OutPrice*[Count]*RetailChs.Discount/100 as  SumPay,
+                                       RetailChs.OutPrice,  RetailChs.Discount,  RetailChs.RetailDate,  MdcChsRoom.Name, 
+                                       MdcChsRoom.Standards, 
                                        GuideRecord.Guider, 
                                        GuideRecord.ConsumptionID, 
                                        Consumption.Worker as [Work]
-                                FROM (Consumption RIGHT JOIN (GuideRecord LEFT JOIN Retail ON GuideRecord.ConsumptionID = Retail.ConsumptionID) ON Consumption.ID = GuideRecord.ConsumptionID) LEFT JOIN MdcRoom ON Retail.BarCode = MdcRoom.BarCode
-                                where Retail.RetailDate>=@startDate and Retail.RetailDate<=@endDate  order by Retail.RetailDate ,GuideRecord.ConsumptionID";
+                                FROM (Consumption RIGHT JOIN (GuideRecord LEFT JOIN RetailChs ON GuideRecord.ConsumptionID = RetailChs.ConsumptionID) ON Consumption.ID = GuideRecord.ConsumptionID) LEFT JOIN MdcChsRoom ON RetailChs.ChsMdcID = MdcChsRoom.ID
+                                where RetailChs.RetailDate>=@startDate and RetailChs.RetailDate<=@endDate  order by RetailChs.RetailDate ,GuideRecord.ConsumptionID";
             SqlParameter[] sqlParams = new SqlParameter[]
             {
                 new SqlParameter("@startDate", startValue.Value.ToString()),

@@ -66,6 +66,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             CurReportDocument = new ReportDocument();
             this.Completed(10);
             CurReportDocument.Load(GetReportPath(Report_PaperSize.A4) + "GuiderRetailReport.rpt");
+            this.CurReportViewer.DrillDownSubreport += new DrillSubreportEventHandler(Guider_DrillDownSubreport);
             this.CurReportViewer.ShowGroupTreeButton = false;
             this.CurReportViewer.DisplayGroupTree = false;
             this.Completed(20);

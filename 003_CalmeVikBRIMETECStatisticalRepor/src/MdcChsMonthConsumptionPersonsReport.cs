@@ -169,11 +169,11 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             #endregion
 
             #region  连接数据库，生成查询数据集
-            // Z prefix selects Chinese-medicine visits; grouping by month number alone merges the
-            // same month across years, e.g. March of two years both under 3.
+            // Z prefix selects Chinese-medicine visits; one row per month of each year, e.g. March
+            // of two years as two rows 3.
             this.CurReportDocument.SetDataSource(
                                                     SQLHelper.ExecuteDataTable(@"select count(ID) as PersonTimes,count(ConsumptionID ) as MemberTimes  ,month(PayDate)  as [Date] from Consumption  left  OUTER JOIN MemberConsumption on Consumption.ID=MemberConsumption.ConsumptionID  
-                                    where(PayDate>=@StartDate and PayDate<=@EndDate and ID like 'Z%')  group by month(PayDate)  order by month(PayDate)  ",
+                                    where(PayDate>=@StartDate and PayDate<=@EndDate and ID like 'Z%')  group by year(PayDate), month(PayDate)  order by year(PayDate), month(PayDate)  ",
                                                         new SqlParameter[] { new SqlParameter("@StartDate", start.Date), new SqlParameter("@EndDate", enden.Date) })
                                                  );
             #endregion

@@ -173,13 +173,13 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             #endregion
 
             #region  连接数据库，生成查询数据集
-            // Groups by month number alone, so a range crossing a year merges the same month of
-            // both years: March 2023 and March 2024 both fall under 3. Member visits are counted
+            // One row per month of each year; Date shows the month number, so March 2023 and
+            // March 2024 are two rows 3. Member visits are counted
             // by the non-null ConsumptionID from the outer join; X prefix selects Western
             // medicine.
             this.CurReportDocument.SetDataSource(
                                                     SQLHelper.ExecuteDataTable(@"select count(ID) as PersonTimes,count(ConsumptionID ) as MemberTimes  ,month(PayDate) as [Date] from Consumption  left  OUTER JOIN MemberConsumption on Consumption.ID=MemberConsumption.ConsumptionID  
-                                    where(PayDate>=@StartDate and PayDate<=@EndDate and ID like 'X%')  group by month(PayDate)  order by month(PayDate) ",
+                                    where(PayDate>=@StartDate and PayDate<=@EndDate and ID like 'X%')  group by year(PayDate), month(PayDate)  order by year(PayDate), month(PayDate) ",
                                                         new SqlParameter[] { new SqlParameter("@StartDate", start.Date), new SqlParameter("@EndDate", enden.Date) })
                                                  );
             #endregion

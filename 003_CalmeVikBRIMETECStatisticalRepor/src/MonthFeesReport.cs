@@ -160,11 +160,11 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
                 new CrystalDecisions.Shared.ParameterDiscreteValue();
             curParameterCurUser.Value = CompanyName;
             pReportFfields["Company"].CurrentValues.Add(curParameterCurUser);
-            // Rows are keyed by month number 1 to 12 only, so a range spanning two years adds
-            // matching months together, for example March of both years into row 3.
+            // One row per month of each year; DateName shows the month number, so a range
+            // spanning two years lists March of both years as two rows 3.
             CurReportDocument.SetDataSource(
                 SQLHelper.ExecuteDataTable(
-               "SELECT month(PayDate)  as [DateName], sum(Pay) as SumPay  FROM ItemFees where(PayDate>=@StartDate and PayDate<=@EndDate)   group by  month(PayDate) order by month(PayDate)",
+               "SELECT month(PayDate)  as [DateName], sum(Pay) as SumPay  FROM ItemFees where(PayDate>=@StartDate and PayDate<=@EndDate)   group by  year(PayDate), month(PayDate) order by year(PayDate), month(PayDate)",
                new SqlParameter[] { new SqlParameter("@StartDate", curDateStart.Date), new SqlParameter("@EndDate", curDateEnd.Date) }));
             completedHandler(70);
             // Render only after every parameter and the data table are in place.

@@ -150,7 +150,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             // Time of day is kept, so ReturnDate<=@EndDate excludes returns later in the end day
             // than the picked time.
             SqlParameter StartDate = new SqlParameter("@StartDate", SqlDbType.DateTime);
-            StartDate.Value = start;
+            StartDate.Value = start.Date;
             SqlParameter EndDate = new SqlParameter("@EndDate", SqlDbType.DateTime);
             EndDate.Value = end;
             SqlParameter[] spBase = { StartDate, EndDate};
