@@ -21,14 +21,14 @@ namespace CalmeVik.BRIMETEC.Windows.Report
         /// </summary>
         private const string DATE_FOMAT = "yyyy年MM月dd日";
         /// <summary>
-        /// This holds only the most recently built report. Dispose and the form-closed handler act
-        /// on whatever document it holds at that moment.
+        /// This holds only the most recently built report. Dispose acts on whatever document it
+        /// holds at that moment; the form-closed handler closes the document of its own window.
         /// </summary>
         private static ReportDocument reportDocument = null;
 
         /// <summary>
         /// A new viewer is created for each report. The drill-down handlers read the source of
-        /// whichever viewer this field holds.
+        /// the viewer that was drilled.
         /// </summary>
         public static CrystalReportViewer CurReportViewer = new CrystalReportViewer();
 
@@ -324,10 +324,10 @@ namespace CalmeVik.BRIMETEC.Windows.Report
         private static void MdcRoom_DrillDownSubreport(object source, DrillSubreportEventArgs e)
         {
             string sql = @"SELECT * FROM MdcBatchView";
-            // This always works on the viewer's current source, so drilling refreshes subreport 0
-            // of whatever report is being shown. The shared field is pointed at that same
+            // This works on the source of the viewer that was drilled, so drilling refreshes
+            // subreport 0 of the report in that window. The shared field is pointed at that same
             // document.
-            reportDocument = (CurReportViewer.ReportSource as ReportDocument);
+            reportDocument = (DrillViewer(source).ReportSource as ReportDocument);
 
             // Subreport data is loaded from MdcBatchView on every drill-down, not when the report
             // is built.
@@ -336,12 +336,22 @@ namespace CalmeVik.BRIMETEC.Windows.Report
 
 
         /// <summary>
+        /// The viewer holding the page that raised a drill-down.
+        /// </summary>
+        private static CrystalReportViewer DrillViewer(object source)
+        {
+            Control control = source as Control;
+            while (!(control is CrystalReportViewer)) control = control.Parent;
+            return (CrystalReportViewer)control;
+        }
+
+        /// <summary>
         /// 子报表下延处理事件
         /// </summary> 
         private static void MdcChsRoom_DrillDownSubreport(object source, DrillSubreportEventArgs e)
         {
             string sql = @"SELECT   *   FROM MdcChsBatchView";
-            reportDocument = (CurReportViewer.ReportSource as ReportDocument);
+            reportDocument = (DrillViewer(source).ReportSource as ReportDocument);
 
             // Subreport 0 is refilled from MdcChsBatchView on every drill-down.
             reportDocument.Subreports[0].SetDataSource(SQLHelper.ExecuteDataTable(sql));
@@ -972,8 +982,10 @@ namespace CalmeVik.BRIMETEC.Windows.Report
         /// </summary>
         private static void FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Closing the report window releases the document held at that moment.
-            Dispose();
+            // Closing the report window releases the document that window shows.
+            ReportDocument document = ((CrystalReportViewer)((Form)sender).Controls[0]).ReportSource as ReportDocument;
+            document.Close();
+            if (document == reportDocument) reportDocument = null;
         }
 
         /// <summary>
@@ -986,7 +998,7 @@ namespace CalmeVik.BRIMETEC.Windows.Report
             Completed(80);
             Form reportForm = new Form();
 
-            // Dispose is hooked here, so closing the window releases the report.
+            // The form-closed handler is hooked here, so closing the window releases its report.
             reportForm.FormClosed += new FormClosedEventHandler(FormClosed);
             reportForm.WindowState = FormWindowState.Maximized;
             reportForm.FormBorderStyle = FormBorderStyle.FixedDialog;
