@@ -234,5 +234,46 @@ namespace BRIMETEC.Tests
             File.Delete(csv);
             File.Delete(xls);
         }
+        [Fact]
+        public void RoleRightsShapeTheScreen()
+        {
+            // A role with only 西药查看 and 西药修改 (X1101, X1103): no Chinese page, no delete, no export.
+            const int roleID = 9101;
+            CalmeVik.BRIMETEC.BLL.RolePermissionBLL rights = new CalmeVik.BRIMETEC.BLL.RolePermissionBLL();
+            rights.Delete(roleID);
+            foreach (string code in new[] { "X1101", "X1103" })
+            {
+                RolePermission right = new RolePermission();
+                right.RoleID = roleID;
+                right.Code = code;
+                rights.Insert(right);
+            }
+            try
+            {
+                string barCode = AddMedicine("测试甘草片");
+                UserLogin.RoleID = roleID;
+                StorageManageFrm frm = new StorageManageFrm();
+                frm.Show();
+                Pump();
+                TabControl tabs = (TabControl)Field(frm, "tbcMedicine");
+                DataGridView grid = (DataGridView)Field(frm, "dgveStorageManage");
+                bool chsPage = tabs.TabPages.Contains((TabPage)Field(frm, "tabChsMdcPage"));
+                bool mdcPage = tabs.TabPages.Contains((TabPage)Field(frm, "tabMdcPage"));
+                bool edit = grid.Columns["Edit"].Visible, delete = grid.Columns["Delete"].Visible;
+                bool excel = ((Button)Field(frm, "btnExcel")).Enabled;
+                frm.Close();
+
+                Assert.True(mdcPage);
+                Assert.False(chsPage);
+                Assert.True(edit);
+                Assert.False(delete);
+                Assert.False(excel);
+            }
+            finally
+            {
+                rights.Delete(roleID);
+                UserLogin.RoleID = 0;
+            }
+        }
     }
 }
