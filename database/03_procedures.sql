@@ -138,24 +138,24 @@ WHERE MdcChsRoom.ID=SumCheck.ChsMdcID
 ORDER BY TypeCode, MdcChsRoom.ID
 GO
 -- Run as a bare command text without parameters (ReportTemplate.CheckMdc(Chs)StorageReport): every check row.
-CREATE PROCEDURE CheckMdcStorageReport AS
+CREATE PROCEDURE CheckMdcStorageReport @StartDate datetime, @EndDate datetime AS
 SELECT (select Name from BaseInfo where MdsType='X' and NodeType='FL' and Code=MdcRoom.TypeCode) as Type,
  (select Name from BaseInfo where MdsType='X' and NodeType='DW' and Code=Retail.UnitCode) as Unit,
  (select Name from BaseInfo where MdsType='X' and NodeType='SC' and Code=MdcRoom.ProductionFactoryCode) as ProductionFactory,
  (select Worker from Consumption where ID=Retail.ConsumptionID) as Worker,
  Retail.ConsumptionID, Retail.BarCode, MdcRoom.Name, MdcRoom.Standards, -Retail.[Count] as CheckCount, Retail.InPrice, Retail.OutPrice, Retail.RetailDate, Retail.InStorageDate
 FROM Retail LEFT JOIN MdcRoom ON MdcRoom.BarCode=Retail.BarCode
-WHERE Retail.ConsumptionID like 'PX%'
+WHERE Retail.ConsumptionID like 'PX%' AND Retail.RetailDate between @StartDate and @EndDate
 ORDER BY Retail.RetailDate, Retail.BarCode
 GO
-CREATE PROCEDURE CheckMdcChsStorageReport AS
+CREATE PROCEDURE CheckMdcChsStorageReport @StartDate datetime, @EndDate datetime AS
 SELECT (select Name from BaseInfo where MdsType='Z' and NodeType='FL' and Code=MdcChsRoom.TypeCode) as Type,
  (select Name from BaseInfo where MdsType='Z' and NodeType='DW' and Code=RetailChs.UnitCode) as Unit,
  (select Name from BaseInfo where MdsType='Z' and NodeType='CD' and Code=MdcChsRoom.ProductionAreaCode) as ProductionArea,
  (select Worker from Consumption where ID=RetailChs.ConsumptionID) as Worker,
  RetailChs.ConsumptionID, RetailChs.ChsMdcID as ID, MdcChsRoom.Name, MdcChsRoom.Standards, -RetailChs.[Count] as CheckCount, RetailChs.InPrice, RetailChs.OutPrice, RetailChs.RetailDate, RetailChs.InStorageDate
 FROM RetailChs LEFT JOIN MdcChsRoom ON MdcChsRoom.ID=RetailChs.ChsMdcID
-WHERE RetailChs.ConsumptionID like 'PZ%'
+WHERE RetailChs.ConsumptionID like 'PZ%' AND RetailChs.RetailDate between @StartDate and @EndDate
 ORDER BY RetailChs.RetailDate, RetailChs.ChsMdcID
 GO
 -- 购销存登记卡: every stock-in and every sale/out/check of one medicine, in date order.
