@@ -6,6 +6,7 @@ using CalmeVik.BRIMETEC.BLL;
 using CalmeVik.BRIMETEC.Common;
 using CalmeVik.BRIMETEC.Facade;
 using CalmeVik.BRIMETEC.Register;
+using CalmeVik.BRIMETEC.StatisticalReport;
 using CalmeVik.BRIMETEC.Windows.EnterStorage;
 using CalmeVik.BRIMETEC.Windows.Login;
 using CalmeVik.BRIMETEC.Windows.Member;
@@ -195,6 +196,7 @@ namespace CalmeVik.BRIMETEC
             // 
             this.mnuReport.Name = "mnuReport";
             this.mnuReport.Text = "统计报表(&R)";
+            this.mnuReport.Click += new System.EventHandler(this.mnuReport_Click);
             // 
             // stsMain
             // 
@@ -501,6 +503,20 @@ namespace CalmeVik.BRIMETEC
                 MemberCardFrm memberCardFrm = new MemberCardFrm();
                 memberCardFrm.Completed += new MemberCardFrm.CompleteHandler(Completing);
                 ShowChild(memberCardFrm);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void mnuReport_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ReportHubFrm reportHubFrm = new ReportHubFrm();
+                reportHubFrm.Completed += new CalmeVik.BRIMETEC.StatisticalReport.Common.CompleteHandler(Completing);
+                ShowChild(reportHubFrm);
             }
             catch (Exception ex)
             {
