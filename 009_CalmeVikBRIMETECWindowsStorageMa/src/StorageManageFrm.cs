@@ -43,7 +43,8 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
             InitializeComponent();
 
             GetRolePermission();
-            SelectRoomPermission = mdcRoomPermission;
+            // Without the Western View right that page is removed, and the screen opens on the Chinese page.
+            SelectRoomPermission = mdcRoomPermission.View ? mdcRoomPermission : mdcChsRoomPermission;
 
             // 表格列须在绑定数据前建立
             InitMdcGrid();
@@ -63,7 +64,10 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
             InitTypeTree(tvwMedicine, "西药", CommonFCD.GetMdsType());
             InitTypeTree(tvwChsMedicine, "中药", CommonFCD.GetMdsChsType());
 
-            InitMdcCombox();
+            if (SelectRoomPermission == mdcRoomPermission)
+                InitMdcCombox();
+            else
+                InitMdcChsCombox();
             CheckRolePermission();
         }
 
