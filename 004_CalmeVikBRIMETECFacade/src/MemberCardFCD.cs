@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using CalmeVik.BRIMETEC.BLL;
+using CalmeVik.BRIMETEC.Model;
 
 namespace CalmeVik.BRIMETEC.Facade
 {
@@ -67,6 +68,51 @@ namespace CalmeVik.BRIMETEC.Facade
         public DataTable MemberCardClearFraction()
         {
             return memberCardBLL.MemberCardClearFraction();
+        }
+
+        /// <summary>
+        /// 申请诊疗卡
+        /// </summary>
+        public int Insert(MemberCard memberCard)
+        {
+            return memberCardBLL.Insert(memberCard);
+        }
+
+        /// <summary>
+        /// 修改诊疗卡（按身份证号）
+        /// </summary>
+        public int Update(MemberCard memberCard)
+        {
+            return memberCardBLL.Update(memberCard);
+        }
+
+        public bool IsExistIdentity(string identity)
+        {
+            return memberCardBLL.IsExistIdentity(identity);
+        }
+
+        /// <summary>
+        /// 挂失、注销、启用
+        /// </summary>
+        public int UpdateMemberCardState(string identityCard, bool isEffective, char cardState, DateTime stateChangeDate, string worker)
+        {
+            return memberCardBLL.Update(identityCard, isEffective, cardState, stateChangeDate, worker);
+        }
+
+        /// <summary>
+        /// 修改卡内余额和积分
+        /// </summary>
+        public int UpdateMemberCard(string id, string identityCard, float cash, float fraction)
+        {
+            return memberCardBLL.Update(id, identityCard, cash, fraction);
+        }
+
+        /// <summary>
+        /// 充值记录
+        /// </summary>
+        public int InsertMemberFillCash(MemberFillCash memberFillCash)
+        {
+            return memberCardBLL.InsertMemberFillCash(memberFillCash);
         }
     }
 }

@@ -78,6 +78,7 @@ namespace CalmeVik.BRIMETEC.Windows.Member
                 if (login.ShowDialog() != DialogResult.OK)
                 {
                     Application.Exit();
+                    return;
                 }
             }
 
@@ -307,7 +308,7 @@ namespace CalmeVik.BRIMETEC.Windows.Member
             // Builds the columns for the consumption grid. The Fraction and Consumption column
             // names must stay as they are, because ShowMemberConsumptionInfo adds up cells under
             // those names.
-            dgvMemberFillCash.Columns.Clear();
+            dgvMemberConsumption.Columns.Clear();
 
             NumTextColumn noCardIDColumn = new NumTextColumn();
             noCardIDColumn.HeaderText = "诊疗号";
@@ -634,7 +635,8 @@ namespace CalmeVik.BRIMETEC.Windows.Member
             decimal cardCash = 0;
             foreach (DataGridViewRow cashRow in dgveMemberCard.Rows)
             {
-                cardCash += Convert.ToDecimal(cashRow.Cells["Cash"].Value);
+                if (cashRow.Cells["Cash"].Value != DBNull.Value)
+                    cardCash += Convert.ToDecimal(cashRow.Cells["Cash"].Value);
             }
 
             // The total is always shown with two decimals, for example 0 becomes 0.00.
@@ -672,7 +674,8 @@ namespace CalmeVik.BRIMETEC.Windows.Member
             float fillSum = 0;
             for (int i = 0; i < fillCounts; i++)
             {
-                fillSum += Convert.ToSingle(dgvMemberFillCash.Rows[i].Cells["Cash"].Value);
+                if (dgvMemberFillCash.Rows[i].Cells["Cash"].Value != DBNull.Value)
+                    fillSum += Convert.ToSingle(dgvMemberFillCash.Rows[i].Cells["Cash"].Value);
             }
             lblFillSum.Text = string.Format(fillCaption + "总额：{0} 元", fillSum);
         }
