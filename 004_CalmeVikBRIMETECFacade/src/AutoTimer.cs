@@ -45,9 +45,8 @@ namespace CalmeVik.BRIMETEC.Facade
                 int p=(dtAutoWork.Rows.IndexOf(row))*100/icount;
                 Completeing(p);
                 // The points are split into whole cash units and a remainder. With ReturnBase 100
-                // and Fraction 250, the float division gives 2.5, which is added to cash in full,
-                // and the remainder left is 50.
-                float sum = float.Parse(row["Fraction"].ToString()) / SysDispositionFCD.ReturnBase;
+                // and Fraction 250, 2 is added to cash and the remainder left is 50.
+                float sum = (float)Math.Floor(float.Parse(row["Fraction"].ToString()) / SysDispositionFCD.ReturnBase);
                 float fsurplus = float.Parse(row["Fraction"].ToString()) % SysDispositionFCD.ReturnBase;
                 float totalcash = float.Parse(row["Cash"].ToString()) + sum;
                 string id = row["ID"].ToString();

@@ -32,9 +32,13 @@ namespace CalmeVik.BRIMETEC.Windows.Member
                 AddRetail(list, consumptionID);
                 return list;
             }
-            foreach (DataRow dr in returnedMedicineFCD.GetRetailFeesItems(consumptionID).Rows)
-                AddRetail(list, dr["ItemID"].ToString());
-            DataTable fees = returnedMedicineFCD.GetRetailFees(consumptionID);
+            foreach (DataRow dr in returnedMedicineFCD.GetRetailFees(consumptionID).Rows)
+            {
+                string itemID = dr["ItemID"].ToString();
+                if (itemID.IndexOf("X") == 0 || itemID.IndexOf("Z") == 0)
+                    AddRetail(list, itemID);
+            }
+            DataTable fees = returnedMedicineFCD.GetRetailFeesItems(consumptionID);
             fees.Columns["Price"].ColumnName = "OutPrice";
             fees.Columns["PayDate"].ColumnName = "RetailDate";
             list.Merge(fees, false, MissingSchemaAction.Add);

@@ -286,7 +286,12 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
             // When the consumption has no identity card, the member panel keeps its previous
             // contents.
             if (!("" == mc.IdentityCard || null == mc.IdentityCard))
+            {
                 this.ShowMember(returnedMedicineFCD.GetMemberCardByIdentity(mc.IdentityCard));
+                // The points this bill earned, taken off the card when it is voided.
+                this.nebCurFraction.Text = mc.Fraction.ToString();
+                this.nebAllFraction.Text = Convert.ToString(float.Parse(nebFraction.Text) - mc.Fraction);
+            }
         }
 
         /// <summary>
@@ -391,9 +396,9 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
                 var empConsumption = mc.Consumption;
                 var userID = this.txtUserID.Text;
                 var identityCard = this.txtIdentity.Text;
-                // These values were filled by ShowMember and RePMCompute when the bill was loaded.
-                // float.Parse throws on an empty box, and the click handler catches and shows
-                // that.
+                // These values were filled by GetMember, ShowMember and RePMCompute when the bill
+                // was loaded. float.Parse throws on an empty box, and the click handler catches
+                // and shows that.
                 var curFraction = float.Parse(this.nebCurFraction.Text);
                 var curPay = float.Parse(this.nebCurPay.Text);
                 returnedMedicineFCD.ReturnMemberConsumption(medicineID, curFraction, curPay);
@@ -551,7 +556,7 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
                     dgvReturn.Columns.Clear();
                     InitGridOutPatientsFees();
 
-                    dgvReturn.DataSource = returnedMedicineFCD.GetRetailFees(lblItemID.Text);
+                    dgvReturn.DataSource = returnedMedicineFCD.GetRetailFeesItems(lblItemID.Text);
 
                     var mc = returnedMedicineFCD.GetMemberConsumption(lblItemID.Text);
                     // The bill counts as a card bill only when its card consumption is above zero.
