@@ -206,6 +206,33 @@ namespace BRIMETEC.Tests
         }
 
         [Fact]
+        public void ConsumptionOfTheCardAndItsDetail()
+        {
+            NewCard(0, 0);
+            string bill = Bill("000002", 30, 15);
+            using (MemberCardFrm frm = new MemberCardFrm())
+            {
+                frm.Show();
+                ((RadioButton)Ctl(frm, "rdoIdentityCard")).Checked = true;
+                Ctl(frm, "txtIdentityCard").Text = identity;
+                Call(frm, "btnFind_Click", null, EventArgs.Empty);
+                ((DataGridView)Ctl(frm, "dgveMemberCard")).Rows[0].Selected = true;
+                ((TabControl)Ctl(frm, "tabMember")).SelectedIndex = 2;
+                DataGridView consumption = (DataGridView)Ctl(frm, "dgvMemberConsumption");
+                Assert.Equal(new List<string> { bill }, Column(consumption, "ConsumptionID"));
+                Assert.Equal("消费总额：30元", Ctl(frm, "lblConsumption").Text);
+                consumption.Rows[0].Selected = true;
+                WhenShown<RetailList>(list =>
+                {
+                    Assert.Equal(new List<string> { "测试诊费" }, Column((DataGridView)Ctl(list, "dgvRetailList"), "Name"));
+                    list.Close();
+                });
+                Call(frm, "mnuItemDetail_Click", null, EventArgs.Empty);
+            }
+            AssertNoError();
+        }
+
+        [Fact]
         public void VoidABillThroughItsPayPlugIn()
         {
             TestPay pay = new TestPay();

@@ -1052,7 +1052,7 @@ namespace CalmeVik.BRIMETEC.Windows.Member
                         // Opening the page always resets the range to the past year, up to today,
                         // and discards any range set earlier.
                         dtpStart.Value = DateTime.Now.Date.AddYears(-1);
-                        dgvMemberConsumption.DataSource = memberCardFCD.GetMemberConsumption(cardIDTxt, cardNoTxt, dtpStart.Value, dtpEnd.Value);
+                        dgvMemberConsumption.DataSource = memberCardFCD.GetMemberConsumption(cardIDTxt, cardNoTxt, dtpStart.Value, dtpEnd.Value.Date.AddDays(1));
                         ShowMemberConsumptionInfo();
                         break;
                 }
@@ -1479,8 +1479,8 @@ namespace CalmeVik.BRIMETEC.Windows.Member
                 }
 
                 // Uses whatever range is in the pickers, which may have been changed since the
-                // page was opened.
-                dgvMemberConsumption.DataSource = memberCardFCD.GetMemberConsumption(cardIDTxt, cardNoTxt, dtpStart.Value, dtpEnd.Value);
+                // page was opened. The end day is included: the bound is the midnight after it.
+                dgvMemberConsumption.DataSource = memberCardFCD.GetMemberConsumption(cardIDTxt, cardNoTxt, dtpStart.Value, dtpEnd.Value.Date.AddDays(1));
                 ShowMemberConsumptionInfo();
             }
             catch (Exception ex)
