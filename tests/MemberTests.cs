@@ -81,6 +81,25 @@ namespace BRIMETEC.Tests
         }
 
         [Fact]
+        public void RolePermissionsOfTheMemberGroup()
+        {
+            Exec("DELETE FROM RolePermission WHERE RoleID=902");
+            Exec("INSERT INTO RolePermission(RoleID,Code) VALUES(902,'02'); INSERT INTO RolePermission(RoleID,Code) VALUES(902,'0205');" +
+                 "INSERT INTO RolePermission(RoleID,Code) VALUES(902,'0210')");
+            UserLogin.RoleID = 902;
+            using (MemberCardFrm frm = new MemberCardFrm())
+            {
+                MemberPermission permission = (MemberPermission)typeof(MemberCardFrm)
+                    .GetField("memberPermission", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                Assert.True(permission.Fill && permission.ToExcel);
+                Assert.False(permission.Login || permission.Edit || permission.Delete || permission.Lost);
+                Assert.True(Ctl(frm, "btnFill").Enabled);
+                Assert.False(Ctl(frm, "btnLogin").Enabled);
+                Assert.False(((DataGridView)Ctl(frm, "dgveMemberCard")).Columns["Delete"].Visible);
+            }
+        }
+
+        [Fact]
         public void IssuingTheSameIdentityCardTwiceIsRefused()
         {
             NewCard(0, 0);
