@@ -252,6 +252,19 @@ namespace BRIMETEC.Tests
         }
 
         [Fact]
+        public void VoidABillOfALostCardCompletes()
+        {
+            NewCard(5, 120);
+            memberCardFCD.UpdateMemberCardState(identity, false, '1', DateTime.Now, "Admin");
+            string bill = Bill("000002", 30, 15);
+            Void(bill);
+            AssertBillVoided(bill);
+            Assert.Equal(35f, Convert.ToSingle(Card()["Cash"]));
+            Assert.Contains(messages, m => m.Contains("该卡已经 挂失"));
+            AssertNoError();
+        }
+
+        [Fact]
         public void VoidABillThroughItsPayPlugIn()
         {
             TestPay pay = new TestPay();

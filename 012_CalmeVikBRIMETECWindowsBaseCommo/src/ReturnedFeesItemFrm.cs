@@ -320,12 +320,11 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
             this.nebFraction.Text = dr["Fraction"].ToString();
             this.nebCash.Text = dr["Cash"].ToString();
             this.nebDiscount.Text = dr["Discount"].ToString();
-            // For a card that is not "正常", staff are warned and the card totals are not
-            // recomputed. The void itself is still allowed.
+            // For a card that is not "正常", staff are warned. The void itself is still allowed, so
+            // the card totals are computed as for any card.
             if (this.txtCardState.Text != "正常")
             {
                 MessageBox.Show(string.Format("该卡已经 {0}！", this.txtCardState.Text), "提示");
-                return;
             }
             this.RePMCompute();
         }
@@ -573,7 +572,7 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
                     this.RePMCompute();
                     if (IsMember)
                     {
-                        // This loads the card fields and, for a normal card, runs RePMCompute
+                        // This loads the card fields and runs RePMCompute
                         // again. That second run sees the card cash, so the new-balance figure is
                         // right.
                         GetMember(lblItemID.Text);
