@@ -81,6 +81,37 @@ namespace BRIMETEC.Tests
         }
 
         [Fact]
+        public void EditACard()
+        {
+            NewCard(10, 20);
+            using (MemberCardFrm frm = new MemberCardFrm())
+            {
+                frm.Show();
+                ((RadioButton)Ctl(frm, "rdoIdentityCard")).Checked = true;
+                Ctl(frm, "txtIdentityCard").Text = identity;
+                Call(frm, "btnFind_Click", null, EventArgs.Empty);
+                DataGridView grid = (DataGridView)Ctl(frm, "dgveMemberCard");
+                grid.Rows[0].Selected = true;
+                WhenShown<MemberCardLogin>(dlg =>
+                {
+                    Assert.Equal("测试会员", Ctl(dlg, "txtName").Text);
+                    Ctl(dlg, "txtName").Text = "改名会员";
+                    Ctl(dlg, "nebDiscount").Text = "90";
+                    Call(dlg, "btnOK_Click", null, EventArgs.Empty);
+                });
+                Call(frm, "mnuItemEdit_Click", null, EventArgs.Empty);
+                Assert.Equal("改名会员", grid.Rows[0].Cells["Name"].Value);
+            }
+            DataRow card = Card();
+            Assert.Equal("改名会员", card["Name"]);
+            Assert.Equal(90, Convert.ToInt32(card["Discount"]));
+            Assert.Equal(10f, Convert.ToSingle(card["Cash"]));
+            Assert.Equal(20f, Convert.ToSingle(card["Fraction"]));
+            Assert.Equal("正常", card["CardState"]);
+            AssertNoError();
+        }
+
+        [Fact]
         public void RolePermissionsOfTheMemberGroup()
         {
             Exec("DELETE FROM RolePermission WHERE RoleID=902");
