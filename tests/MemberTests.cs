@@ -112,6 +112,22 @@ namespace BRIMETEC.Tests
         }
 
         [Fact]
+        public void ACardWithoutCashDoesNotBreakTheTotal()
+        {
+            NewCard(0, 0);
+            Exec("UPDATE MemberCard SET Cash=NULL WHERE IdentityCard=@P0", identity);
+            using (MemberCardFrm frm = new MemberCardFrm())
+            {
+                ((RadioButton)Ctl(frm, "rdoIdentityCard")).Checked = true;
+                Ctl(frm, "txtIdentityCard").Text = identity;
+                Call(frm, "btnFind_Click", null, EventArgs.Empty);
+                Assert.Equal("总金额： 0.00 元", Ctl(frm, "lblCardCash").Text);
+            }
+            Exec("UPDATE MemberCard SET Cash=0 WHERE IdentityCard=@P0", identity);
+            AssertNoError();
+        }
+
+        [Fact]
         public void RolePermissionsOfTheMemberGroup()
         {
             Exec("DELETE FROM RolePermission WHERE RoleID=902");
