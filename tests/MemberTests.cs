@@ -257,6 +257,46 @@ namespace BRIMETEC.Tests
         }
 
         [Fact]
+        public void ConsumptionReportOfTheCard()
+        {
+            NewCard(0, 0);
+            string consumption = "X" + identity.Substring(1);
+            Exec("INSERT INTO MemberConsumption(CardID,IdentityCard,Fraction,ConsumptionID,Consumption) VALUES(@P0,@P0,0,@P1,12.5)", identity, consumption);
+            Exec("INSERT INTO Retail(BarCode,[Count],UnitCode,InPrice,OutPrice,ConsumptionID,Discount,PriceCode,SNO,RetailDate,InStorageDate) " +
+                 "VALUES('T91',1,'',5,12.5,@P0,100,'','1',@P1,@P1)", consumption, DateTime.Now.Date.AddDays(-1));
+            using (MemberCardFrm frm = new MemberCardFrm())
+            {
+                frm.Show();
+                ((RadioButton)Ctl(frm, "rdoIdentityCard")).Checked = true;
+                Ctl(frm, "txtIdentityCard").Text = identity;
+                Call(frm, "btnFind_Click", null, EventArgs.Empty);
+                ((DataGridView)Ctl(frm, "dgveMemberCard")).Rows[0].Selected = true;
+                ((TabControl)Ctl(frm, "tabMember")).SelectedIndex = 2;
+                Call(frm, "btnReport_Click", null, EventArgs.Empty);
+                Form report = null;
+                foreach (Form open in Application.OpenForms)
+                    if (open.Text == "会员消费明细报表") report = open;
+                Assert.NotNull(report);
+                DataGridView rows = Grids(report)[0];
+                Assert.Equal(1, rows.RowCount);
+                Assert.Equal(consumption, rows.Rows[0].Cells["ConsumptionID"].Value);
+                report.Close();
+            }
+            AssertNoError();
+        }
+
+        private static List<DataGridView> Grids(Control parent)
+        {
+            List<DataGridView> grids = new List<DataGridView>();
+            foreach (Control c in parent.Controls)
+            {
+                if (c is DataGridView) grids.Add((DataGridView)c);
+                grids.AddRange(Grids(c));
+            }
+            return grids;
+        }
+
+        [Fact]
         public void VoidAMemberCardBillBackToTheCard()
         {
             NewCard(5, 120);
