@@ -6,7 +6,6 @@ using CalmeVik.BRIMETEC.Model;
 using CalmeVik.BRIMETEC.Windows.Report;
 using CalmeVik.BRIMETEC.Windows.Login;
 using CalmeVik.CSharp.Ctrl;
-using CalmeVik.BRIMETEC.MdcRoomBLL.Inteface;
 using CalmeVik.BRIMETEC.BLL;
 using CalmeVik.BRIMETEC.Windows.BaseCommon;
 using CalmeVik.BRIMETEC.Windows.Find;
