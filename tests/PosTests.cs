@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using CalmeVik.BRIMETEC.Common;
 using CalmeVik.BRIMETEC.Facade;
 using CalmeVik.BRIMETEC.Windows.POS;
-using NormeTra.BRIMETEC.PayBase;
 using Xunit;
 
 namespace BRIMETEC.Tests
@@ -17,14 +16,14 @@ namespace BRIMETEC.Tests
     /// </summary>
     public class PosTests : IDisposable
     {
-        private const string W1 = "POS-W1", W2 = "POS-W2", H1 = "POSH1", CARD = "POS银行卡";
+        private const string W1 = "POS-W1", W2 = "POS-W2", H1 = "POSH1", CARD = "银行卡";
         private SellMedicine form;
         private List<string> messages = new List<string>();
         private Timer closer = new Timer();
 
         public PosTests()
         {
-            DataBaseInfo.Server = "127.0.0.1,14339";
+            DataBaseInfo.Server = "127.0.0.1";
             DataBaseInfo.Database = "BRIMETEC";
             DataBaseInfo.User = "sa";
             DataBaseInfo.Password = "sa";
@@ -47,8 +46,9 @@ namespace BRIMETEC.Tests
                  "VALUES(@ID,500,500,'',0.1,'',0.2,'B1','2026-01-01','2028-01-01','2026-02-01','')", H1, null);
             Exec("DELETE FROM BaseInfo WHERE MdsType='C' AND NodeType='JS' AND Code=@ID", "POS999");
             Exec("INSERT INTO BaseInfo(MdsType,NodeType,Code,Name,ChsCode) VALUES('C','JS',@ID,@Name,'')", "POS999", CARD);
-            Tool.PayDllList.Clear();
-            AppDomain.CurrentDomain.FirstChanceException += (o, ev) => { if (ev.Exception is NullReferenceException || ev.Exception is ArgumentException) Console.WriteLine("FCE " + ev.Exception.Message + "\n" + Environment.StackTrace); };//DBG
+            // the stand-in payment plug-in (stubs/PayStub), listed in the POS settings as the plug-ins to load
+            object settings = typeof(SellMedicine).Assembly.GetType("CalmeVik.BRIMETEC.Windows.POS.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings.GetType().GetProperty("PayDlls").SetValue(settings, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PayStub.dll"));
             closer.Interval = 50;
             closer.Tick += delegate
             {
@@ -57,7 +57,6 @@ namespace BRIMETEC.Tests
                     if (open.GetType().Name != "MessageBoxForm" || !open.Visible) continue;
                     foreach (FieldInfo f in open.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
                         if (f.FieldType == typeof(string)) messages.Add((string)f.GetValue(open));
-                    foreach (string l in Environment.StackTrace.Split('\n')) if (l.Contains("CalmeVik")) messages.Add("   " + l);//DBG
                     open.DialogResult = DialogResult.OK;
                     return;
                 }
@@ -84,7 +83,6 @@ namespace BRIMETEC.Tests
             form.Close();
             form.Dispose();
             closer.Dispose();
-            foreach (string m in messages) Console.WriteLine("MSG: " + m);
         }
 
         [Fact]
@@ -150,14 +148,12 @@ namespace BRIMETEC.Tests
         [Fact]
         public void PlugInAnsweringUnpaidLeavesTheBillOpen()
         {
-            IPay plugIn = new UnpaidPay();
-            plugIn.PayName = CARD;
-            Tool.PayDllList[plugIn.PayName] = plugIn;
+            Assert.True(Tool.PayDllList.ContainsKey(CARD));
             Scan(W1);
             string mdcID = Text("lblConsumptionID");
             Set("cboPayWay", CARD);
             Call("mnuPay_Click", null, EventArgs.Empty);
-            Assert.Contains("未支付", string.Join("|", messages.ToArray()));
+            Assert.Contains("支付平台未连接，未支付。", messages);
             Assert.Equal(1, Grid("dgvSellList").RowCount);
             Assert.Equal(50, Scalar("SELECT [Count] FROM MdcBatch WHERE BarCode=@ID", W1));
             Assert.Equal(0, Scalar("SELECT COUNT(*) FROM Consumption WHERE ID=@ID", mdcID));
@@ -180,14 +176,6 @@ namespace BRIMETEC.Tests
             Assert.Contains("测试西药" + W1, text);
             Assert.Contains("测试甘草", text);
             Assert.Contains("应付:14.50", text);
-        }
-
-        private class UnpaidPay : IPay
-        {
-            public override ResponsePay Paying(string ticketXML)
-            {
-                return ResponsePayed(1, "", "未支付");
-            }
         }
 
         private void Scan(string barCode)
