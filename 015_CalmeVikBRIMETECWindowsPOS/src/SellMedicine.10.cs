@@ -351,7 +351,7 @@ namespace CalmeVik.BRIMETEC.Windows.POS
                     }
 
                 currencyPay:
-                    PayCash pCashForm = new PayCash(ticket.TotalSum.ToString("0.00"),false);
+                    PayCash pCashForm = new PayCash(ticket.TotalSum.ToString("0.00"),isCanDistinct);
                     if (pCashForm.ShowDialog() == DialogResult.OK)
                     {
                         // A discount under 100 from the cash dialog reprices the ticket before it
@@ -426,7 +426,7 @@ namespace CalmeVik.BRIMETEC.Windows.POS
                             //如果调用接口函数过程中出现异常（数据不正确、网络问题、排班不存在等问题）
                             if (pay_Result.State > 0)
                             {
-                                MessageBox.Show("请读取医保卡信息后再操作。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                MessageBox.Show(pay_Result.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 tbpPerson.SelectedIndex = 2;
                                 return;
                             }

@@ -103,11 +103,8 @@ namespace CalmeVik.BRIMETEC.Windows.POS
                     {
                         MedicineR mr = new MedicineR();
                         mr.ID = dgvRow.Cells["BarCode"].Value.ToString();
-                        mr.Count = Convert.ToInt32(dgvRow.Cells["Count"].Value.ToString());
-                        // On the prescription tab Discount is parsed as an integer, while the
-                        // counter sale path uses a float. A value such as "95.5" throws
-                        // FormatException here.
-                        mr.Discount = Convert.ToInt32(dgvRow.Cells["Discount"].Value.ToString());
+                        mr.Count = Convert.ToInt32(dgvRow.Cells["SellCount"].Value.ToString());
+                        mr.Discount = Convert.ToSingle(dgvRow.Cells["Discount"].Value.ToString());
                         mr.Name = dgvRow.Cells["Name"].Value.ToString();
                         mr.Price = Convert.ToSingle(dgvRow.Cells["OutPrice"].Value.ToString());
                         mr.ProductionFactory = dgvRow.Cells["ProductionFactory"].Value.ToString();
@@ -121,9 +118,7 @@ namespace CalmeVik.BRIMETEC.Windows.POS
                 }
                 if (lblRHPS_NO.Text.IndexOf('Z') >= 0)
                 {
-                    // The ticket reuses the form's feesChineseMedicine object instead of building
-                    // a new one. The ID, totals and medicine list below are written into that
-                    // shared instance.
+                    // feesChineseMedicine gives a new herbal block for each ticket.
                     feesTicket.ChineseMedicineFees = feesChineseMedicine;
 
 
@@ -157,8 +152,8 @@ namespace CalmeVik.BRIMETEC.Windows.POS
                         // with Amount 7 gives a Count of 70.
                         cmr.Count = Convert.ToInt32(dgvRow.Cells["SellCount"].Value)
                             * Convert.ToInt32(dgvRow.Cells["Amount"].Value);
-                        cmr.Discount = Convert.ToInt32(dgvRow.Cells["Discount"].Value);
-                        cmr.ID = dgvRow.Cells["ID"].Value.ToString();
+                        cmr.Discount = Convert.ToSingle(dgvRow.Cells["Discount"].Value);
+                        cmr.ID = dgvRow.Cells["ChsMdcID"].Value.ToString();
                         cmr.Name = dgvRow.Cells["Name"].Value.ToString();
                         cmr.Price = Convert.ToSingle(dgvRow.Cells["OutPrice"].Value);
                         // Standards and SUM may be empty for herbal rows, so they are copied only
@@ -646,7 +641,7 @@ namespace CalmeVik.BRIMETEC.Windows.POS
                 if (price == 0)
                 {
                     MessageBox.Show("未定价！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    txtMdcChsCode.Focus();
+                    txtMPChsCode.Focus();
                     oneTime = false;
                     return false;
                 }

@@ -525,7 +525,7 @@ namespace CalmeVik.BRIMETEC.Windows.POS
 						txtChsCode.Items.Clear();
 						txtChsCode.Items.Add(ITEM_DEFAULT);
 						txtChsCode.Text = "";
-						txtMdcChsCode.Text = "";
+						txtMdcChsChsCode.Text = "";
 					}
 				}
 			}
