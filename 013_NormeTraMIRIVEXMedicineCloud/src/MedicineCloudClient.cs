@@ -23,7 +23,7 @@ namespace NormeTra.MIRIVEX.MedicineCloud
             {
 
                 // Ping returns a bool, which is stored as 1 or 0. Any exception counts as offline.
-                res = Convert.ToInt16(computer.Network.Ping("cloud-service.example"));
+                res = Convert.ToInt16(computer.Network.Ping(new MedicineService.MedicineServiceSoapClient().Endpoint.Address.Uri.Host));
             }
             catch
             {

@@ -70,6 +70,7 @@ namespace NormeTra.MIRIVEX.MedicineCloud
                 dr["ChsCode"] = Tool.ToChsCode(dr["Name"].ToString());
                 dr["LicenseTitle"] = GetText(nodeRow.SelectSingleNode("LicenseTitle"));
                 dr["Standards"] = GetText(nodeRow.SelectSingleNode("Standards"));
+                dr["Unit"] = GetText(nodeRow.SelectSingleNode("Unit"));
                 dr["DrugForm"] = GetText(nodeRow.SelectSingleNode("DrugForm"));
                 dr["MedicalInsuranceID"] = GetText(nodeRow.SelectSingleNode("YBLSH"));
                 dr["UseWay"] = GetText(nodeRow.SelectSingleNode("UseWay"));
@@ -171,9 +172,7 @@ namespace NormeTra.MIRIVEX.MedicineCloud
                 return 0;
             }
             DictionaryMdcChsDAL dal = new DictionaryMdcChsDAL();
-            // Local dictionary rows are deleted before the first page is fetched, so an offline or
-            // failed download leaves the table empty or partly filled.
-            dal.Delete();
+            bool isDeleted = false;
             int lastNo =0;
             int recordCount = 20;
             int pageSize = 20;
@@ -193,6 +192,9 @@ namespace NormeTra.MIRIVEX.MedicineCloud
             // exactly full last page costs one more, empty, request.
             recordCount = nodeList.Count;
             if (recordCount == 0) break;
+            // The local dictionary is deleted only once the first page has arrived, so an offline
+            // download keeps it.
+            if (!isDeleted) { dal.Delete(); isDeleted = true; }
             // The next request continues from the ID of this page's last row, and the final value
             // is returned to the caller.
             lastNo = int.Parse(nodeList[nodeList.Count-1].SelectSingleNode("ID").InnerText);
