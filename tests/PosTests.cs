@@ -111,6 +111,21 @@ namespace BRIMETEC.Tests
         }
 
         [Fact]
+        public void PayByMemberCard()
+        {
+            Exec("DELETE FROM MemberCard WHERE ID=@ID", "POSM1");
+            Exec("INSERT INTO MemberCard(ID,Name,Sex,Birthday,IdentityCard,Telephone,Mobilephone,Address,IsEffective,Cash,Fraction,Discount,LoginDate,StateChangeDate,Remarks,Worker,CardState) " +
+                 "VALUES(@ID,@Name,1,'1980-01-01','POSM1ID','','','',1,100,0,100,'2026-01-01','2026-01-01','','Admin','0')", "POSM1", "测试会员");
+            Set("txtID", "POSM1");
+            Call("txtID_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Scan(W1);
+            Set("cboPayWay", "诊疗卡");
+            Call("mnuPay_Click", null, EventArgs.Empty);
+            Assert.Equal(875, Scalar("SELECT Cash*10 FROM MemberCard WHERE ID=@ID", "POSM1"));
+            Assert.Equal(49, Scalar("SELECT [Count] FROM MdcBatch WHERE BarCode=@ID", W1));
+        }
+
+        [Fact]
         public void HoldAndRecallABill()
         {
             Scan(W1);
