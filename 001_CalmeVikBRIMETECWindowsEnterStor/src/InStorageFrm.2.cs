@@ -237,8 +237,11 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
                 {
                     c((int)(index * 100 / num));
                 }
-            }            
-            c((int)100);
+            }
+            if (c != null)
+            {
+                c(100);
+            }
         }
         private void EditChs()
         {

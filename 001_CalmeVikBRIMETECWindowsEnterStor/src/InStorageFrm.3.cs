@@ -286,11 +286,11 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
                         if (MessageBox.Show(string.Format("是否确定[{0}]入库？", tvwChsMedicine.SelectedNode.Text), "提示：", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
                             return;
                         InChsStorage();
-                        // The Chinese tab makes the same state call as the Western tab, and only
-                        // under the same condition.
+                        // A Chinese receipt is marked posted in its own voucher table, under the
+                        // same condition as the Western tab.
                         if (inStorageFCD.GetInChsStorage(txtId.Text).Rows.Count < 1)
                         {
-                            inStorageFCD.UpdateMdcInState(txtId.Text);
+                            inStorageFCD.UpdateMdcChsInState(txtId.Text);
                         }
                         tvwChsMedicine_AfterSelect(null, null);
                         break;

@@ -37,5 +37,9 @@ namespace CalmeVik.BRIMETEC.Facade
             baseInfoDal.Insert(baseInfo);
             return baseInfo.Code;
         }
+
+        public DataTable GetBaseInfos(char mdsType, string nodeType) { return baseInfoDal.GetBaseInfos(mdsType, nodeType); }
+        public int UpdateBaseInfo(BaseInfo baseInfo) { return baseInfoDal.Update(baseInfo); }
+        public int DeleteBaseInfo(BaseInfo baseInfo) { return baseInfoDal.Delete(baseInfo); }
     }
 }

@@ -30,6 +30,11 @@ namespace CalmeVik.BRIMETEC.Facade
         public static Bind[] GetMdsChsType() { return GetBaseInfo('Z', "FL"); }
         /// <summary>中药单位</summary>
         public static Bind[] GetMdsChsUnit() { return GetBaseInfo('Z', "DW"); }
+        public static Bind[] GetMdsSupplyFactory() { return GetBaseInfo('X', "GY"); }
+        public static Bind[] GetMdsChsSupplyFactory() { return GetBaseInfo('Z', "GY"); }
+        public static Bind[] GetMdsProductionFactory() { return GetBaseInfo('X', "SC"); }
+        public static Bind[] GetMdsChsProductionArea() { return GetBaseInfo('Z', "CD"); }
+        public static Bind[] GetInStorageType() { return GetBaseInfo('C', "RK"); }
 
         /// <summary>
         /// 表格某列之和，空单元格不计

@@ -35,24 +35,46 @@ namespace CalmeVik.BRIMETEC.Facade
 
         #region 入库单
 
-        public DataTable First(string id) { return mdcInVouchersDAL.FirstInVouchers(); }
-        public DataTable Previous(string id) { return mdcInVouchersDAL.PreviousInVouchers(id); }
-        public DataTable Next(string id) { return mdcInVouchersDAL.NextInVouchers(id); }
-        public DataTable Last(string id) { return mdcInVouchersDAL.LastInVouchers(); }
-        public DataTable GetMdcInVouchers(string id) { return mdcInVouchersDAL.GetMdcInVouchers(id); }
+        /// <summary>
+        /// 入库单号中第一位之后含"X"为西药单，否则为中药单
+        /// </summary>
+        private static bool IsMdcVoucher(string id) { return id == null || id == "" || id.IndexOf("X") > 0; }
+
+        public DataTable First(string id) { return IsMdcVoucher(id) ? mdcInVouchersDAL.FirstInVouchers() : mdcChsInVouchersDAL.FirstInVouchers(); }
+        public DataTable Previous(string id) { return IsMdcVoucher(id) ? mdcInVouchersDAL.PreviousInVouchers(id) : mdcChsInVouchersDAL.PreviousInVouchers(id); }
+        public DataTable Next(string id) { return IsMdcVoucher(id) ? mdcInVouchersDAL.NextInVouchers(id) : mdcChsInVouchersDAL.NextInVouchers(id); }
+        public DataTable Last(string id) { return IsMdcVoucher(id) ? mdcInVouchersDAL.LastInVouchers() : mdcChsInVouchersDAL.LastInVouchers(); }
+        public DataTable GetMdcInVouchers(string id) { return IsMdcVoucher(id) ? mdcInVouchersDAL.GetMdcInVouchers(id) : mdcChsInVouchersDAL.GetMdcChsInVouchers(id); }
         public DataTable GetMdcInVouchersByNo(string no) { return mdcInVouchersDAL.GetMdcInVouchersByNo(no); }
         public DataTable GetMdcChsInVouchersByNo(string no) { return mdcChsInVouchersDAL.GetMdcChsInVouchersByNo(no); }
         public int DeleteMdcInVouchers(string id) { return mdcInVouchersDAL.Delete(id); }
         public int DeleteMdcChsInVouchers(string id) { return mdcChsInVouchersDAL.Delete(id); }
+        public int InsertMdcInVouchers(MdcInVouchers mdcInVouchers) { return mdcInVouchersDAL.Insert(mdcInVouchers); }
+        public int InsertMdcChsInVouchers(MdcChsInVouchers mdcChsInVouchers) { return mdcChsInVouchersDAL.Insert(mdcChsInVouchers); }
+        public int UpdateMdcInVouchers(MdcInVouchers mdcInVouchers) { return mdcInVouchersDAL.Update(mdcInVouchers); }
+        public int UpdateMdcChsInVouchers(MdcChsInVouchers mdcChsInVouchers) { return mdcChsInVouchersDAL.Update(mdcChsInVouchers); }
 
         /// <summary>
-        /// 入库单标记为已入库（西药、中药入库单）
+        /// 新入库单号：RX（西药）或RZ（中药）+日期+4位流水号
         /// </summary>
-        public void UpdateMdcInState(string id)
+        public string GetNewInVouchersID(bool isMdc)
         {
-            mdcInVouchersDAL.UpdateIn(id);
-            mdcChsInVouchersDAL.UpdateIn(id);
+            string preId = (isMdc ? "RX" : "RZ") + DateTime.Now.ToString("yyyyMMdd");
+            DataTable dt = isMdc ? mdcInVouchersDAL.GetMaxID(preId) : mdcChsInVouchersDAL.GetMaxID(preId);
+            string maxId = dt.Rows.Count > 0 ? dt.Rows[0]["MaxID"].ToString() : "";
+            int no = maxId.Length > preId.Length ? int.Parse(maxId.Substring(preId.Length)) : 0;
+            return preId + (no + 1).ToString("0000");
         }
+
+        /// <summary>
+        /// 西药入库单标记为已入库
+        /// </summary>
+        public void UpdateMdcInState(string id) { mdcInVouchersDAL.UpdateIn(id); }
+
+        /// <summary>
+        /// 中药入库单标记为已入库
+        /// </summary>
+        public void UpdateMdcChsInState(string id) { mdcChsInVouchersDAL.UpdateIn(id); }
 
         #endregion
 
