@@ -34,6 +34,7 @@ namespace CalmeVik.BRIMETEC.Facade
         public static Bind[] GetMdsChsSupplyFactory() { return GetBaseInfo('Z', "GY"); }
         public static Bind[] GetMdsProductionFactory() { return GetBaseInfo('X', "SC"); }
         public static Bind[] GetMdsChsProductionArea() { return GetBaseInfo('Z', "CD"); }
+        public static Bind[] GetContactShop() { return GetBaseInfo('X', "WL"); }
         public static Bind[] GetInStorageType() { return GetBaseInfo('C', "RK"); }
 
         /// <summary>

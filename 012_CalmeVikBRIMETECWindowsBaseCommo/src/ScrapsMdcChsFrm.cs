@@ -43,7 +43,7 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
             }
             this.lblMdc.Text = string.Format("{0}  {1}  {2}", mdcChsRoom.Name, mdcChsRoom.Standards, mdcChsRoom.Unit);
             this.txtFractionBase.Text = mdcChsRoom.FractionBase.ToString();
-            ScrapsGrid.Show(this.dgvBatch, storageManageFCD.GetMdcChsBatch(id), permission);
+            ScrapsGrid.Show(this.dgvBatch, mdcChsBatchDAL.GetOutSellGetMdcChsBatch(id), permission);
         }
 
         private void txtCode_KeyDown(object sender, KeyEventArgs e)

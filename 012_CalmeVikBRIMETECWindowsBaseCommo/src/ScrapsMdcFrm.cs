@@ -49,7 +49,7 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
             }
             this.lblMdc.Text = string.Format("{0}  {1}  {2}", mdcRoom.Name, mdcRoom.Standards, mdcRoom.Unit);
             this.txtFractionBase.Text = mdcRoom.FractionBase.ToString();
-            ScrapsGrid.Show(this.dgvBatch, storageManageFCD.GetMdcBatch(barCode), permission);
+            ScrapsGrid.Show(this.dgvBatch, mdcBatchDAL.GetOutSellGetMdcBatch(barCode), permission);
         }
 
         private void txtCode_KeyDown(object sender, KeyEventArgs e)

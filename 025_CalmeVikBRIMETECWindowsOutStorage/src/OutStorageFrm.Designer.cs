@@ -1,0 +1,153 @@
+namespace CalmeVik.BRIMETEC.Windows.OutStorage
+{
+    partial class OutStorageFrm
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.pnlTop = new System.Windows.Forms.Panel();
+            this.lblMdc = new System.Windows.Forms.Label();
+            this.lblCount = new System.Windows.Forms.Label();
+            this.txtCount = new System.Windows.Forms.TextBox();
+            this.lblContactShop = new System.Windows.Forms.Label();
+            this.cboContactShop = new System.Windows.Forms.ComboBox();
+            this.btnOK = new System.Windows.Forms.Button();
+            this.btnExit = new System.Windows.Forms.Button();
+            this.dgvBatch = new System.Windows.Forms.DataGridView();
+            this.error = new System.Windows.Forms.ErrorProvider(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvBatch)).BeginInit();
+            this.pnlTop.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // pnlTop
+            // 
+            this.pnlTop.Controls.Add(this.btnExit);
+            this.pnlTop.Controls.Add(this.btnOK);
+            this.pnlTop.Controls.Add(this.cboContactShop);
+            this.pnlTop.Controls.Add(this.lblContactShop);
+            this.pnlTop.Controls.Add(this.txtCount);
+            this.pnlTop.Controls.Add(this.lblCount);
+            this.pnlTop.Controls.Add(this.lblMdc);
+            this.pnlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlTop.Size = new System.Drawing.Size(640, 66);
+            this.pnlTop.Name = "pnlTop";
+            // 
+            // lblMdc
+            // 
+            this.lblMdc.AutoSize = true;
+            this.lblMdc.Location = new System.Drawing.Point(8, 11);
+            this.lblMdc.Name = "lblMdc";
+            // 
+            // lblCount
+            // 
+            this.lblCount.AutoSize = true;
+            this.lblCount.Location = new System.Drawing.Point(8, 41);
+            this.lblCount.Text = "出库数量";
+            this.lblCount.Name = "lblCount";
+            // 
+            // txtCount
+            // 
+            this.txtCount.Location = new System.Drawing.Point(64, 37);
+            this.txtCount.Size = new System.Drawing.Size(70, 21);
+            this.txtCount.Name = "txtCount";
+            // 
+            // lblContactShop
+            // 
+            this.lblContactShop.AutoSize = true;
+            this.lblContactShop.Location = new System.Drawing.Point(144, 41);
+            this.lblContactShop.Text = "往来单位";
+            this.lblContactShop.Name = "lblContactShop";
+            // 
+            // cboContactShop
+            // 
+            this.cboContactShop.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboContactShop.Location = new System.Drawing.Point(200, 37);
+            this.cboContactShop.Size = new System.Drawing.Size(200, 20);
+            this.cboContactShop.Name = "cboContactShop";
+            // 
+            // btnOK
+            // 
+            this.btnOK.Location = new System.Drawing.Point(420, 35);
+            this.btnOK.Size = new System.Drawing.Size(75, 25);
+            this.btnOK.Text = "出库";
+            this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            // 
+            // btnExit
+            // 
+            this.btnExit.Location = new System.Drawing.Point(500, 35);
+            this.btnExit.Size = new System.Drawing.Size(75, 25);
+            this.btnExit.Text = "退出";
+            this.btnExit.UseVisualStyleBackColor = true;
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
+            // 
+            // dgvBatch
+            // 
+            this.dgvBatch.AllowUserToAddRows = false;
+            this.dgvBatch.AllowUserToDeleteRows = false;
+            this.dgvBatch.BackgroundColor = System.Drawing.SystemColors.Window;
+            this.dgvBatch.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvBatch.MultiSelect = false;
+            this.dgvBatch.RowTemplate.Height = 23;
+            this.dgvBatch.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvBatch.ReadOnly = true;
+            this.dgvBatch.Name = "dgvBatch";
+            // 
+            // error
+            // 
+            this.error.ContainerControl = this;
+            // 
+            // OutStorageFrm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(640, 300);
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "出库";
+            this.Controls.Add(this.dgvBatch);
+            this.Controls.Add(this.pnlTop);
+            this.Name = "OutStorageFrm";
+            this.pnlTop.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvBatch)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Panel pnlTop;
+        private System.Windows.Forms.Label lblMdc;
+        private System.Windows.Forms.Label lblCount;
+        private System.Windows.Forms.TextBox txtCount;
+        private System.Windows.Forms.Label lblContactShop;
+        private System.Windows.Forms.ComboBox cboContactShop;
+        private System.Windows.Forms.Button btnOK;
+        private System.Windows.Forms.Button btnExit;
+        private System.Windows.Forms.DataGridView dgvBatch;
+        private System.Windows.Forms.ErrorProvider error;
+    }
+}
