@@ -39,6 +39,14 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
 
         #region 构造
         /// <summary>
+        /// 入库单：权限按登录角色（超级管理员全部）
+        /// </summary>
+        public InStorageFrm()
+            : this(GetRolePermission(), GetRolePermission())
+        {
+        }
+
+        /// <summary>
         /// 入库单
         /// </summary>
         /// <param name="inStoragePermission">西药入库权限</param>
@@ -72,6 +80,33 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
                 this.MdcSupplyFactory();
             }
             this.ShowTotalPages();
+        }
+
+        /// <summary>
+        /// 角色的入库权限（权限表"05"下的代码：0501查看 0502添加 0503修改 0504删除 0505导出 0506入库 0507载入计划
+        /// 0508建库 0509查询）；单据的新建、修改和打印随添加、修改和查看
+        /// </summary>
+        private static InStoragePermission GetRolePermission()
+        {
+            if (UserLogin.RoleID == 0)
+                return new InStoragePermission(true);
+            InStoragePermission p = new InStoragePermission();
+            foreach (DataRow row in new UserFCD().GetRolePermissionSubCode(UserLogin.RoleID, "05").Rows)
+            {
+                switch (row["Code"].ToString())
+                {
+                    case "0501": p.View = p.Report = true; break;
+                    case "0502": p.Add = p.Order = true; break;
+                    case "0503": p.Edit = p.InStorage_EditOrder = true; break;
+                    case "0504": p.Delete = true; break;
+                    case "0505": p.Excel = true; break;
+                    case "0506": p.InStorageItem = true; break;
+                    case "0507": p.Load = true; break;
+                    case "0508": p.CreateDB = true; break;
+                    case "0509": p.Find = true; break;
+                }
+            }
+            return p;
         }
 
         /// <summary>
