@@ -131,7 +131,8 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
             {
                 if (!ToView())
                     return;
-                if (!isCreate)
+                // 新品种入库时才分配中药ID，直接入库，不存待入库记录
+                if (!isCreate && CurInChsStorageView.ChsMdcID != "")
                     Save();
                 this.DialogResult = DialogResult.Yes;
             }
