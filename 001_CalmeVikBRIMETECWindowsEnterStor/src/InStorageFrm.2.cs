@@ -203,7 +203,7 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
                             inStorageFCD.DeleteInChsStorage(mdcChsRoom.ID, mdcChsRoom.Name, this.txtId.Text);
                             // Hiding the row marks it as received. The bulk loop skips invisible
                             // rows, so running it again will not book the row twice.
-                            curRow.Visible = false;
+                            HideRow(curRow);
                         }
                     }
                 }
@@ -211,7 +211,7 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
                 {
                     inStorageFCD.InsertInChsStorageHistory(inChsStorageHistory);
                     inStorageFCD.DeleteInChsStorage(mdcChsRoom.ID, mdcChsRoom.Name, this.txtId.Text);
-                    curRow.Visible = false;
+                    HideRow(curRow);
                 }
             }
         }

@@ -217,6 +217,21 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
         }
 
         /// <summary>
+        /// 隐藏已入库的行。Mono的表格不受SuspendBinding影响，数据源当前位置的行不能隐藏：
+        /// 该行已经入库，入库完成后表格会重新载入，这时只是不隐藏
+        /// </summary>
+        private static void HideRow(DataGridViewRow row)
+        {
+            try
+            {
+                row.Visible = false;
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }
+
+        /// <summary>
         /// 合计金额（显示的行）
         /// </summary>
         private void ComputeMdc()

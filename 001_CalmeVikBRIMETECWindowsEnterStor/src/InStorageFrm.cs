@@ -482,7 +482,7 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
                         this.inStorageFCD.DeleteInStorage(mdcRoom.BarCode, mdcRoom.Name, this.txtId.Text, mdcBatch.BatchNumber);
                         // The row is hidden only after the batch insert succeeds. A row still
                         // visible after a run shows that booking did not finish for it.
-                        curRow.Visible = false;
+                        HideRow(curRow);
                     }
                 }
                 else if (this.inStorageFCD.InsertMdcRoom(mdcRoom) > 0)
@@ -495,7 +495,7 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
                     this.inStorageFCD.DeleteInStorage(mdcRoom.BarCode, mdcRoom.Name, this.txtId.Text, mdcBatch.BatchNumber);
                     // New barcode path: the room record is inserted first, so a failed batch
                     // insert leaves that room record behind.
-                    curRow.Visible = false;
+                    HideRow(curRow);
                 }
             }
         }
