@@ -28,6 +28,8 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
         {
             this.components = new System.ComponentModel.Container();
             this.pnlTop = new System.Windows.Forms.Panel();
+            this.lblCode = new System.Windows.Forms.Label();
+            this.txtCode = new System.Windows.Forms.TextBox();
             this.lblMdc = new System.Windows.Forms.Label();
             this.lblCount = new System.Windows.Forms.Label();
             this.txtCount = new System.Windows.Forms.TextBox();
@@ -50,14 +52,30 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
             this.pnlTop.Controls.Add(this.txtCount);
             this.pnlTop.Controls.Add(this.lblCount);
             this.pnlTop.Controls.Add(this.lblMdc);
+            this.pnlTop.Controls.Add(this.txtCode);
+            this.pnlTop.Controls.Add(this.lblCode);
             this.pnlTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlTop.Size = new System.Drawing.Size(640, 66);
             this.pnlTop.Name = "pnlTop";
             // 
+            // lblCode
+            // 
+            this.lblCode.AutoSize = true;
+            this.lblCode.Location = new System.Drawing.Point(8, 11);
+            this.lblCode.Text = "编码";
+            this.lblCode.Name = "lblCode";
+            // 
+            // txtCode
+            // 
+            this.txtCode.Location = new System.Drawing.Point(64, 7);
+            this.txtCode.Size = new System.Drawing.Size(130, 21);
+            this.txtCode.Name = "txtCode";
+            this.txtCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCode_KeyDown);
+            // 
             // lblMdc
             // 
             this.lblMdc.AutoSize = true;
-            this.lblMdc.Location = new System.Drawing.Point(8, 11);
+            this.lblMdc.Location = new System.Drawing.Point(204, 11);
             this.lblMdc.Name = "lblMdc";
             // 
             // lblCount
@@ -140,6 +158,8 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
         #endregion
 
         private System.Windows.Forms.Panel pnlTop;
+        private System.Windows.Forms.Label lblCode;
+        private System.Windows.Forms.TextBox txtCode;
         private System.Windows.Forms.Label lblMdc;
         private System.Windows.Forms.Label lblCount;
         private System.Windows.Forms.TextBox txtCount;

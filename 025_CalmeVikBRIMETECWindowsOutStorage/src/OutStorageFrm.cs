@@ -26,6 +26,7 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
         private string code;
         private string outType;
         private string unitCode;
+        private MdcRoomPermission permission;
 
         public OutStorageFrm(bool isMdc, string code, string outType, MdcRoomPermission permission)
         {
@@ -35,6 +36,17 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
             this.outType = outType;
             this.Text = outType;
             this.cboContactShop.Items.AddRange(CommonFCD.GetContactShop());
+            this.permission = permission;
+            this.txtCode.Text = code;
+            LoadMdc(code);
+        }
+
+        /// <summary>
+        /// 显示药品及其批次（没有选定药品时在编码框输入条形码或中药ID）
+        /// </summary>
+        private void LoadMdc(string code)
+        {
+            this.code = code;
             string name;
             DataTable batches;
             if (isMdc)
@@ -58,12 +70,24 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
                 column.Visible = false;
             for (int i = 0; i < headers.GetLength(0); i++)
             {
-                if (!this.dgvBatch.Columns.Contains(headers[i, 0])) continue;
                 this.dgvBatch.Columns[headers[i, 0]].HeaderText = headers[i, 1];
                 this.dgvBatch.Columns[headers[i, 0]].Visible = true;
             }
             this.dgvBatch.Columns["InPrice"].Visible = permission.ViewInPrice;
             this.dgvBatch.Columns["OutPrice"].Visible = permission.ViewOutPrice;
+        }
+
+        private void txtCode_KeyDown(object sender, KeyEventArgs e)
+        {
+            try
+            {
+                if (e.KeyCode == Keys.Return)
+                    LoadMdc(this.txtCode.Text.Trim());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>

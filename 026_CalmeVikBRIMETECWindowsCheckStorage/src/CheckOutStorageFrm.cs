@@ -18,6 +18,7 @@ namespace CalmeVik.BRIMETEC.Windows.CheckStorage
         private bool isMdc;
         private string code;
         private string unitCode;
+        private DateTime? inStorageDate;
 
         public CheckOutStorageFrm(string barCode)
             : this(true, barCode, null) { }
@@ -32,6 +33,17 @@ namespace CalmeVik.BRIMETEC.Windows.CheckStorage
         {
             InitializeComponent();
             this.isMdc = isMdc;
+            this.inStorageDate = inStorageDate;
+            this.Text = isMdc ? "药品盘点" : "中药盘点";
+            this.txtCode.Text = code;
+            LoadMdc(code);
+        }
+
+        /// <summary>
+        /// 显示药品及其批次（没有选定药品时在编码框输入条形码或中药ID）
+        /// </summary>
+        private void LoadMdc(string code)
+        {
             this.code = code;
             StorageManageFCD storageManageFCD = new StorageManageFCD();
             DataTable batches;
@@ -49,7 +61,6 @@ namespace CalmeVik.BRIMETEC.Windows.CheckStorage
                 unitCode = room.UnitCode;
                 batches = new MdcChsBatchDAL().GetOutSellGetMdcChsBatch(code);
             }
-            this.Text = isMdc ? "药品盘点" : "中药盘点";
             for (int i = batches.Rows.Count - 1; i >= 0; i--)
             {
                 if (inStorageDate.HasValue && Convert.ToDateTime(batches.Rows[i]["InStorageDate"]).Date != inStorageDate.Value.Date)
@@ -69,6 +80,19 @@ namespace CalmeVik.BRIMETEC.Windows.CheckStorage
                 this.dgvBatch.Columns[headers[i, 0]].Visible = true;
             }
             this.dgvBatch.Columns[REAL_COUNT].ReadOnly = false;
+        }
+
+        private void txtCode_KeyDown(object sender, KeyEventArgs e)
+        {
+            try
+            {
+                if (e.KeyCode == Keys.Return)
+                    LoadMdc(this.txtCode.Text.Trim());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnOK_Click(object sender, EventArgs e)
