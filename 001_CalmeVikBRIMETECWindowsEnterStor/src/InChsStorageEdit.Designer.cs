@@ -231,6 +231,7 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
             // 
             // dtpProductionDate
             // 
+            this.dtpProductionDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpProductionDate.Location = new System.Drawing.Point(82, 195);
             this.dtpProductionDate.Size = new System.Drawing.Size(170, 21);
             this.dtpProductionDate.Name = "dtpProductionDate";
@@ -244,6 +245,7 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
             // 
             // dtpEffectiveDate
             // 
+            this.dtpEffectiveDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpEffectiveDate.Location = new System.Drawing.Point(342, 195);
             this.dtpEffectiveDate.Size = new System.Drawing.Size(170, 21);
             this.dtpEffectiveDate.Name = "dtpEffectiveDate";

@@ -236,6 +236,7 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
             // dtpVoucherDate
             // 
             this.dtpVoucherDate.Enabled = false;
+            this.dtpVoucherDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpVoucherDate.Location = new System.Drawing.Point(66, 35);
             this.dtpVoucherDate.Size = new System.Drawing.Size(120, 21);
             this.dtpVoucherDate.Name = "dtpVoucherDate";
@@ -449,6 +450,7 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
             // 
             // dtpInStorage
             // 
+            this.dtpInStorage.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpInStorage.Location = new System.Drawing.Point(582, 7);
             this.dtpInStorage.Size = new System.Drawing.Size(110, 21);
             this.dtpInStorage.Name = "dtpInStorage";
@@ -544,6 +546,8 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
             this.spcMdc.Panel1.Controls.Add(this.tvwMedicine);
             this.spcMdc.Panel2.Controls.Add(this.dgveInStorage);
             this.spcMdc.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.spcMdc.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.spcMdc.Size = new System.Drawing.Size(992, 470);
             this.spcMdc.SplitterDistance = 160;
             this.spcMdc.Name = "spcMdc";
             // 
@@ -583,6 +587,8 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
             this.spcMdcChs.Panel1.Controls.Add(this.tvwChsMedicine);
             this.spcMdcChs.Panel2.Controls.Add(this.dgveInChsStorage);
             this.spcMdcChs.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.spcMdcChs.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.spcMdcChs.Size = new System.Drawing.Size(992, 470);
             this.spcMdcChs.SplitterDistance = 160;
             this.spcMdcChs.Name = "spcMdcChs";
             // 

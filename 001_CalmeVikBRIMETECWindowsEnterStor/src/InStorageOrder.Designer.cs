@@ -110,6 +110,7 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
             // 
             // dtpVoucherDate
             // 
+            this.dtpVoucherDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpVoucherDate.Location = new System.Drawing.Point(82, 75);
             this.dtpVoucherDate.Size = new System.Drawing.Size(170, 21);
             this.dtpVoucherDate.Name = "dtpVoucherDate";

@@ -79,6 +79,7 @@ namespace CalmeVik.BRIMETEC.Windows.Find
             // 
             // dtpStart
             // 
+            this.dtpStart.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpStart.Location = new System.Drawing.Point(312, 7);
             this.dtpStart.Size = new System.Drawing.Size(110, 21);
             this.dtpStart.Name = "dtpStart";
@@ -92,6 +93,7 @@ namespace CalmeVik.BRIMETEC.Windows.Find
             // 
             // dtpEnd
             // 
+            this.dtpEnd.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpEnd.Location = new System.Drawing.Point(446, 7);
             this.dtpEnd.Size = new System.Drawing.Size(110, 21);
             this.dtpEnd.Name = "dtpEnd";
