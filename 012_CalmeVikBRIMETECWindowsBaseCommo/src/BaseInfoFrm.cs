@@ -25,6 +25,7 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
             this.mdsType = isMdc ? 'X' : 'Z';
             this.kinds = isMdc ? MDC_KINDS : CHS_KINDS;
             this.Text = (isMdc ? "西药" : "中药") + "基础信息";
+            this.dgvBaseInfo.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dgvBaseInfo_DataBindingComplete);
             for (int i = 0; i < kinds.GetLength(0); i++)
                 this.lstKind.Items.Add(kinds[i, 0]);
             int index = this.lstKind.Items.IndexOf(kind);
@@ -40,6 +41,13 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
         {
             DataTable dtb = baseInfoFCD.GetBaseInfos(mdsType, NodeType);
             this.dgvBaseInfo.DataSource = dtb;
+        }
+
+        /// <summary>
+        /// 列标题（每次绑定后）
+        /// </summary>
+        private void dgvBaseInfo_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
             foreach (DataGridViewColumn column in this.dgvBaseInfo.Columns)
             {
                 switch (column.Name)

@@ -21,6 +21,7 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
         {
             InitializeComponent();
             this.permission = permission;
+            this.dgvBatch.DataBindingComplete += delegate { ScrapsGrid.Format(this.dgvBatch, this.permission); };
             this.cboUnit.Items.AddRange(CommonFCD.GetMdsChsUnit());
         }
 
@@ -43,7 +44,7 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
             }
             this.lblMdc.Text = string.Format("{0}  {1}  {2}", mdcChsRoom.Name, mdcChsRoom.Standards, mdcChsRoom.Unit);
             this.txtFractionBase.Text = mdcChsRoom.FractionBase.ToString();
-            ScrapsGrid.Show(this.dgvBatch, mdcChsBatchDAL.GetOutSellGetMdcChsBatch(id), permission);
+            ScrapsGrid.Show(this.dgvBatch, mdcChsBatchDAL.GetOutSellGetMdcChsBatch(id));
         }
 
         private void txtCode_KeyDown(object sender, KeyEventArgs e)

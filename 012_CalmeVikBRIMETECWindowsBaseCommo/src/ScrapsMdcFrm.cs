@@ -24,6 +24,7 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
         {
             InitializeComponent();
             this.permission = permission;
+            this.dgvBatch.DataBindingComplete += delegate { ScrapsGrid.Format(this.dgvBatch, this.permission); };
             this.cboUnit.Items.AddRange(CommonFCD.GetMdsUnit());
         }
 
@@ -49,7 +50,7 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
             }
             this.lblMdc.Text = string.Format("{0}  {1}  {2}", mdcRoom.Name, mdcRoom.Standards, mdcRoom.Unit);
             this.txtFractionBase.Text = mdcRoom.FractionBase.ToString();
-            ScrapsGrid.Show(this.dgvBatch, mdcBatchDAL.GetOutSellGetMdcBatch(barCode), permission);
+            ScrapsGrid.Show(this.dgvBatch, mdcBatchDAL.GetOutSellGetMdcBatch(barCode));
         }
 
         private void txtCode_KeyDown(object sender, KeyEventArgs e)
@@ -149,7 +150,7 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
     /// </summary>
     internal static class ScrapsGrid
     {
-        public static void Show(DataGridView grid, DataTable batches, MdcRoomPermission permission)
+        public static void Show(DataGridView grid, DataTable batches)
         {
             DataTable dtb = batches.Clone();
             foreach (DataRow row in batches.Rows)
@@ -158,6 +159,13 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
                     dtb.ImportRow(row);
             }
             grid.DataSource = dtb;
+        }
+
+        /// <summary>
+        /// 批次表格的列标题；进价、售价按权限显示（每次绑定后）
+        /// </summary>
+        public static void Format(DataGridView grid, MdcRoomPermission permission)
+        {
             string[,] headers = { { "BatchNumber", "批号" }, { "Count", "库存数量" }, { "InPrice", "进价" }, { "OutPrice", "售价" }, { "InStorageDate", "入库时间" }, { "EffectiveDate", "有效日期" } };
             foreach (DataGridViewColumn column in grid.Columns)
                 column.Visible = false;

@@ -48,6 +48,7 @@ namespace CalmeVik.BRIMETEC.Windows.Find
             this.isMdc = isMdc;
             this.permission = permission;
             this.dateColumn = dateColumn;
+            this.dgvFind.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dgvFind_DataBindingComplete);
             this.Text = (isMdc ? "西药" : "中药") + title;
             this.dtpStart.Value = DateTime.Now.Date.AddMonths(-1);
             this.chkDate.Visible = this.dtpStart.Visible = this.lblTo.Visible = this.dtpEnd.Visible = dateColumn != null;
@@ -91,6 +92,15 @@ namespace CalmeVik.BRIMETEC.Windows.Find
                 result.ImportRow(row);
             }
             this.dgvFind.DataSource = result;
+            this.lblMsg.Text = string.Format("找到:{0}条记录", result.Rows.Count);
+            OnCompleted(100);
+        }
+
+        /// <summary>
+        /// 列标题；进价、售价按权限显示（每次绑定后）
+        /// </summary>
+        private void dgvFind_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
             foreach (DataGridViewColumn column in this.dgvFind.Columns)
             {
                 string header;
@@ -102,8 +112,6 @@ namespace CalmeVik.BRIMETEC.Windows.Find
             SetVisible("InPrice", permission.ViewInPrice);
             SetVisible("InSum", permission.ViewInPrice);
             SetVisible("OutPrice", permission.ViewOutPrice);
-            this.lblMsg.Text = string.Format("找到:{0}条记录", result.Rows.Count);
-            OnCompleted(100);
         }
 
         private static bool Contains(DataRow row, string key, params string[] columns)

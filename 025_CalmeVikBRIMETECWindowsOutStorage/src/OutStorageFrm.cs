@@ -37,6 +37,7 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
             this.Text = outType;
             this.cboContactShop.Items.AddRange(CommonFCD.GetContactShop());
             this.permission = permission;
+            this.dgvBatch.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dgvBatch_DataBindingComplete);
             this.txtCode.Text = code;
             LoadMdc(code);
         }
@@ -65,6 +66,13 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
             }
             this.lblMdc.Text = string.Format("{0}：{1}", outType, name);
             this.dgvBatch.DataSource = batches;
+        }
+
+        /// <summary>
+        /// 批次表格的列标题；进价、售价按权限显示（每次绑定后）
+        /// </summary>
+        private void dgvBatch_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
             string[,] headers = { { "BatchNumber", "批号" }, { "Count", "库存数量" }, { "InPrice", "进价" }, { "OutPrice", "售价" }, { "InStorageDate", "入库时间" }, { "EffectiveDate", "有效日期" } };
             foreach (DataGridViewColumn column in this.dgvBatch.Columns)
                 column.Visible = false;

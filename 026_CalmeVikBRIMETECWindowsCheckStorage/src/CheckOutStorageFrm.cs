@@ -34,6 +34,7 @@ namespace CalmeVik.BRIMETEC.Windows.CheckStorage
             InitializeComponent();
             this.isMdc = isMdc;
             this.inStorageDate = inStorageDate;
+            this.dgvBatch.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dgvBatch_DataBindingComplete);
             this.Text = isMdc ? "药品盘点" : "中药盘点";
             this.txtCode.Text = code;
             LoadMdc(code);
@@ -68,6 +69,13 @@ namespace CalmeVik.BRIMETEC.Windows.CheckStorage
             }
             batches.Columns.Add(REAL_COUNT, typeof(string));
             this.dgvBatch.DataSource = batches;
+        }
+
+        /// <summary>
+        /// 批次表格：只有实盘数量可以输入（每次绑定后）
+        /// </summary>
+        private void dgvBatch_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
             string[,] headers = { { "BatchNumber", "批号" }, { "InStorageDate", "入库时间" }, { "Count", "库存数量" }, { REAL_COUNT, "实盘数量" } };
             foreach (DataGridViewColumn column in this.dgvBatch.Columns)
             {
