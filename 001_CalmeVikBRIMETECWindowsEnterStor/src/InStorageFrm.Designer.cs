@@ -39,7 +39,6 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
             this.cboSupplyFactory = new CalmeVik.BRIMETEC.Ctrl.Combox(this.components);
             this.label4 = new System.Windows.Forms.Label();
             this.cboInStorageType = new CalmeVik.BRIMETEC.Ctrl.Combox(this.components);
-            this.lblIsIn = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.dtpVoucherDate = new System.Windows.Forms.DateTimePicker();
             this.label6 = new System.Windows.Forms.Label();
@@ -86,6 +85,7 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
             this.dgveInChsStorage = new CalmeVik.CSharp.Ctrl.DataGridExtend(this.components);
             this.lblMsg = new System.Windows.Forms.Label();
             this.lblSum = new System.Windows.Forms.Label();
+            this.lblIsIn = new System.Windows.Forms.Label();
             this.cmsInStorage = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.mnuItemAdd = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuItemEdit = new System.Windows.Forms.ToolStripMenuItem();
@@ -140,7 +140,6 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
             this.pnlOrder.Controls.Add(this.label6);
             this.pnlOrder.Controls.Add(this.dtpVoucherDate);
             this.pnlOrder.Controls.Add(this.label5);
-            this.pnlOrder.Controls.Add(this.lblIsIn);
             this.pnlOrder.Controls.Add(this.cboInStorageType);
             this.pnlOrder.Controls.Add(this.label4);
             this.pnlOrder.Controls.Add(this.cboSupplyFactory);
@@ -216,15 +215,6 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
             this.cboInStorageType.Location = new System.Drawing.Point(680, 5);
             this.cboInStorageType.Size = new System.Drawing.Size(100, 20);
             this.cboInStorageType.Name = "cboInStorageType";
-            // 
-            // lblIsIn
-            // 
-            this.lblIsIn.AutoSize = true;
-            this.lblIsIn.Location = new System.Drawing.Point(790, 9);
-            this.lblIsIn.Text = "已入库";
-            this.lblIsIn.ForeColor = System.Drawing.Color.Red;
-            this.lblIsIn.Visible = false;
-            this.lblIsIn.Name = "lblIsIn";
             // 
             // label5
             // 
@@ -519,6 +509,7 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
             // 
             // pnlStatus
             // 
+            this.pnlStatus.Controls.Add(this.lblIsIn);
             this.pnlStatus.Controls.Add(this.lblSum);
             this.pnlStatus.Controls.Add(this.lblMsg);
             this.pnlStatus.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -631,6 +622,15 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
             this.lblSum.ForeColor = System.Drawing.Color.Blue;
             this.lblSum.Name = "lblSum";
             // 
+            // lblIsIn
+            // 
+            this.lblIsIn.AutoSize = true;
+            this.lblIsIn.Location = new System.Drawing.Point(700, 6);
+            this.lblIsIn.Text = "已入库";
+            this.lblIsIn.ForeColor = System.Drawing.Color.Red;
+            this.lblIsIn.Visible = false;
+            this.lblIsIn.Name = "lblIsIn";
+            // 
             // cmsInStorage
             // 
             this.cmsInStorage.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -740,7 +740,6 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
         private CalmeVik.BRIMETEC.Ctrl.Combox cboSupplyFactory;
         private System.Windows.Forms.Label label4;
         private CalmeVik.BRIMETEC.Ctrl.Combox cboInStorageType;
-        private System.Windows.Forms.Label lblIsIn;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.DateTimePicker dtpVoucherDate;
         private System.Windows.Forms.Label label6;
@@ -787,6 +786,7 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
         private CalmeVik.CSharp.Ctrl.DataGridExtend dgveInChsStorage;
         private System.Windows.Forms.Label lblMsg;
         private System.Windows.Forms.Label lblSum;
+        private System.Windows.Forms.Label lblIsIn;
         private System.Windows.Forms.ContextMenuStrip cmsInStorage;
         private System.Windows.Forms.ToolStripMenuItem mnuItemAdd;
         private System.Windows.Forms.ToolStripMenuItem mnuItemEdit;
