@@ -8,7 +8,6 @@ using CalmeVik.BRIMETEC.Facade;
 using System.Data.SqlClient;
 using CalmeVik.BRIMETEC.DBUtility;
 using System.Data;
-using CalmeVik.BRIMETEC.StatisticalReport.BLL;
 
 namespace CalmeVik.BRIMETEC.StatisticalReport
 {
@@ -151,7 +150,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             // Time of day is kept, so ReturnDate<=@EndDate excludes returns later in the end day
             // than the picked time.
             SqlParameter StartDate = new SqlParameter("@StartDate", SqlDbType.DateTime);
-            StartDate.Value = start;
+            StartDate.Value = start.Date;
             SqlParameter EndDate = new SqlParameter("@EndDate", SqlDbType.DateTime);
             EndDate.Value = end;
             SqlParameter[] spBase = { StartDate, EndDate};

@@ -30,12 +30,20 @@ namespace CalmeVik.BRIMETEC.Facade
         public static Bind[] GetMdsChsType() { return GetBaseInfo('Z', "FL"); }
         /// <summary>中药单位</summary>
         public static Bind[] GetMdsChsUnit() { return GetBaseInfo('Z', "DW"); }
+        /// <summary>西药供应厂商</summary>
         public static Bind[] GetMdsSupplyFactory() { return GetBaseInfo('X', "GY"); }
+        /// <summary>中药供应厂商</summary>
         public static Bind[] GetMdsChsSupplyFactory() { return GetBaseInfo('Z', "GY"); }
+        /// <summary>生产厂商</summary>
         public static Bind[] GetMdsProductionFactory() { return GetBaseInfo('X', "SC"); }
+        /// <summary>中药产地</summary>
         public static Bind[] GetMdsChsProductionArea() { return GetBaseInfo('Z', "CD"); }
+        /// <summary>往来单位</summary>
         public static Bind[] GetContactShop() { return GetBaseInfo('X', "WL"); }
+        /// <summary>入库类型</summary>
         public static Bind[] GetInStorageType() { return GetBaseInfo('C', "RK"); }
+        /// <summary>出库类型</summary>
+        public static Bind[] GetOutStorageType() { return GetBaseInfo('C', "CK"); }
 
         /// <summary>
         /// 表格某列之和，空单元格不计

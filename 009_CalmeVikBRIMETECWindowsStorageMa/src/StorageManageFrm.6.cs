@@ -1,15 +1,11 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using CalmeVik.BRIMETEC.Window;
 using CalmeVik.BRIMETEC.Common;
 using CalmeVik.BRIMETEC.Model;
-using ControlLibrary;
-using CalmeVik.BRIMETEC.Model.MdcView;
 using CalmeVik.BRIMETEC.Windows.Find;
 using CalmeVik.BRIMETEC.Windows.OutStorage;
 using CalmeVik.BRIMETEC.Windows.CheckStorage;
-using CCommonCtrl;
 
 namespace CalmeVik.BRIMETEC.Windows.StorageManage
 {
@@ -190,13 +186,13 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 
                         CalmeVik.BRIMETEC.Windows.BaseCommon.ScrapsMdcFrm form = new CalmeVik.BRIMETEC.Windows.BaseCommon.ScrapsMdcFrm(curBarCode, this.mdcRoomPermission);
                         form.ShowDialog();
-                        // This re-runs a stock grid's selection handler so its dependent batch
-                        // view is reloaded after scrapping.
-                        this.dgveStorageChsManage_SelectionChanged(null, null);
+                        // This re-runs the stock grid's selection handler so its batch view is
+                        // reloaded after scrapping.
+                        this.dgveStorageManage_SelectionChanged(null, null);
                     }
                     else
                     {
-                        CalmeVik.BRIMETEC.Windows.BaseCommon.ScrapsMdcFrm form = new CalmeVik.BRIMETEC.Windows.BaseCommon.ScrapsMdcFrm(this.mdcChsRoomPermission);
+                        CalmeVik.BRIMETEC.Windows.BaseCommon.ScrapsMdcFrm form = new CalmeVik.BRIMETEC.Windows.BaseCommon.ScrapsMdcFrm(this.mdcRoomPermission);
                         form.ShowDialog();
                         this.dgveStorageManage_SelectionChanged(null, null);
                     }

@@ -286,7 +286,12 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
             // When the consumption has no identity card, the member panel keeps its previous
             // contents.
             if (!("" == mc.IdentityCard || null == mc.IdentityCard))
+            {
                 this.ShowMember(returnedMedicineFCD.GetMemberCardByIdentity(mc.IdentityCard));
+                // The points this bill earned, taken off the card when it is voided.
+                this.nebCurFraction.Text = mc.Fraction.ToString();
+                this.nebAllFraction.Text = Convert.ToString(float.Parse(nebFraction.Text) - mc.Fraction);
+            }
         }
 
         /// <summary>
@@ -315,12 +320,11 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
             this.nebFraction.Text = dr["Fraction"].ToString();
             this.nebCash.Text = dr["Cash"].ToString();
             this.nebDiscount.Text = dr["Discount"].ToString();
-            // For a card that is not "正常", staff are warned and the card totals are not
-            // recomputed. The void itself is still allowed.
+            // For a card that is not "正常", staff are warned. The void itself is still allowed, so
+            // the card totals are computed as for any card.
             if (this.txtCardState.Text != "正常")
             {
                 MessageBox.Show(string.Format("该卡已经 {0}！", this.txtCardState.Text), "提示");
-                return;
             }
             this.RePMCompute();
         }
@@ -391,9 +395,9 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
                 var empConsumption = mc.Consumption;
                 var userID = this.txtUserID.Text;
                 var identityCard = this.txtIdentity.Text;
-                // These values were filled by ShowMember and RePMCompute when the bill was loaded.
-                // float.Parse throws on an empty box, and the click handler catches and shows
-                // that.
+                // These values were filled by GetMember, ShowMember and RePMCompute when the bill
+                // was loaded. float.Parse throws on an empty box, and the click handler catches
+                // and shows that.
                 var curFraction = float.Parse(this.nebCurFraction.Text);
                 var curPay = float.Parse(this.nebCurPay.Text);
                 returnedMedicineFCD.ReturnMemberConsumption(medicineID, curFraction, curPay);
@@ -551,7 +555,7 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
                     dgvReturn.Columns.Clear();
                     InitGridOutPatientsFees();
 
-                    dgvReturn.DataSource = returnedMedicineFCD.GetRetailFees(lblItemID.Text);
+                    dgvReturn.DataSource = returnedMedicineFCD.GetRetailFeesItems(lblItemID.Text);
 
                     var mc = returnedMedicineFCD.GetMemberConsumption(lblItemID.Text);
                     // The bill counts as a card bill only when its card consumption is above zero.
@@ -568,7 +572,7 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
                     this.RePMCompute();
                     if (IsMember)
                     {
-                        // This loads the card fields and, for a normal card, runs RePMCompute
+                        // This loads the card fields and runs RePMCompute
                         // again. That second run sees the card cash, so the new-balance figure is
                         // right.
                         GetMember(lblItemID.Text);

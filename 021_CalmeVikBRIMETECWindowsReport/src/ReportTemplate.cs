@@ -8,6 +8,7 @@ using CrystalDecisions.Windows.Forms;
 using CalmeVik.BRIMETEC.Common;
 using CalmeVik.BRIMETEC.DBUtility;
 using CalmeVik.BRIMETEC.Facade; 
+using CalmeVik.BRIMETEC.Model;
 
 namespace CalmeVik.BRIMETEC.Windows.Report
 {
@@ -20,14 +21,14 @@ namespace CalmeVik.BRIMETEC.Windows.Report
         /// </summary>
         private const string DATE_FOMAT = "yyyy年MM月dd日";
         /// <summary>
-        /// This holds only the most recently built report. Dispose and the form-closed handler act
-        /// on whatever document it holds at that moment.
+        /// This holds only the most recently built report. Dispose acts on whatever document it
+        /// holds at that moment; the form-closed handler closes the document of its own window.
         /// </summary>
         private static ReportDocument reportDocument = null;
 
         /// <summary>
         /// A new viewer is created for each report. The drill-down handlers read the source of
-        /// whichever viewer this field holds.
+        /// the viewer that was drilled.
         /// </summary>
         public static CrystalReportViewer CurReportViewer = new CrystalReportViewer();
 
@@ -35,9 +36,9 @@ namespace CalmeVik.BRIMETEC.Windows.Report
         public delegate void CompleteHandler(int present);
         /// <summary>
         /// A handler receives the progress value. 100 is sent both at the end of Show and on
-        /// failure.
+        /// failure. With no handler attached the progress goes nowhere.
         /// </summary>
-        public static event CompleteHandler Completed;
+        public static event CompleteHandler Completed = delegate { };
 
         /// <summary>
         /// 建立进货计划报表
@@ -323,10 +324,10 @@ namespace CalmeVik.BRIMETEC.Windows.Report
         private static void MdcRoom_DrillDownSubreport(object source, DrillSubreportEventArgs e)
         {
             string sql = @"SELECT * FROM MdcBatchView";
-            // This always works on the viewer's current source, so drilling refreshes subreport 0
-            // of whatever report is being shown. The shared field is pointed at that same
+            // This works on the source of the viewer that was drilled, so drilling refreshes
+            // subreport 0 of the report in that window. The shared field is pointed at that same
             // document.
-            reportDocument = (CurReportViewer.ReportSource as ReportDocument);
+            reportDocument = (DrillViewer(source).ReportSource as ReportDocument);
 
             // Subreport data is loaded from MdcBatchView on every drill-down, not when the report
             // is built.
@@ -335,12 +336,22 @@ namespace CalmeVik.BRIMETEC.Windows.Report
 
 
         /// <summary>
+        /// The viewer holding the page that raised a drill-down.
+        /// </summary>
+        private static CrystalReportViewer DrillViewer(object source)
+        {
+            Control control = source as Control;
+            while (!(control is CrystalReportViewer)) control = control.Parent;
+            return (CrystalReportViewer)control;
+        }
+
+        /// <summary>
         /// 子报表下延处理事件
         /// </summary> 
         private static void MdcChsRoom_DrillDownSubreport(object source, DrillSubreportEventArgs e)
         {
             string sql = @"SELECT   *   FROM MdcChsBatchView";
-            reportDocument = (CurReportViewer.ReportSource as ReportDocument);
+            reportDocument = (DrillViewer(source).ReportSource as ReportDocument);
 
             // Subreport 0 is refilled from MdcChsBatchView on every drill-down.
             reportDocument.Subreports[0].SetDataSource(SQLHelper.ExecuteDataTable(sql));
@@ -467,7 +478,7 @@ namespace CalmeVik.BRIMETEC.Windows.Report
                     reportDocument.SetDataSource(chkTable);
                 }
                 else
-                    reportDocument.SetDataSource(SQLHelper.ExecuteDataTable(string.Format("CheckMdcStorageReport", start.Date.ToString(), end.Date.ToString())));
+                    reportDocument.SetDataSource(SQLHelper.ExecuteDataTable("CheckMdcStorageReport", true, param));
                 Completed(75);
                 Show(title, true);
             }
@@ -538,7 +549,7 @@ namespace CalmeVik.BRIMETEC.Windows.Report
                 if (chkTable != null)
                     reportDocument.SetDataSource(chkTable);
                 else
-                    reportDocument.SetDataSource(SQLHelper.ExecuteDataTable(string.Format("CheckMdcChsStorageReport", start.Date.ToString(), end.Date.ToString())));
+                    reportDocument.SetDataSource(SQLHelper.ExecuteDataTable("CheckMdcChsStorageReport", true, param));
                 Completed(75);
 
                 Show(title, true);
@@ -971,8 +982,10 @@ namespace CalmeVik.BRIMETEC.Windows.Report
         /// </summary>
         private static void FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Closing the report window releases the document held at that moment.
-            Dispose();
+            // Closing the report window releases the document that window shows.
+            ReportDocument document = ((CrystalReportViewer)((Form)sender).Controls[0]).ReportSource as ReportDocument;
+            document.Close();
+            if (document == reportDocument) reportDocument = null;
         }
 
         /// <summary>
@@ -985,7 +998,7 @@ namespace CalmeVik.BRIMETEC.Windows.Report
             Completed(80);
             Form reportForm = new Form();
 
-            // Dispose is hooked here, so closing the window releases the report.
+            // The form-closed handler is hooked here, so closing the window releases its report.
             reportForm.FormClosed += new FormClosedEventHandler(FormClosed);
             reportForm.WindowState = FormWindowState.Maximized;
             reportForm.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -1058,6 +1071,77 @@ namespace CalmeVik.BRIMETEC.Windows.Report
                 throw e;
             }
 
+        }
+
+        /// <summary>
+        /// 建立药品入库单
+        /// </summary>
+        /// <param name="paperSize">纸张尺寸</param>
+        /// <param name="mdcInVouchersView">入库单据</param>
+        public static void InStorageReport(BRIMETEC_PaperSize paperSize, MdcInVouchersView mdcInVouchersView)
+        {
+            InStorageReport(paperSize, mdcInVouchersView, "药品入库单", "InStorageReport.rpt", true);
+        }
+
+        /// <summary>
+        /// 建立中药入库单
+        /// </summary>
+        /// <param name="paperSize">纸张尺寸</param>
+        /// <param name="mdcInVouchersView">入库单据</param>
+        public static void InChsStorageReport(BRIMETEC_PaperSize paperSize, MdcInVouchersView mdcInVouchersView)
+        {
+            InStorageReport(paperSize, mdcInVouchersView, "中药入库单", "InChsStorageReport.rpt", false);
+        }
+
+        /// <summary>
+        /// The voucher header goes into the report parameters. The lines are the voucher's
+        /// pending in-storage lines, or its posted history lines once it has been stored.
+        /// </summary>
+        private static void InStorageReport(BRIMETEC_PaperSize paperSize, MdcInVouchersView voucher, string title, string reportFile, bool isMdc)
+        {
+            try
+            {
+                Completed(0);
+                CurReportViewer = new CrystalReportViewer();
+                reportDocument = new ReportDocument();
+                Completed(5);
+                reportDocument.Load(GetReportPath(paperSize) + reportFile);
+                Completed(10);
+                if (SysDispositionFCD.ReportPrinter != "默认打印机")
+                {
+                    reportDocument.PrintOptions.PrinterName = SysDispositionFCD.ReportPrinter;
+                }
+                if (SysDispositionFCD.A4_RawKind > -1) reportDocument.PrintOptions.PaperSize = (PaperSize)SysDispositionFCD.A4_RawKind;
+                Completed(20);
+                CurReportViewer.ReportSource = reportDocument;
+                ParameterFields parameterFields = CurReportViewer.ParameterFieldInfo;
+                Completed(30);
+                object[,] values = {
+                    { "ReportTitle", title }, { "Company", RegisterInfo.Drugstore }, { "ID", voucher.ID },
+                    { "VoucherNo", voucher.VoucherNo }, { "InWorker", voucher.InWorker },
+                    { "VoucherDate", voucher.VoucherDate.ToString(DATE_FOMAT) }, { "SupplyFactory", voucher.SupplyFactory },
+                    { "InStorageType", voucher.InStorageType }, { "Memo", voucher.Memo } };
+                for (int i = 0; i < values.GetLength(0); i++)
+                {
+                    ParameterDiscreteValue parameterDiscreteValue = new ParameterDiscreteValue();
+                    parameterDiscreteValue.Value = values[i, 1] ?? "";
+                    parameterFields[(string)values[i, 0]].CurrentValues.Add(parameterDiscreteValue);
+                }
+                Completed(50);
+                InStorageFCD inStorageFCD = new InStorageFCD();
+                DataTable dt = isMdc ? inStorageFCD.GetInStorage(voucher.ID) : inStorageFCD.GetInChsStorage(voucher.ID);
+                if (dt.Rows.Count == 0)
+                    dt = isMdc ? inStorageFCD.GetInStorageByID(voucher.ID) : inStorageFCD.GetInChsStorageByID(voucher.ID);
+                reportDocument.SetDataSource(dt);
+                Completed(75);
+                Show(title, false);
+            }
+            catch (Exception e)
+            {
+                Dispose();
+                Completed(100);
+                throw e;
+            }
         }
 
         /// <summary>
@@ -1473,6 +1557,15 @@ namespace CalmeVik.BRIMETEC.Windows.Report
         /// <param name="title"></param>
         /// <param name="style"></param>
         /// <param name="tbl"></param>
+        public static void MdcPriceTagReport(BRIMETEC_PaperSize paperSize, string title, string style)
+        {
+            // 打印已保存的药品价签列表
+            MdcPriceTagReport(paperSize, title, style, new StorageManageFCD().GetMdcPriceTag());
+        }
+
+        /// <summary>
+        /// 药品价格标签报表
+        /// </summary>
         public static void MdcPriceTagReport(BRIMETEC_PaperSize paperSize, string title, string style, DataTable tbl)
         {
           
@@ -1550,6 +1643,15 @@ namespace CalmeVik.BRIMETEC.Windows.Report
         /// <param name="title"></param>
         /// <param name="style"></param>
         /// <param name="tbl"></param>
+        public static void MdcChsPriceTagReport(BRIMETEC_PaperSize paperSize, string title, string style)
+        {
+            // 打印已保存的中药价签列表
+            MdcChsPriceTagReport(paperSize, title, style, new StorageManageFCD().GetMdcChsPriceTag());
+        }
+
+        /// <summary>
+        /// 中药价格标签报表
+        /// </summary>
         public static void MdcChsPriceTagReport(BRIMETEC_PaperSize paperSize, string title, string style, DataTable tbl)
         {
           
