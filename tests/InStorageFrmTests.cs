@@ -13,7 +13,6 @@ namespace BRIMETEC.Tests
 {
     /// <summary>
     /// Receipts (入库单) through InStorageFrm and splitting a stock (the SQL Server stand-in must be up).
-    /// Pending: moves into tests/ once 021 (reports) and 012 compile on main.
     /// </summary>
     public class InStorageFrmTests
     {
