@@ -11,9 +11,11 @@ create view dbo.sysobjects as
   select c.relname::citext as name, c.oid::int as id, (case c.relkind when 'v' then 'V' else 'U' end)::citext as xtype,
          (case c.relkind when 'v' then 'V' else 'U' end)::citext as type
   from pg_class c where c.relnamespace = 'dbo'::regnamespace and c.relkind in ('r', 'v')
-  union all select name, 0, 'P', 'P' from tds.procs;
+  union all select name, hashtext(lower(name)), 'P', 'P' from tds.procs;
 create function dbo.object_id(text, text default null) returns int language sql stable as
   $$ select id from dbo.sysobjects where name = regexp_replace($1, '^.*[.]', '')::citext limit 1 $$;
+create function dbo.objectproperty(int, text) returns int language sql stable as
+  $$ select count(*)::int from dbo.sysobjects where id = $1 and xtype = case lower($2) when 'isusertable' then 'U' when 'isview' then 'V' else 'P' end $$;
 create function dbo.isnull(anycompatible, anycompatible) returns anycompatible language sql immutable as 'select coalesce($1, $2)';
 create function dbo.isnull(citext, int) returns citext language sql immutable as 'select coalesce($1, $2::citext)';
 create function dbo.isnull(citext, citext) returns citext language sql immutable as 'select coalesce($1, $2)';

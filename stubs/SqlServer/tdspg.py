@@ -186,7 +186,8 @@ class Rewriter:
             if not it: continue
             k = low(it[0])
             if k in ('constraint', 'primary', 'unique', 'foreign', 'check', 'index'):
-                it = [[y for y in x if low(y) not in ('asc', 'desc')] if isinstance(x, list) else x for x in it
+                w = next((j for j, x in enumerate(it) if low(x) in ('with', 'on') and j > 2 and low(it[j + 1] if j + 1 < len(it) else '') not in ('delete', 'update')), len(it))
+                it = [[y for y in x if low(y) not in ('asc', 'desc')] if isinstance(x, list) else x for x in it[:w]
                       if low(x) not in ('clustered', 'nonclustered')]
             else:
                 it = [it[0]] + maptype(it[1:3], True) + it[2 + (len(it) > 2 and isinstance(it[2], list)):]
@@ -513,7 +514,7 @@ class Session:
         if k == 'alter' and k1 == 'database': return self.done(0, 0, 0)
         if k == 'begin' or k in ('commit', 'rollback'):
             self.run_pg({'begin': 'begin', 'commit': 'commit', 'rollback': 'rollback'}[k]); return self.done(0, 0, 0)
-        sql = Rewriter(self.vars, self.lit).sql(s); self.spell = self.names(s)
+        sql = Rewriter(self.vars, self.lit).sql(s); self.spell = self.names(s)[1]
         if k in ('create', 'alter'): self.remember(s)
         c = self.run_pg(sql)
         self.result(c, s)
@@ -533,21 +534,24 @@ class Session:
                 c.executemany('insert into tds.names values (%s, %s) on conflict do nothing', list(new.items()))
 
     def names(self, s):
-        m = {}
+        """spellings in statement s: (aliases, all names)"""
+        al = {}; m = {}
         for i, t in enumerate(s):
             n = ident(t)
-            if n and (asclower(n) not in m or low(s[i - 1]) == 'as'): m[asclower(n)] = n
-        return m
+            if not n: continue
+            m.setdefault(asclower(n), n)
+            if i and (low(s[i - 1]) == 'as' or s[i + 1:i + 2] == ['='] and low(s[i - 1]) in (',', 'select', 'distinct')): al[asclower(n)] = n
+        return al, m
 
     def result(self, c, s):
         st = (c.statusmessage or '').split()
         if c.description is not None:
             rows = c.fetchall()
-            here = self.names(s); glob = NAMES.get(self.pgdb, {})
+            al, here = self.names(s); glob = NAMES.get(self.pgdb, {})
             cols = []
             for j, d in enumerate(c.description):
                 n = d.name if d.name != '?column?' else ''
-                n = here.get(n, glob.get(n, n))
+                n = al.get(n) or glob.get(n) or here.get(n, n)
                 cols.append(Col(n, self.kind(d.type_code), [r[j] for r in rows], d.scale))
             out = [b'\x81' + struct.pack('<H', len(cols)) + b''.join(x.meta() for x in cols)]
             for r in rows: out.append(b'\xd1' + b''.join(x.val(v) for x, v in zip(cols, r)))
@@ -568,10 +572,12 @@ class Session:
 
     # -- procedures, databases, backup
     def create_proc(self, s):
-        name = ident(s[2]); i = 3
+        i = 2
+        while s[i + 1:i + 2] == ['.']: i += 2
+        name = ident(s[i]); i += 1; j = i
         while i < len(s) and low(s[i]) != 'as': i += 1
         params = []
-        for it in split_commas(nest(s[4:i - 1] if s[3:4] == ['('] else s[3:i])):
+        for it in split_commas(nest(s[j + 1:i - 1] if s[j:j + 1] == ['('] else s[j:i])):
             if it and str(it[0])[:1] == '@':
                 eq = next((j for j, x in enumerate(it) if x == '='), None)
                 params.append([it[0][1:].lower()] + ([join([x for x in flat(it[eq + 1:]) if low(x) not in ('output', 'out')])] if eq else []))
