@@ -34,6 +34,9 @@ TOKRE = re.compile(r"""([\s\u3000]+|--[^\n]*|/\*.*?\*/)|([Nn]?'(?:[^']|'')*'|\[[
 WORD = re.compile(r'^[A-Za-z_\u0080-\uffff][\w$#@]*$')
 STARTERS = {'insert', 'update', 'delete', 'truncate', 'drop', 'create', 'alter', 'exec', 'execute', 'backup', 'restore', 'if',
             'else', 'declare', 'print', 'use', 'begin', 'commit', 'rollback', 'dbcc', 'return', 'select', 'set', 'while', 'checkpoint'}
+KEYWORDS = {'select', 'distinct', 'top', 'all', 'as', 'from', 'where', 'and', 'or', 'not', 'on', 'join', 'inner', 'left', 'right',
+            'outer', 'full', 'cross', 'by', 'group', 'order', 'having', 'when', 'then', 'else', 'case', 'in', 'is', 'like', 'between',
+            'exists', 'into', 'update', 'set', 'delete', 'insert', 'values', 'table', 'union', 'asc', 'desc', 'with', 'percent', 'escape'}
 CLAUSE_END = {'from', 'into', 'where', 'group', 'having', 'order', 'union', 'except', 'intersect', 'for', 'option'}
 DATEPARTS = {'yy': 'year', 'yyyy': 'year', 'year': 'year', 'mm': 'month', 'm': 'month', 'month': 'month', 'dd': 'day', 'd': 'day',
              'day': 'day', 'hh': 'hour', 'hour': 'hour', 'mi': 'minute', 'n': 'minute', 'minute': 'minute', 'ss': 'second',
@@ -540,7 +543,10 @@ class Session:
             n = ident(t)
             if not n: continue
             m.setdefault(asclower(n), n)
-            if i and (low(s[i - 1]) == 'as' or s[i + 1:i + 2] == ['='] and low(s[i - 1]) in (',', 'select', 'distinct')): al[asclower(n)] = n
+            p = low(s[i - 1]) if i else ''; nx = low(s[i + 1]) if i + 1 < len(s) else ''
+            if p == 'as' or nx == '=' and p in (',', 'select', 'distinct') or (nx in ('', ',', 'from', 'into') and n not in KEYWORDS
+                    and (p in (')', 'end', 'null') or p[:1] in "'0123456789@" or p[:2] == "n'" or ident(s[i - 1]) and p not in KEYWORDS)):
+                al[asclower(n)] = n
         return al, m
 
     def result(self, c, s):
