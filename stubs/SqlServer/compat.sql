@@ -24,6 +24,8 @@ create function dbo.year(timestamp) returns int language sql immutable as 'selec
 create function dbo.month(timestamp) returns int language sql immutable as 'select extract(month from $1)::int';
 create function dbo.day(timestamp) returns int language sql immutable as 'select extract(day from $1)::int';
 create function dbo.getdate() returns timestamp(3) language sql stable as 'select localtimestamp(3)';
+create function dbo.scope_identity() returns numeric language plpgsql volatile as
+  'begin return lastval(); exception when others then return null; end';
 create function dbo.newid() returns uuid language sql volatile as 'select gen_random_uuid()';
 create function dbo.datepart(text, timestamp) returns int language sql immutable as 'select date_part($1, $2)::int';
 create function dbo.dateadd(text, float8, timestamp) returns timestamp language sql immutable as

@@ -161,7 +161,7 @@ class Rewriter:
         if t[:1] == '#': return '"%s"' % asclower(t)
         if t[:2] == '@@':
             k = t[2:].lower()
-            return {'identity': 'lastval()', 'error': '0', 'trancount': '0', 'spid': 'pg_backend_pid()',
+            return {'identity': 'scope_identity()', 'error': '0', 'trancount': '0', 'spid': 'pg_backend_pid()',
                     'version': "'Microsoft SQL Server 2019 (stand-in)'"}.get(k, self.lit(self.params.get('@' + k)))
         if t[:1] == '@':
             k = t[1:].lower().strip()
@@ -553,7 +553,8 @@ class Session:
         st = (c.statusmessage or '').split()
         if c.description is not None:
             rows = c.fetchall()
-            al, here = self.names(s); glob = NAMES.get(self.pgdb, {})
+            if self.pgdb not in NAMES: self.load_names()
+            al, here = self.names(s); glob = NAMES[self.pgdb]
             cols = []
             for j, d in enumerate(c.description):
                 n = d.name if d.name != '?column?' else ''
