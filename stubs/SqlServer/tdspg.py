@@ -251,6 +251,13 @@ class Rewriter:
                     L[i:end] = [['('] + L[i:end] + ['limit'] + top + [')']]
                 else:
                     L[end:end] = ['limit'] + top
+        # NULLs sort first, as in T-SQL
+        o = next((j for j in range(len(L) - 1) if low(L[j]) == 'order' and low(L[j + 1]) == 'by'), None)
+        if o is not None:
+            e = next((j for j in range(o, len(L)) if low(L[j]) in ('limit', ')', 'union', 'for', 'option')), len(L))
+            items = split_commas(L[o + 2:e]); new = []
+            for it in items: new += ([','] if new else []) + it + (['nulls', 'last'] if low(it[-1]) == 'desc' else ['nulls', 'first'])
+            L[o + 2:e] = new
 
 
 # ---------------------------------------------------------------- TDS encoding
