@@ -14,6 +14,10 @@ create view dbo.sysobjects as
   union all select name, hashtext(lower(name)), 'P', 'P' from tds.procs;
 create function dbo.object_id(text, text default null) returns int language sql stable as
   $$ select id from dbo.sysobjects where name = regexp_replace($1, '^.*[.]', '')::citext limit 1 $$;
+create view dbo.sysdatabases as select datname::citext as name, oid::int as dbid from pg_database where not datistemplate;
+create function dbo.db_id(text default current_database()) returns int language sql stable as
+  'select oid::int from pg_database where datname = lower($1)';
+create function dbo.db_name() returns citext language sql stable as 'select current_database()::citext';
 create function dbo.objectproperty(int, text) returns int language sql stable as
   $$ select count(*)::int from dbo.sysobjects where id = $1 and xtype = case lower($2) when 'isusertable' then 'U' when 'isview' then 'V' else 'P' end $$;
 create function dbo.isnull(anycompatible, anycompatible) returns anycompatible language sql immutable as 'select coalesce($1, $2)';

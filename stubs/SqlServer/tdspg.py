@@ -172,9 +172,18 @@ class Rewriter:
     def sql(self, stmt):
         toks = [self.tok(t) if not isinstance(t, list) else t for t in stmt]
         k0 = low(toks[0])
+        for i in range(len(toks) - 3, -1, -1):  # db..name and db.dbo.name -> name
+            if toks[i + 1] == '.' and ident(toks[i]) and low(toks[i]) != 'dbo' and (toks[i + 2] == '.' or low(toks[i + 2]) == 'dbo' and toks[i + 3:i + 4] == ['.']):
+                del toks[i:i + (3 if toks[i + 2] == '.' else 4)]
         if k0 == 'delete' and len(toks) > 1 and low(toks[1]) != 'from': toks.insert(1, 'from')
         tree = nest(toks)
         if k0 == 'create' and len(tree) > 2 and low(tree[1]) == 'table': self.table(tree)
+        if k0 == 'alter' and low(tree[1:2] and tree[1]) == 'table':
+            a = next((j for j, x in enumerate(tree) if low(x) in ('add', 'alter') and j > 1), None)
+            if a and low(tree[a]) == 'alter' and low(tree[a + 1]) == 'column':
+                c = tree[a + 2:]; tree[a:] = ['alter', 'column', c[0], 'type'] + maptype(c[1:3], True)
+            elif a and low(tree[a + 1]) not in ('constraint', 'primary', 'unique', 'foreign', 'check'):
+                tree[a:] = flat([([','] if j else []) + ['add'] + self.column(c) for j, c in enumerate(split_commas(tree[a + 1:]))])
         self.xform(tree)
         if k0 in ('create', 'drop', 'alter') and len(tree) > 1 and low(tree[1]) in ('unique', 'clustered', 'nonclustered', 'index'):
             tree = [x for x in tree if low(x) not in ('clustered', 'nonclustered')]
@@ -192,20 +201,24 @@ class Rewriter:
                 w = next((j for j, x in enumerate(it) if low(x) in ('with', 'on') and j > 2 and low(it[j + 1] if j + 1 < len(it) else '') not in ('delete', 'update')), len(it))
                 it = [[y for y in x if low(y) not in ('asc', 'desc')] if isinstance(x, list) else x for x in it[:w]
                       if low(x) not in ('clustered', 'nonclustered')]
-            else:
-                it = [it[0]] + maptype(it[1:3], True) + it[2 + (len(it) > 2 and isinstance(it[2], list)):]
-                out = []; i = 0
-                while i < len(it):
-                    x = it[i]; k = low(x)
-                    if k == 'identity':
-                        out += ['generated', 'by', 'default', 'as', 'identity']
-                        i += 2 if i + 1 < len(it) and isinstance(it[i + 1], list) else 1; continue
-                    if k == 'collate': i += 2; continue
-                    if k not in ('clustered', 'nonclustered', 'rowguidcol'): out.append(x)
-                    i += 1
-                it = out
+            else: it = self.column(it)
             new += ([','] if new else []) + it
         tree[g] = ['('] + new + [')']
+
+    @staticmethod
+    def column(it):
+        """column definition: T-SQL -> PostgreSQL"""
+        it = [it[0]] + maptype(it[1:3], True) + it[2 + (len(it) > 2 and isinstance(it[2], list)):]
+        out = []; i = 0
+        while i < len(it):
+            x = it[i]; k = low(x)
+            if k == 'identity':
+                out += ['generated', 'by', 'default', 'as', 'identity']
+                i += 2 if i + 1 < len(it) and isinstance(it[i + 1], list) else 1; continue
+            if k == 'collate': i += 2; continue
+            if k not in ('clustered', 'nonclustered', 'rowguidcol'): out.append(x)
+            i += 1
+        return out
 
     def xform(self, L):
         for x in L:
@@ -432,6 +445,9 @@ class Session:
         except psycopg2.OperationalError as e:
             raise SqlError(4060, 'Cannot open database "%s" requested by the login. The login failed.' % db)
         pg.autocommit = True
+        if pgdb == 'postgres':  # master: the same definitions, loaded on first use
+            with pg.cursor() as c:
+                c.execute("select to_regnamespace('tds')"); c.fetchone()[0] or self.compat(c)
         if self.pg: self.pg.close()
         self.pg = pg; self.db = db; self.pgdb = pgdb
         if pgdb not in NAMES: self.load_names()
@@ -646,9 +662,12 @@ class Session:
             raise SqlError(1801, "Database '%s' already exists. Choose a different database name." % name)
         self.admin('create database "%s" template template0 encoding \'UTF8\'' % db)
         pg = psycopg2.connect(dbname=db); pg.autocommit = True
-        with pg.cursor() as c:
-            c.execute(open(os.path.join(HERE, 'compat.sql'), encoding='utf-8').read()); c.execute(TWEAK)
+        with pg.cursor() as c: self.compat(c)
         pg.close(); self.done(0, 0, 0)
+
+    @staticmethod
+    def compat(c):
+        c.execute(open(os.path.join(HERE, 'compat.sql'), encoding='utf-8').read()); c.execute(TWEAK)
 
     def backup(self, k, s):
         if len(s) < 3 or low(s[1]) != 'database': return self.done(0, 0, 0)
