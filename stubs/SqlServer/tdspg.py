@@ -435,7 +435,7 @@ class Reader:
 # ---------------------------------------------------------------- session: one client connection
 class Session:
     def __init__(self, sock):
-        self.sock = sock; self.pg = None; self.spell = {}; self.db = ''; self.out = []; self.rowcount = 0; self.size = 4096
+        self.sock = sock; self.pg = None; self.spell = {}; self.reset = False; self.db = ''; self.out = []; self.rowcount = 0; self.size = 4096
 
     # -- PostgreSQL side
     def connect(self, db):
@@ -723,6 +723,7 @@ class Session:
             h = self.recvn(8)
             if not h: return None, None
             typ, status, ln = struct.unpack('>BBH', h[:4])
+            if status & 0x08: self.reset = True  # pooled connection reused: end an open transaction
             data += self.recvn(ln - 8)
             if status & 1: return typ, data
 
@@ -749,6 +750,9 @@ class Session:
             typ, data = q.get()
             if typ is None: break
             self.out = []
+            if self.reset and self.pg and not self.pg.closed and self.pg.get_transaction_status():
+                self.pg.rollback()
+            self.reset = False
             try:
                 if typ == 0x12: self.send(4, self.prelogin()); continue
                 if typ == 0x10: self.login(data)
