@@ -446,8 +446,10 @@ class Session:
             raise SqlError(4060, 'Cannot open database "%s" requested by the login. The login failed.' % db)
         pg.autocommit = True
         if pgdb == 'postgres':  # master: the same definitions, loaded on first use
-            with pg.cursor() as c:
-                c.execute("select to_regnamespace('tds')"); c.fetchone()[0] or self.compat(c)
+            try:
+                with pg.cursor() as c:
+                    c.execute("select to_regnamespace('tds')"); c.fetchone()[0] or self.compat(c)
+            except psycopg2.Error: pass
         if self.pg: self.pg.close()
         self.pg = pg; self.db = db; self.pgdb = pgdb
         if pgdb not in NAMES: self.load_names()
