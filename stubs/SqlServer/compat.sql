@@ -15,6 +15,7 @@ create view dbo.sysobjects as
 create function dbo.object_id(text, text default null) returns int language sql stable as
   $$ select id from dbo.sysobjects where name = regexp_replace($1, '^.*[.]', '')::citext limit 1 $$;
 create view dbo.sysdatabases as select datname::citext as name, oid::int as dbid from pg_database where not datistemplate;
+create view dbo.sysprocesses as select pid as spid, (select oid::int from pg_database where datname = a.datname) as dbid from pg_stat_activity a;
 create function dbo.db_id(text default current_database()) returns int language sql stable as
   'select oid::int from pg_database where datname = lower($1)';
 create function dbo.db_name() returns citext language sql stable as 'select current_database()::citext';

@@ -33,7 +33,7 @@ TOKRE = re.compile(r"""([\s\u3000]+|--[^\n]*|/\*.*?\*/)|([Nn]?'(?:[^']|'')*'|\[[
   |[@#]{0,2}[^\W\d][\w$#@]*|<>|!=|>=|<=|!<|!>|.)""", re.S | re.X)
 WORD = re.compile(r'^[A-Za-z_\u0080-\uffff][\w$#@]*$')
 STARTERS = {'insert', 'update', 'delete', 'truncate', 'drop', 'create', 'alter', 'exec', 'execute', 'backup', 'restore', 'if',
-            'else', 'declare', 'print', 'use', 'begin', 'commit', 'rollback', 'dbcc', 'return', 'select', 'set', 'while', 'checkpoint'}
+            'else', 'declare', 'print', 'use', 'begin', 'commit', 'rollback', 'dbcc', 'return', 'select', 'set', 'while', 'checkpoint', 'kill'}
 KEYWORDS = {'select', 'distinct', 'top', 'all', 'as', 'from', 'where', 'and', 'or', 'not', 'on', 'join', 'inner', 'left', 'right',
             'outer', 'full', 'cross', 'by', 'group', 'order', 'having', 'when', 'then', 'else', 'case', 'in', 'is', 'like', 'between',
             'exists', 'into', 'update', 'set', 'delete', 'insert', 'values', 'table', 'union', 'asc', 'desc', 'with', 'percent', 'escape'}
@@ -140,8 +140,8 @@ def split_statements(toks):
         if k in ('delete', 'update') and prev in ('on', 'for'): cur.append(t); continue
         if k == 'select' and (first in ('insert', 'declare') and prev != ';' or prev in ('union', 'all', 'except', 'intersect', 'as')):
             cur.append(t); continue
-        if k == 'set' and first == 'update': cur.append(t); continue
-        if k in ('commit', 'rollback') and prev == 'on': cur.append(t); continue
+        if k in ('set', 'commit', 'rollback') and first in ('update', 'alter') or k in ('commit', 'rollback') and prev == 'on':
+            cur.append(t); continue
         if k == 'begin' and nxt not in ('tran', 'transaction'):
             flush(); out.append([t]); block += 1; continue
         if k == 'else': flush(); out.append([t]); continue
@@ -521,7 +521,7 @@ class Session:
         if k == 'set':
             if k1[:1] == '@' and len(s) > 2: self.vars[k1[1:]] = self.scalar(s[3:])
             return
-        if k in ('print', 'dbcc', 'checkpoint'): return self.done(0, 0, 0)
+        if k in ('print', 'dbcc', 'checkpoint', 'kill'): return self.done(0, 0, 0)
         if k == 'use': self.connect(ident(s[1]) or s[1]); self.out.append(envchange(1, self.db)); return
         if k == 'declare':
             for it in split_commas(nest(s[1:])):
