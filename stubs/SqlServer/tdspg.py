@@ -42,6 +42,8 @@ DATEPARTS = {'yy': 'year', 'yyyy': 'year', 'year': 'year', 'mm': 'month', 'm': '
              'day': 'day', 'hh': 'hour', 'hour': 'hour', 'mi': 'minute', 'n': 'minute', 'minute': 'minute', 'ss': 'second',
              's': 'second', 'second': 'second', 'wk': 'week', 'ww': 'week', 'week': 'week', 'dy': 'doy', 'y': 'doy',
              'dayofyear': 'doy', 'dw': 'dow', 'weekday': 'dow', 'qq': 'quarter', 'q': 'quarter', 'quarter': 'quarter'}
+STYLES = {'120': 'YYYY-MM-DD HH24:MI:SS', '121': 'YYYY-MM-DD HH24:MI:SS.MS', '23': 'YYYY-MM-DD', '112': 'YYYYMMDD', '111': 'YYYY/MM/DD',
+          '102': 'YYYY.MM.DD', '108': 'HH24:MI:SS', '101': 'MM/DD/YYYY', '103': 'DD/MM/YYYY', '110': 'MM-DD-YYYY', '20': 'YYYY-MM-DD HH24:MI:SS'}
 STRTYPES = {'nvarchar', 'varchar', 'nchar', 'char', 'ntext', 'text', 'sysname', 'character'}
 TYPES = {'datetime': 'timestamp(3)', 'smalldatetime': 'timestamp(0)', 'datetime2': 'timestamp', 'bit': 'boolean',
          'tinyint': 'smallint', 'money': 'numeric(19,4)', 'smallmoney': 'numeric(10,4)', 'image': 'bytea', 'varbinary': 'bytea',
@@ -231,8 +233,9 @@ class Rewriter:
                 a = max((j for j, y in enumerate(g) if low(y) == 'as'), default=None)
                 if a: g[a + 1:-1] = maptype(g[a + 1:-1], False)
             elif g and k == 'convert':
-                parts = split_commas(g[1:-1])
-                L[i] = 'cast'; L[i + 1] = ['('] + parts[1] + ['as'] + maptype(parts[0], False) + [')']
+                parts = split_commas(g[1:-1]); e = parts[1]
+                if len(parts) > 2 and parts[2][0] in STYLES: e = ['to_char', ['('] + e + [',', "'%s'" % STYLES[parts[2][0]], ')']]
+                L[i] = 'cast'; L[i + 1] = ['('] + e + ['as'] + maptype(parts[0], False) + [')']
             elif g and k in ('datediff', 'dateadd', 'datepart', 'datename') and low(g[1]) in DATEPARTS:
                 g[1] = "'%s'" % DATEPARTS[low(g[1])]
                 if k == 'datename': L[i] = 'datepart'
