@@ -438,7 +438,7 @@ class Reader:
 # ---------------------------------------------------------------- session: one client connection
 class Session:
     def __init__(self, sock):
-        self.sock = sock; self.pg = None; self.spell = {}; self.reset = False; self.db = ''; self.out = []; self.rowcount = 0; self.size = 4096
+        self.sock = sock; self.pg = None; self.spell = {}; self.reset = False; self.last = ''; self.db = ''; self.out = []; self.rowcount = 0; self.size = 4096
 
     # -- PostgreSQL side
     def connect(self, db):
@@ -477,7 +477,7 @@ class Session:
         with self.cur() as c: return c.mogrify('%s', (v,)).decode()
 
     def run_pg(self, sql, retry=True):
-        log('PG:', sql)
+        log('PG:', sql); self.last = sql
         c = self.cur()
         try:
             c.execute(sql); return c
@@ -711,7 +711,7 @@ class Session:
                 msg = "Invalid object name '%s'." % self.spell.get(n1, n1)
             if n == 2627:
                 msg = "Violation of PRIMARY KEY constraint. Cannot insert duplicate key. (%s)" % (diag.message_detail or msg)
-        log('ERROR', n, msg)
+        print('error %d: %s\n  in: %s' % (n, msg, self.last[:2000]), file=sys.stderr, flush=True)
         self.out.append(tok_error(n, msg))
         return n
 
@@ -797,7 +797,7 @@ class Session:
 
     def sqlbatch(self, d):
         sql = d[struct.unpack_from('<I', d)[0]:].decode('utf-16-le')
-        log('BATCH:', sql)
+        log('BATCH:', sql); self.last = sql
         self.batch(sql, {}, False)
         self.final(0xFD)
 
