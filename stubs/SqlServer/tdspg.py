@@ -164,7 +164,7 @@ class Rewriter:
         if t[:2] == '@@':
             k = t[2:].lower()
             return {'identity': 'scope_identity()', 'error': '0', 'trancount': '0', 'spid': 'pg_backend_pid()',
-                    'version': "'Microsoft SQL Server 2019 (stand-in)'"}.get(k, self.lit(self.params.get('@' + k)))
+                    'rowcount': self.params.get('@@rowcount', '0'), 'version': "'Microsoft SQL Server 2019 (stand-in)'"}.get(k, 'NULL')
         if t[:1] == '@':
             k = t[1:].lower().strip()
             if k not in self.params: raise SqlError(137, 'Must declare the scalar variable "%s".' % t)
@@ -438,7 +438,7 @@ class Reader:
 # ---------------------------------------------------------------- session: one client connection
 class Session:
     def __init__(self, sock):
-        self.sock = sock; self.pg = None; self.spell = {}; self.reset = False; self.last = ''; self.db = ''; self.out = []; self.rowcount = 0; self.size = 4096
+        self.sock = sock; self.pg = None; self.spell = {}; self.reset = False; self.last = ''; self.db = ''; self.out = []; self.size = 4096
 
     # -- PostgreSQL side
     def connect(self, db):
@@ -590,11 +590,11 @@ class Session:
                 cols.append(Col(n, self.kind(d.type_code), [r[j] for r in rows], d.scale))
             out = [b'\x81' + struct.pack('<H', len(cols)) + b''.join(x.meta() for x in cols)]
             for r in rows: out.append(b'\xd1' + b''.join(x.val(v) for x, v in zip(cols, r)))
-            self.out += out; self.rowcount = len(rows)
+            self.out += out; self.vars['@@rowcount'] = str(len(rows))
             return self.done(0x10, 0xC1, len(rows))
         cmd = {'INSERT': 0xC3, 'UPDATE': 0xC5, 'DELETE': 0xC4, 'SELECT': 0xC3, 'MERGE': 0xC5}.get(st[0] if st else '')
         if cmd:
-            self.rowcount = c.rowcount; return self.done(0x10, cmd, max(c.rowcount, 0))
+            self.vars['@@rowcount'] = str(max(c.rowcount, 0)); return self.done(0x10, cmd, max(c.rowcount, 0))
         self.done(0, 0, 0)
 
     def kind(self, oid):
