@@ -615,7 +615,7 @@ class Session:
         for it in split_commas(nest(s[j + 1:i - 1] if s[j:j + 1] == ['('] else s[j:i])):
             if it and str(it[0])[:1] == '@':
                 eq = next((j for j, x in enumerate(it) if x == '='), None)
-                params.append([it[0][1:].lower()] + ([join([x for x in flat(it[eq + 1:]) if low(x) not in ('output', 'out')])] if eq else []))
+                params.append([it[0][1:]] + ([join([x for x in flat(it[eq + 1:]) if low(x) not in ('output', 'out')])] if eq else []))
         self.remember(s)
         self.run_pg('insert into tds.procs values (%s, %s, %s) on conflict (name) do update set params = excluded.params, body = excluded.body'
                     % (self.lit(name), self.lit(json.dumps(params)), self.lit(join(s[i + 1:]))))
@@ -629,17 +629,17 @@ class Session:
             c.execute('select params, body from tds.procs where name = %s', (name,)); r = c.fetchone()
         if not r: raise SqlError(2812, "Could not find stored procedure '%s'." % name)
         decl = json.loads(r[0])
-        vals = dict((p[0], Rewriter({}, self.lit).sql(tokens(p[1]))) for p in decl if len(p) > 1)
+        vals = dict((p[0].lower(), Rewriter({}, self.lit).sql(tokens(p[1]))) for p in decl if len(p) > 1)
         if given is None:
             given = {}; args = split_commas(s[1:])
             for n, a in enumerate(a for a in args if a):
                 a = [x for x in a if low(x) not in ('output', 'out')]
                 if len(a) > 2 and str(a[0])[:1] == '@' and a[1] == '=': given[a[0][1:].lower()] = a[2:]
-                elif n < len(decl): given[decl[n][0]] = a
+                elif n < len(decl): given[decl[n][0].lower()] = a
             given = {k: Rewriter(self.vars, self.lit).sql(v) if low(v[0]) != 'default' else vals.get(k, 'NULL') for k, v in given.items()}
         vals.update(given)
         for p in decl:
-            if p[0] not in vals: raise SqlError(201, "Procedure or function '%s' expects parameter '@%s', which was not supplied." % (name, p[0]))
+            if p[0].lower() not in vals: raise SqlError(201, "Procedure or function '%s' expects parameter '@%s', which was not supplied." % (name, p[0]))
         saved = self.vars, self.rpc
         try:
             self.vars = vals; self.rpc = True
