@@ -11,9 +11,16 @@ create view dbo.sysobjects as
   select c.relname::citext as name, c.oid::int as id, (case c.relkind when 'v' then 'V' else 'U' end)::citext as xtype,
          (case c.relkind when 'v' then 'V' else 'U' end)::citext as type
   from pg_class c where c.relnamespace = 'dbo'::regnamespace and c.relkind in ('r', 'v')
-  union all select name, 0, 'P', 'P' from tds.procs;
+  union all select name, hashtext(lower(name)), 'P', 'P' from tds.procs;
 create function dbo.object_id(text, text default null) returns int language sql stable as
   $$ select id from dbo.sysobjects where name = regexp_replace($1, '^.*[.]', '')::citext limit 1 $$;
+create view dbo.sysdatabases as select datname::citext as name, oid::int as dbid from pg_database where not datistemplate;
+create view dbo.sysprocesses as select pid as spid, (select oid::int from pg_database where datname = a.datname) as dbid from pg_stat_activity a;
+create function dbo.db_id(text default current_database()) returns int language sql stable as
+  'select oid::int from pg_database where datname = lower($1)';
+create function dbo.db_name() returns citext language sql stable as 'select current_database()::citext';
+create function dbo.objectproperty(int, text) returns int language sql stable as
+  $$ select count(*)::int from dbo.sysobjects where id = $1 and xtype = case lower($2) when 'isusertable' then 'U' when 'isview' then 'V' else 'P' end $$;
 create function dbo.isnull(anycompatible, anycompatible) returns anycompatible language sql immutable as 'select coalesce($1, $2)';
 create function dbo.isnull(citext, int) returns citext language sql immutable as 'select coalesce($1, $2::citext)';
 create function dbo.isnull(citext, citext) returns citext language sql immutable as 'select coalesce($1, $2)';
@@ -22,6 +29,8 @@ create function dbo.year(timestamp) returns int language sql immutable as 'selec
 create function dbo.month(timestamp) returns int language sql immutable as 'select extract(month from $1)::int';
 create function dbo.day(timestamp) returns int language sql immutable as 'select extract(day from $1)::int';
 create function dbo.getdate() returns timestamp(3) language sql stable as 'select localtimestamp(3)';
+create function dbo.scope_identity() returns numeric language plpgsql volatile as
+  'begin return lastval(); exception when others then return null; end';
 create function dbo.newid() returns uuid language sql volatile as 'select gen_random_uuid()';
 create function dbo.datepart(text, timestamp) returns int language sql immutable as 'select date_part($1, $2)::int';
 create function dbo.dateadd(text, float8, timestamp) returns timestamp language sql immutable as
