@@ -178,7 +178,11 @@ namespace BRIMETEC.Tests
         {
             string folder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../stubs/UpdateServer"));
             Process server = Process.Start(new ProcessStartInfo("python3", "-m http.server 8090 --bind 127.0.0.1 --directory " + folder) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            Thread.Sleep(1500);
+            for (int i = 0; i < 100; i++)
+            {
+                try { using (new System.Net.Sockets.TcpClient("127.0.0.1", 8090)) break; }
+                catch (System.Net.Sockets.SocketException) { Thread.Sleep(100); }
+            }
             return server;
         }
 
