@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using CalmeVik.BRIMETEC.Common;
-using CalmeVik.Windows.OnLineUpdate.CalmeVikClient;
+using UpdateBRIMETEC.CalmeVikClient;
 
 namespace UpdateBRIMETEC
 {

@@ -12,5 +12,18 @@ namespace UpdateBRIMETEC.Properties {
                 return defaultInstance;
             }
         }
+        
+        /// <summary>
+        ///   注册中心服务地址(本机的注册服务)
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8091/CalmeVikService/CalmeVikServer.asmx")]
+        public string UpdateBRIMETEC_CalmeVikClient_CalmeVikServer {
+            get {
+                return ((string)(this["UpdateBRIMETEC_CalmeVikClient_CalmeVikServer"]));
+            }
+        }
     }
 }
