@@ -112,5 +112,47 @@ namespace BRIMETEC.Tests
                 Directory.Delete(folder, true);
             }
         }
+
+        static void ClickOK(DispositionFrm frm)
+        {
+            typeof(DispositionFrm).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void DispositionFrmSavesTheEditedSettings()
+        {
+            DataTable before = SQLHelper.ExecuteDataTable("select KeyCode,Value from SysDisposition");
+            try
+            {
+                DispositionFrm frm = new DispositionFrm();
+                ((NumericUpDown)Field(frm, "numEffectiveDay")).Value = 45;
+                CheckBox chsCodeLike = (CheckBox)Field(frm, "chkChsCodeLike");
+                chsCodeLike.Checked = !chsCodeLike.Checked;
+                Assert.Empty(CloseMessages(() => ClickOK(frm)));
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal("45", DispositionValue("EffectiveDay"));
+                Assert.Equal(45, SysDispositionFCD.EffectiveDay);
+                Assert.Equal(chsCodeLike.Checked.ToString().ToLower(), DispositionValue("ChsCodeLike"));
+                Assert.Equal(chsCodeLike.Checked, SysDispositionFCD.ChsCodeLike);
+            }
+            finally
+            {
+                foreach (DataRow row in before.Rows)
+                    SysDispositionFCD.Save(row["KeyCode"].ToString(), row["Value"].ToString());
+            }
+        }
+
+        [Fact]
+        public void DispositionFrmRefusesAutoBackUpToAMissingFolder()
+        {
+            string pathIs = DispositionValue("BackUpPathIs");
+            DispositionFrm frm = new DispositionFrm();
+            ((CheckBox)Field(frm, "chkBackUpPathIs")).Checked = true;
+            ((TextBox)Field(frm, "txtBackUpPath")).Text = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Assert.Equal(new[] { "请选择已存在的备份路径！" }, CloseMessages(() => ClickOK(frm)));
+            Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+            Assert.Equal(pathIs, DispositionValue("BackUpPathIs"));
+            frm.Dispose();
+        }
     }
 }
