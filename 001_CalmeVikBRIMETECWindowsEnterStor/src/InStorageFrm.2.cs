@@ -203,7 +203,7 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
                             inStorageFCD.DeleteInChsStorage(mdcChsRoom.ID, mdcChsRoom.Name, this.txtId.Text);
                             // Hiding the row marks it as received. The bulk loop skips invisible
                             // rows, so running it again will not book the row twice.
-                            curRow.Visible = false;
+                            HideRow(curRow);
                         }
                     }
                 }
@@ -211,7 +211,7 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
                 {
                     inStorageFCD.InsertInChsStorageHistory(inChsStorageHistory);
                     inStorageFCD.DeleteInChsStorage(mdcChsRoom.ID, mdcChsRoom.Name, this.txtId.Text);
-                    curRow.Visible = false;
+                    HideRow(curRow);
                 }
             }
         }
@@ -237,8 +237,11 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
                 {
                     c((int)(index * 100 / num));
                 }
-            }            
-            c((int)100);
+            }
+            if (c != null)
+            {
+                c(100);
+            }
         }
         private void EditChs()
         {

@@ -33,12 +33,17 @@ TOKRE = re.compile(r"""([\s\u3000]+|--[^\n]*|/\*.*?\*/)|([Nn]?'(?:[^']|'')*'|\[[
   |[@#]{0,2}[^\W\d][\w$#@]*|<>|!=|>=|<=|!<|!>|.)""", re.S | re.X)
 WORD = re.compile(r'^[A-Za-z_\u0080-\uffff][\w$#@]*$')
 STARTERS = {'insert', 'update', 'delete', 'truncate', 'drop', 'create', 'alter', 'exec', 'execute', 'backup', 'restore', 'if',
-            'else', 'declare', 'print', 'use', 'begin', 'commit', 'rollback', 'dbcc', 'return', 'select', 'set', 'while', 'checkpoint'}
+            'else', 'declare', 'print', 'use', 'begin', 'commit', 'rollback', 'dbcc', 'return', 'select', 'set', 'while', 'checkpoint', 'kill'}
+KEYWORDS = {'select', 'distinct', 'top', 'all', 'as', 'from', 'where', 'and', 'or', 'not', 'on', 'join', 'inner', 'left', 'right',
+            'outer', 'full', 'cross', 'by', 'group', 'order', 'having', 'when', 'then', 'else', 'case', 'in', 'is', 'like', 'between',
+            'exists', 'into', 'update', 'set', 'delete', 'insert', 'values', 'table', 'union', 'asc', 'desc', 'with', 'percent', 'escape'}
 CLAUSE_END = {'from', 'into', 'where', 'group', 'having', 'order', 'union', 'except', 'intersect', 'for', 'option'}
 DATEPARTS = {'yy': 'year', 'yyyy': 'year', 'year': 'year', 'mm': 'month', 'm': 'month', 'month': 'month', 'dd': 'day', 'd': 'day',
              'day': 'day', 'hh': 'hour', 'hour': 'hour', 'mi': 'minute', 'n': 'minute', 'minute': 'minute', 'ss': 'second',
              's': 'second', 'second': 'second', 'wk': 'week', 'ww': 'week', 'week': 'week', 'dy': 'doy', 'y': 'doy',
              'dayofyear': 'doy', 'dw': 'dow', 'weekday': 'dow', 'qq': 'quarter', 'q': 'quarter', 'quarter': 'quarter'}
+STYLES = {'120': 'YYYY-MM-DD HH24:MI:SS', '121': 'YYYY-MM-DD HH24:MI:SS.MS', '23': 'YYYY-MM-DD', '112': 'YYYYMMDD', '111': 'YYYY/MM/DD',
+          '102': 'YYYY.MM.DD', '108': 'HH24:MI:SS', '101': 'MM/DD/YYYY', '103': 'DD/MM/YYYY', '110': 'MM-DD-YYYY', '20': 'YYYY-MM-DD HH24:MI:SS'}
 STRTYPES = {'nvarchar', 'varchar', 'nchar', 'char', 'ntext', 'text', 'sysname', 'character'}
 TYPES = {'datetime': 'timestamp(3)', 'smalldatetime': 'timestamp(0)', 'datetime2': 'timestamp', 'bit': 'boolean',
          'tinyint': 'smallint', 'money': 'numeric(19,4)', 'smallmoney': 'numeric(10,4)', 'image': 'bytea', 'varbinary': 'bytea',
@@ -137,8 +142,8 @@ def split_statements(toks):
         if k in ('delete', 'update') and prev in ('on', 'for'): cur.append(t); continue
         if k == 'select' and (first in ('insert', 'declare') and prev != ';' or prev in ('union', 'all', 'except', 'intersect', 'as')):
             cur.append(t); continue
-        if k == 'set' and first == 'update': cur.append(t); continue
-        if k in ('commit', 'rollback') and prev == 'on': cur.append(t); continue
+        if k in ('set', 'commit', 'rollback') and first in ('update', 'alter') or k in ('commit', 'rollback') and prev == 'on':
+            cur.append(t); continue
         if k == 'begin' and nxt not in ('tran', 'transaction'):
             flush(); out.append([t]); block += 1; continue
         if k == 'else': flush(); out.append([t]); continue
@@ -158,8 +163,8 @@ class Rewriter:
         if t[:1] == '#': return '"%s"' % asclower(t)
         if t[:2] == '@@':
             k = t[2:].lower()
-            return {'identity': 'lastval()', 'error': '0', 'trancount': '0', 'spid': 'pg_backend_pid()',
-                    'version': "'Microsoft SQL Server 2019 (stand-in)'"}.get(k, self.lit(self.params.get('@' + k)))
+            return {'identity': 'scope_identity()', 'error': '0', 'trancount': '0', 'spid': 'pg_backend_pid()',
+                    'rowcount': self.params.get('@@rowcount', '0'), 'version': "'Microsoft SQL Server 2019 (stand-in)'"}.get(k, 'NULL')
         if t[:1] == '@':
             k = t[1:].lower().strip()
             if k not in self.params: raise SqlError(137, 'Must declare the scalar variable "%s".' % t)
@@ -169,9 +174,18 @@ class Rewriter:
     def sql(self, stmt):
         toks = [self.tok(t) if not isinstance(t, list) else t for t in stmt]
         k0 = low(toks[0])
+        for i in range(len(toks) - 3, -1, -1):  # db..name and db.dbo.name -> name
+            if toks[i + 1] == '.' and ident(toks[i]) and low(toks[i]) != 'dbo' and (toks[i + 2] == '.' or low(toks[i + 2]) == 'dbo' and toks[i + 3:i + 4] == ['.']):
+                del toks[i:i + (3 if toks[i + 2] == '.' else 4)]
         if k0 == 'delete' and len(toks) > 1 and low(toks[1]) != 'from': toks.insert(1, 'from')
         tree = nest(toks)
         if k0 == 'create' and len(tree) > 2 and low(tree[1]) == 'table': self.table(tree)
+        if k0 == 'alter' and low(tree[1:2] and tree[1]) == 'table':
+            a = next((j for j, x in enumerate(tree) if low(x) in ('add', 'alter') and j > 1), None)
+            if a and low(tree[a]) == 'alter' and low(tree[a + 1]) == 'column':
+                c = tree[a + 2:]; tree[a:] = ['alter', 'column', c[0], 'type'] + maptype(c[1:3], True)
+            elif a and low(tree[a + 1]) not in ('constraint', 'primary', 'unique', 'foreign', 'check'):
+                tree[a:] = flat([([','] if j else []) + ['add'] + self.column(c) for j, c in enumerate(split_commas(tree[a + 1:]))])
         self.xform(tree)
         if k0 in ('create', 'drop', 'alter') and len(tree) > 1 and low(tree[1]) in ('unique', 'clustered', 'nonclustered', 'index'):
             tree = [x for x in tree if low(x) not in ('clustered', 'nonclustered')]
@@ -186,22 +200,27 @@ class Rewriter:
             if not it: continue
             k = low(it[0])
             if k in ('constraint', 'primary', 'unique', 'foreign', 'check', 'index'):
-                it = [[y for y in x if low(y) not in ('asc', 'desc')] if isinstance(x, list) else x for x in it
+                w = next((j for j, x in enumerate(it) if low(x) in ('with', 'on') and j > 2 and low(it[j + 1] if j + 1 < len(it) else '') not in ('delete', 'update')), len(it))
+                it = [[y for y in x if low(y) not in ('asc', 'desc')] if isinstance(x, list) else x for x in it[:w]
                       if low(x) not in ('clustered', 'nonclustered')]
-            else:
-                it = [it[0]] + maptype(it[1:3], True) + it[2 + (len(it) > 2 and isinstance(it[2], list)):]
-                out = []; i = 0
-                while i < len(it):
-                    x = it[i]; k = low(x)
-                    if k == 'identity':
-                        out += ['generated', 'by', 'default', 'as', 'identity']
-                        i += 2 if i + 1 < len(it) and isinstance(it[i + 1], list) else 1; continue
-                    if k == 'collate': i += 2; continue
-                    if k not in ('clustered', 'nonclustered', 'rowguidcol'): out.append(x)
-                    i += 1
-                it = out
+            else: it = self.column(it)
             new += ([','] if new else []) + it
         tree[g] = ['('] + new + [')']
+
+    @staticmethod
+    def column(it):
+        """column definition: T-SQL -> PostgreSQL"""
+        it = [it[0]] + maptype(it[1:3], True) + it[2 + (len(it) > 2 and isinstance(it[2], list)):]
+        out = []; i = 0
+        while i < len(it):
+            x = it[i]; k = low(x)
+            if k == 'identity':
+                out += ['generated', 'by', 'default', 'as', 'identity']
+                i += 2 if i + 1 < len(it) and isinstance(it[i + 1], list) else 1; continue
+            if k == 'collate': i += 2; continue
+            if k not in ('clustered', 'nonclustered', 'rowguidcol'): out.append(x)
+            i += 1
+        return out
 
     def xform(self, L):
         for x in L:
@@ -214,8 +233,9 @@ class Rewriter:
                 a = max((j for j, y in enumerate(g) if low(y) == 'as'), default=None)
                 if a: g[a + 1:-1] = maptype(g[a + 1:-1], False)
             elif g and k == 'convert':
-                parts = split_commas(g[1:-1])
-                L[i] = 'cast'; L[i + 1] = ['('] + parts[1] + ['as'] + maptype(parts[0], False) + [')']
+                parts = split_commas(g[1:-1]); e = parts[1]
+                if len(parts) > 2 and parts[2][0] in STYLES: e = ['to_char', ['('] + e + [',', "'%s'" % STYLES[parts[2][0]], ')']]
+                L[i] = 'cast'; L[i + 1] = ['('] + e + ['as'] + maptype(parts[0], False) + [')']
             elif g and k in ('datediff', 'dateadd', 'datepart', 'datename') and low(g[1]) in DATEPARTS:
                 g[1] = "'%s'" % DATEPARTS[low(g[1])]
                 if k == 'datename': L[i] = 'datepart'
@@ -247,6 +267,13 @@ class Rewriter:
                     L[i:end] = [['('] + L[i:end] + ['limit'] + top + [')']]
                 else:
                     L[end:end] = ['limit'] + top
+        # NULLs sort first, as in T-SQL
+        o = next((j for j in range(len(L) - 1) if low(L[j]) == 'order' and low(L[j + 1]) == 'by'), None)
+        if o is not None:
+            e = next((j for j in range(o, len(L)) if low(L[j]) in ('limit', ')', 'union', 'for', 'option')), len(L))
+            items = split_commas(L[o + 2:e]); new = []
+            for it in items: new += ([','] if new else []) + it + (['nulls', 'last'] if low(it[-1]) == 'desc' else ['nulls', 'first'])
+            L[o + 2:e] = new
 
 
 # ---------------------------------------------------------------- TDS encoding
@@ -411,7 +438,7 @@ class Reader:
 # ---------------------------------------------------------------- session: one client connection
 class Session:
     def __init__(self, sock):
-        self.sock = sock; self.pg = None; self.spell = {}; self.db = ''; self.out = []; self.rowcount = 0; self.size = 4096
+        self.sock = sock; self.pg = None; self.spell = {}; self.reset = False; self.last = ''; self.db = ''; self.out = []; self.size = 4096
 
     # -- PostgreSQL side
     def connect(self, db):
@@ -421,6 +448,11 @@ class Session:
         except psycopg2.OperationalError as e:
             raise SqlError(4060, 'Cannot open database "%s" requested by the login. The login failed.' % db)
         pg.autocommit = True
+        if pgdb == 'postgres':  # master: the same definitions, loaded on first use
+            try:
+                with pg.cursor() as c:
+                    c.execute("select to_regnamespace('tds')"); c.fetchone()[0] or self.compat(c)
+            except psycopg2.Error: pass
         if self.pg: self.pg.close()
         self.pg = pg; self.db = db; self.pgdb = pgdb
         if pgdb not in NAMES: self.load_names()
@@ -445,7 +477,7 @@ class Session:
         with self.cur() as c: return c.mogrify('%s', (v,)).decode()
 
     def run_pg(self, sql, retry=True):
-        log('PG:', sql)
+        log('PG:', sql); self.last = sql
         c = self.cur()
         try:
             c.execute(sql); return c
@@ -492,7 +524,7 @@ class Session:
         if k == 'set':
             if k1[:1] == '@' and len(s) > 2: self.vars[k1[1:]] = self.scalar(s[3:])
             return
-        if k in ('print', 'dbcc', 'checkpoint'): return self.done(0, 0, 0)
+        if k in ('print', 'dbcc', 'checkpoint', 'kill'): return self.done(0, 0, 0)
         if k == 'use': self.connect(ident(s[1]) or s[1]); self.out.append(envchange(1, self.db)); return
         if k == 'declare':
             for it in split_commas(nest(s[1:])):
@@ -513,7 +545,7 @@ class Session:
         if k == 'alter' and k1 == 'database': return self.done(0, 0, 0)
         if k == 'begin' or k in ('commit', 'rollback'):
             self.run_pg({'begin': 'begin', 'commit': 'commit', 'rollback': 'rollback'}[k]); return self.done(0, 0, 0)
-        sql = Rewriter(self.vars, self.lit).sql(s); self.spell = self.names(s)
+        sql = Rewriter(self.vars, self.lit).sql(s); self.spell = self.names(s)[1]
         if k in ('create', 'alter'): self.remember(s)
         c = self.run_pg(sql)
         self.result(c, s)
@@ -533,29 +565,36 @@ class Session:
                 c.executemany('insert into tds.names values (%s, %s) on conflict do nothing', list(new.items()))
 
     def names(self, s):
-        m = {}
+        """spellings in statement s: (aliases, all names)"""
+        al = {}; m = {}
         for i, t in enumerate(s):
             n = ident(t)
-            if n and (asclower(n) not in m or low(s[i - 1]) == 'as'): m[asclower(n)] = n
-        return m
+            if not n: continue
+            m.setdefault(asclower(n), n)
+            p = low(s[i - 1]) if i else ''; nx = low(s[i + 1]) if i + 1 < len(s) else ''
+            if p == 'as' or nx == '=' and p in (',', 'select', 'distinct') or (nx in ('', ',', 'from', 'into') and n not in KEYWORDS
+                    and (p in (')', 'end', 'null') or p[:1] in "'0123456789@" or p[:2] == "n'" or ident(s[i - 1]) and p not in KEYWORDS)):
+                al[asclower(n)] = n
+        return al, m
 
     def result(self, c, s):
         st = (c.statusmessage or '').split()
         if c.description is not None:
             rows = c.fetchall()
-            here = self.names(s); glob = NAMES.get(self.pgdb, {})
+            if self.pgdb not in NAMES: self.load_names()
+            al, here = self.names(s); glob = NAMES[self.pgdb]
             cols = []
             for j, d in enumerate(c.description):
                 n = d.name if d.name != '?column?' else ''
-                n = here.get(n, glob.get(n, n))
+                n = al.get(n) or glob.get(n) or here.get(n, n)
                 cols.append(Col(n, self.kind(d.type_code), [r[j] for r in rows], d.scale))
             out = [b'\x81' + struct.pack('<H', len(cols)) + b''.join(x.meta() for x in cols)]
             for r in rows: out.append(b'\xd1' + b''.join(x.val(v) for x, v in zip(cols, r)))
-            self.out += out; self.rowcount = len(rows)
+            self.out += out; self.vars['@@rowcount'] = str(len(rows))
             return self.done(0x10, 0xC1, len(rows))
         cmd = {'INSERT': 0xC3, 'UPDATE': 0xC5, 'DELETE': 0xC4, 'SELECT': 0xC3, 'MERGE': 0xC5}.get(st[0] if st else '')
         if cmd:
-            self.rowcount = c.rowcount; return self.done(0x10, cmd, max(c.rowcount, 0))
+            self.vars['@@rowcount'] = str(max(c.rowcount, 0)); return self.done(0x10, cmd, max(c.rowcount, 0))
         self.done(0, 0, 0)
 
     def kind(self, oid):
@@ -568,13 +607,15 @@ class Session:
 
     # -- procedures, databases, backup
     def create_proc(self, s):
-        name = ident(s[2]); i = 3
+        i = 2
+        while s[i + 1:i + 2] == ['.']: i += 2
+        name = ident(s[i]); i += 1; j = i
         while i < len(s) and low(s[i]) != 'as': i += 1
         params = []
-        for it in split_commas(nest(s[4:i - 1] if s[3:4] == ['('] else s[3:i])):
+        for it in split_commas(nest(s[j + 1:i - 1] if s[j:j + 1] == ['('] else s[j:i])):
             if it and str(it[0])[:1] == '@':
                 eq = next((j for j, x in enumerate(it) if x == '='), None)
-                params.append([it[0][1:].lower()] + ([join([x for x in flat(it[eq + 1:]) if low(x) not in ('output', 'out')])] if eq else []))
+                params.append([it[0][1:]] + ([join([x for x in flat(it[eq + 1:]) if low(x) not in ('output', 'out')])] if eq else []))
         self.remember(s)
         self.run_pg('insert into tds.procs values (%s, %s, %s) on conflict (name) do update set params = excluded.params, body = excluded.body'
                     % (self.lit(name), self.lit(json.dumps(params)), self.lit(join(s[i + 1:]))))
@@ -588,17 +629,17 @@ class Session:
             c.execute('select params, body from tds.procs where name = %s', (name,)); r = c.fetchone()
         if not r: raise SqlError(2812, "Could not find stored procedure '%s'." % name)
         decl = json.loads(r[0])
-        vals = dict((p[0], Rewriter({}, self.lit).sql(tokens(p[1]))) for p in decl if len(p) > 1)
+        vals = dict((p[0].lower(), Rewriter({}, self.lit).sql(tokens(p[1]))) for p in decl if len(p) > 1)
         if given is None:
             given = {}; args = split_commas(s[1:])
             for n, a in enumerate(a for a in args if a):
                 a = [x for x in a if low(x) not in ('output', 'out')]
                 if len(a) > 2 and str(a[0])[:1] == '@' and a[1] == '=': given[a[0][1:].lower()] = a[2:]
-                elif n < len(decl): given[decl[n][0]] = a
+                elif n < len(decl): given[decl[n][0].lower()] = a
             given = {k: Rewriter(self.vars, self.lit).sql(v) if low(v[0]) != 'default' else vals.get(k, 'NULL') for k, v in given.items()}
         vals.update(given)
         for p in decl:
-            if p[0] not in vals: raise SqlError(201, "Procedure or function '%s' expects parameter '@%s', which was not supplied." % (name, p[0]))
+            if p[0].lower() not in vals: raise SqlError(201, "Procedure or function '%s' expects parameter '@%s', which was not supplied." % (name, p[0]))
         saved = self.vars, self.rpc
         try:
             self.vars = vals; self.rpc = True
@@ -626,9 +667,12 @@ class Session:
             raise SqlError(1801, "Database '%s' already exists. Choose a different database name." % name)
         self.admin('create database "%s" template template0 encoding \'UTF8\'' % db)
         pg = psycopg2.connect(dbname=db); pg.autocommit = True
-        with pg.cursor() as c:
-            c.execute(open(os.path.join(HERE, 'compat.sql'), encoding='utf-8').read()); c.execute(TWEAK)
+        with pg.cursor() as c: self.compat(c)
         pg.close(); self.done(0, 0, 0)
+
+    @staticmethod
+    def compat(c):
+        c.execute(open(os.path.join(HERE, 'compat.sql'), encoding='utf-8').read()); c.execute(TWEAK)
 
     def backup(self, k, s):
         if len(s) < 3 or low(s[1]) != 'database': return self.done(0, 0, 0)
@@ -668,7 +712,7 @@ class Session:
                 msg = "Invalid object name '%s'." % self.spell.get(n1, n1)
             if n == 2627:
                 msg = "Violation of PRIMARY KEY constraint. Cannot insert duplicate key. (%s)" % (diag.message_detail or msg)
-        log('ERROR', n, msg)
+        print('error %d: %s\n  in: %s' % (n, msg, self.last[:2000]), file=sys.stderr, flush=True)
         self.out.append(tok_error(n, msg))
         return n
 
@@ -685,6 +729,7 @@ class Session:
             h = self.recvn(8)
             if not h: return None, None
             typ, status, ln = struct.unpack('>BBH', h[:4])
+            if status & 0x08: self.reset = True  # pooled connection reused: end an open transaction
             data += self.recvn(ln - 8)
             if status & 1: return typ, data
 
@@ -711,6 +756,9 @@ class Session:
             typ, data = q.get()
             if typ is None: break
             self.out = []
+            if self.reset and self.pg and not self.pg.closed and self.pg.get_transaction_status():
+                self.pg.rollback()
+            self.reset = False
             try:
                 if typ == 0x12: self.send(4, self.prelogin()); continue
                 if typ == 0x10: self.login(data)
@@ -750,7 +798,7 @@ class Session:
 
     def sqlbatch(self, d):
         sql = d[struct.unpack_from('<I', d)[0]:].decode('utf-16-le')
-        log('BATCH:', sql)
+        log('BATCH:', sql); self.last = sql
         self.batch(sql, {}, False)
         self.final(0xFD)
 
