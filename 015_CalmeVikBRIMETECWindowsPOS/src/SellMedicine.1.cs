@@ -153,6 +153,12 @@ namespace CalmeVik.BRIMETEC.Windows.POS
         /// </summary>
         private void PayDllLoad()
         {
+            // 重新登陆（交接班）时先结束上一班的支付接口
+            foreach (IPay pay in payDlls)
+            {
+                pay.Application_End(UserLogin.UserName, UserLogin.UserID);
+                pay.Dispose();
+            }
             payDlls.Clear();
             foreach (string file in POSConfig.PayDlls.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
             {
@@ -177,6 +183,8 @@ namespace CalmeVik.BRIMETEC.Windows.POS
             cboPayWay.Items.Insert(0, new Bind("现金", "000001"));
             cboPayWay.Items.Insert(1, new Bind(MEMBERCARD, "000002"));
             Tool.PayDllList.Clear();
+            // 读卡页（第3页起）由支付接口提供
+            while (tbpPerson.TabPages.Count > 2) tbpPerson.TabPages.RemoveAt(2);
             Dictionary<string, string> systemPayWay = new Dictionary<string, string>();
             foreach (Bind bind in cboPayWay.Items)
             {
@@ -196,6 +204,18 @@ namespace CalmeVik.BRIMETEC.Windows.POS
                 pay.Init(pay.ProxyDllVersion);
                 pay.Application_Start(UserLogin.UserName, UserLogin.UserID);
                 pay.ReadCardInfoEvent += new IPay.ReadCardInfoHandle(pay_ReadCardInfoEvent);
+                TabControl cardTab = pay.CardTabControl;
+                List<TabPage> cardPages = new List<TabPage>();
+                foreach (TabPage page in cardTab.TabPages) cardPages.Add(page);
+                foreach (TabPage page in cardPages)
+                {
+                    tbpPerson.TabPages.Add(page);
+                }
+                ToolStripMenuItem cardMenu = pay.CardMenus();
+                if (cardMenu != null)
+                {
+                    tsmiShortCut.DropDownItems.Add(cardMenu);
+                }
                 Tool.PayDllList[pay.PayName] = pay;
             }
         }
