@@ -123,8 +123,15 @@ namespace CalmeVik.BRIMETEC.Windows.POS
         {
             Ticket ticket = new Ticket();
             bool isRHPS = tabSellMdc.SelectedTab == tabRHPS;
-            TicketData mdcData = isRHPS ? ticketMdcDataRHPS : ticketMdcData;
-            TicketData mdcChsData = isRHPS ? ticketMdcChsDataRHPS : ticketMdcChsData;
+            TicketData mdcData = ticketMdcData;
+            TicketData mdcChsData = ticketMdcChsData;
+            if (isRHPS)
+            {
+                // 处方：X 西药处方，Z 中药处方，两者共用处方表格
+                bool isChs = lblRHPS_NO.Text.IndexOf('Z') >= 0;
+                mdcData = isChs ? null : ticketMdcDataRHPS;
+                mdcChsData = isChs ? ticketMdcChsDataRHPS : null;
+            }
             bool hasMdc = mdcData != null && mdcData.Data != null && mdcData.Data.Rows.Count > 0;
             bool hasMdcChs = mdcChsData != null && mdcChsData.Data != null && mdcChsData.Data.Rows.Count > 0;
             ticket.MdcData = hasMdc ? mdcData : null;
