@@ -5,11 +5,14 @@ using System.Windows.Forms;
 using CalmeVik.BRIMETEC.BLL;
 using CalmeVik.BRIMETEC.Common;
 using CalmeVik.BRIMETEC.Facade;
+using CalmeVik.BRIMETEC.Model;
 using CalmeVik.BRIMETEC.Register;
 using CalmeVik.BRIMETEC.StatisticalReport;
+using CalmeVik.BRIMETEC.Windows.BaseCommon;
 using CalmeVik.BRIMETEC.Windows.EnterStorage;
 using CalmeVik.BRIMETEC.Windows.Login;
 using CalmeVik.BRIMETEC.Windows.Member;
+using CalmeVik.BRIMETEC.Windows.OutStorage;
 using CalmeVik.BRIMETEC.Windows.StorageManage;
 
 namespace CalmeVik.BRIMETEC
@@ -260,6 +263,10 @@ namespace CalmeVik.BRIMETEC
         public MainFrm()
         {
             InitializeComponent();
+            mnuBaseInfo.DropDownItems.Add("西药基础信息", null, mnuBaseInfo_Click).Tag = true;
+            mnuBaseInfo.DropDownItems.Add("中药基础信息", null, mnuBaseInfo_Click).Tag = false;
+            mnuOutStorage.DropDownItems.Add("西药出库", null, mnuOutStorage_Click).Tag = true;
+            mnuOutStorage.DropDownItems.Add("中药出库", null, mnuOutStorage_Click).Tag = false;
             ShowStatus();
             CheckRolePermission();
         }
@@ -503,6 +510,33 @@ namespace CalmeVik.BRIMETEC
                 MemberCardFrm memberCardFrm = new MemberCardFrm();
                 memberCardFrm.Completed += new MemberCardFrm.CompleteHandler(Completing);
                 ShowChild(memberCardFrm);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void mnuBaseInfo_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ShowChild(new BaseInfoFrm((bool)((ToolStripItem)sender).Tag, "字典目录"));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void mnuOutStorage_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ToolStripItem item = (ToolStripItem)sender;
+                OutStorageFrm outStorageFrm = new OutStorageFrm((bool)item.Tag, "", item.Text, new MdcRoomPermission(true));
+                outStorageFrm.Completed += new OutStorageFrm.CompleteHandler(Completing);
+                ShowChild(outStorageFrm);
             }
             catch (Exception ex)
             {
