@@ -23,10 +23,6 @@ namespace BRIMETEC.Tests
 
         public PosTests()
         {
-            DataBaseInfo.Server = "127.0.0.1";
-            DataBaseInfo.Database = "BRIMETEC";
-            DataBaseInfo.User = "sa";
-            DataBaseInfo.Password = "sa";
             UserLogin.UserID = 0;
             UserLogin.UserName = "Admin";
             UserLogin.RoleID = 0;
