@@ -65,4 +65,36 @@ namespace CalmeVik.BRIMETEC.Ctrl
             this.components = new System.ComponentModel.Container();
         }
     }
+
+    /// <summary>
+    /// 绑定用的Bind类用于区分 显示TEXT与名称不一致的情况
+    /// </summary>
+    class Bind
+    {
+        /// <summary>
+        /// Name is shown and Code is the value; ComboxChsCode binds to these property names.
+        /// </summary>
+        public  string strName;
+        public  string strCode;
+        public Bind(string name, string code)
+        {
+            strName = name;
+            strCode = code;
+        }
+        public string Name
+        {
+            get
+            {
+                return strName;
+            }
+        }
+        public string Code
+        {
+            get
+            {
+                return strCode;
+            }
+        }
+
+    }
 }

@@ -174,7 +174,7 @@ namespace CalmeVik.BRIMETEC.Ctrl
                 
                 if (SelectedItem != null)
                 {
-                    Bind item = SelectedItem as Bind;
+                    Facade.Bind item = SelectedItem as Facade.Bind;
                     // Choosing an entry sets Text to its Name; this return stops that from
                     // re-querying and clearing the list. It also skips base.OnTextChanged.
                     if (item.Name == text) return;
@@ -186,7 +186,7 @@ namespace CalmeVik.BRIMETEC.Ctrl
                 DataTable dtable = baseInfoBll.GetBaseInfos(mdcType, nodeType, text.ToUpper());
                 foreach (DataRow dr in dtable.Rows)
                 {
-                    this.Items.Add(new Bind(dr["Name"].ToString(), dr["Code"].ToString()));
+                    this.Items.Add(new Facade.Bind(dr["Name"].ToString(), dr["Code"].ToString()));
                    
                 }
                 // These name the Bind properties; renaming either property breaks the display.
@@ -221,7 +221,7 @@ namespace CalmeVik.BRIMETEC.Ctrl
         public void SelectTagCode()
         {
             // Without a selection Tag keeps its previous value.
-            Bind bind = SelectedItem as Bind;
+            Facade.Bind bind = SelectedItem as Facade.Bind;
             if(bind!=null)this.Tag = bind.Code;
         }
     }
