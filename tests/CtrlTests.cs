@@ -1,5 +1,10 @@
+using System;
+using System.Reflection;
 using System.Windows.Forms;
 using CalmeVik.BRIMETEC.Ctrl;
+using CalmeVik.BRIMETEC.Facade;
+using CalmeVik.BRIMETEC.Windows.Member;
+using CalmeVik.CSharp.Ctrl;
 using Xunit;
 
 namespace BRIMETEC.Tests
@@ -57,6 +62,44 @@ namespace BRIMETEC.Tests
                 Assert.Equal(Keys.Return, seen);
                 Assert.True(next.Focused);
             }
+        }
+
+        [Fact]
+        public void CardIssuedWithEmptyBirthdayKeepsNoDate()
+        {
+            string identity = "D" + DateTime.Now.ToString("MMddHHmmssfff");
+            MemberCardFCD fcd = new MemberCardFCD();
+            try
+            {
+                using (MemberCardLogin dlg = new MemberCardLogin())
+                {
+                    dlg.Show();
+                    DateEdit birthday = (DateEdit)Field(dlg, "dteBirthday");
+                    birthday.Value = "1990-05-06";
+                    birthday.Value = "";
+                    Assert.Equal("    -  -", birthday.Value);
+                    ((Control)Field(dlg, "txtName")).Text = "测试空生日";
+                    ((Control)Field(dlg, "txtIdentityCard")).Text = identity;
+                    dlg.GetType().GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(DialogResult.OK, dlg.DialogResult);
+                }
+                // Stored as 1753-01-01, which the card queries read back as no date.
+                Assert.Equal("", fcd.GetMemberCardByIdentity(identity).Rows[0]["Birthday"]);
+                using (MemberCardLogin dlg = new MemberCardLogin(identity))
+                {
+                    dlg.Show();
+                    Assert.Equal("    -  -", ((DateEdit)Field(dlg, "dteBirthday")).Value);
+                }
+            }
+            finally
+            {
+                fcd.DeleteMemberCard(identity);
+            }
+        }
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
     }
 }

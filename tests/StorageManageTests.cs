@@ -125,6 +125,7 @@ namespace BRIMETEC.Tests
                     fcd.DeleteMdcRoom(code);
                     fcd.DeleteMdcBatch(code);
                     fcd.DeleteInStorageHisBatch(code, inDate);
+                    fcd.DeleteMdcPriceTag(code);
                 }
             }
         }
@@ -274,6 +275,39 @@ namespace BRIMETEC.Tests
                 rights.Delete(roleID);
                 UserLogin.RoleID = 0;
             }
+        }
+
+        [Fact]
+        public void PriceTagsSavedAndPrinted()
+        {
+            string barCode = AddMedicine("测试复方丹参片");
+            StorageManageFrm frm = OpenWith(barCode);
+            int shown = 0;
+            DataTable printed = null;
+            List<string> messages = WithDialogs(() => Call(frm, "btnPriceTag_Click", null, EventArgs.Empty), dialog =>
+            {
+                Assert.IsType<PriceTagFrm>(dialog);
+                ((RadioButton)Field(dialog, "rdoBarCode")).Checked = true;
+                ((TextBox)Field(dialog, "txtBarCode")).Text = barCode;
+                Call(dialog, "btnFind_Click", null, EventArgs.Empty);
+                foreach (DataGridViewRow row in ((DataGridView)Field(dialog, "dgvMdcPriceInfo")).Rows) row.Cells["IsAdd"].Value = true;
+                Call(dialog, "tsbAddPrice_Click", null, EventArgs.Empty);
+                shown = ((DataGridView)Field(dialog, "dgvMdcPriceTag")).Rows.Cast<DataGridViewRow>().Count(r => barCode.Equals(r.Cells["BarCode"].Value));
+                string title = ((ToolStripTextBox)Field(dialog, "tsxtTitle")).Text;
+                Call(dialog, "btnPrint_Click", null, EventArgs.Empty);
+                Form report = Application.OpenForms.Cast<Form>().Last(f => f.Text == title);
+                printed = (DataTable)((DataGridView)report.Controls.Find("dgvReport", true)[0]).DataSource;
+                report.Close();
+                dialog.Close();
+            });
+            frm.Close();
+
+            Assert.Empty(messages);
+            Assert.Equal(1, shown);
+            DataRow tag = fcd.GetMdcPriceTag(barCode).Rows[0];
+            Assert.Equal("测试复方丹参片", tag["Name"]);
+            Assert.Equal(5.0, Convert.ToDouble(tag["OutPrice"]));
+            Assert.Contains(printed.Rows.Cast<DataRow>(), r => barCode.Equals(r["BarCode"]) && Convert.ToDouble(r["OutPrice"]) == 5.0);
         }
     }
 }
