@@ -6,13 +6,14 @@ using System.Windows.Forms;
 using CalmeVik.BRIMETEC.DBUtility;
 using CalmeVik.BRIMETEC.Model;
 using CalmeVik.BRIMETEC.StatisticalReport;
+using CalmeVik.BRIMETEC.StatisticalReport.Common;
 using CalmeVik.BRIMETEC.Windows.Report;
 using Xunit;
 
 namespace BRIMETEC.Tests
 {
     /// <summary>
-    /// Statistical reports opened from the report hub (one of each kind: sales, pay ways, stock, unsold) and a
+    /// Statistical reports opened from the report hub (every one shows; one of each kind: sales, pay ways, stock, unsold) and a
     /// ReportTemplate voucher, on rows seeded here (all keys contain "RPT") and removed afterwards.
     /// </summary>
     public class ReportTests : IDisposable
@@ -25,7 +26,7 @@ namespace BRIMETEC.Tests
                 "delete from Retail where ConsumptionID like '%RPT%' or BarCode like 'RPT%'", "delete from RetailChs where ConsumptionID like '%RPT%'",
                 "delete from ConsumptionPay where ConsumptionID like '%RPT%'", "delete from Consumption where ID like '%RPT%'",
                 "delete from MdcBatch where BarCode like 'RPT%'", "delete from MdcRoom where BarCode like 'RPT%'",
-                "delete from InStorageHistory where InStorageID like '%RPT%'" })
+                "delete from InStorageHistory where InStorageID like '%RPT%'", "delete from BaseInfo where Code like 'RPT%'" })
                 SQLHelper.ExecuteNonQuery(CommandType.Text, sql);
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.Close();
         }
@@ -133,6 +134,31 @@ namespace BRIMETEC.Tests
             DataTable dt = ShownTable("药品入库单");
             Assert.Equal(2, dt.Rows.Count);
             Assert.Equal(53.0, dt.Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["Count"]) * Convert.ToDouble(r["Price"])));
+        }
+
+        [Fact]
+        public void EveryHubReportShowsOnSeededSales()
+        {
+            // The price-type and out-type panels need a type to pick (their Show reads the selection).
+            Exec("insert into BaseInfo(MdsType,NodeType,Code,Name) values('C','JG','RPT002','会员价')");
+            Exec("insert into BaseInfo(MdsType,NodeType,Code,Name) values('C','CK','RPT001','报损')");
+            DateTime day = DateTime.Now.Date.AddDays(-1);
+            Stock("RPTA", 5, day.AddDays(-30), day.AddDays(30));
+            Sale("Retail", "XRPT01", "RPTA", 2, 6, 10, 100, day);
+            Sale("RetailChs", "ZRPT02", "RPTC", 1, 2, 5, 100, day);
+            Exec("insert into Consumption(ID,PayDate,Worker) values('XRPT01',@p0,'Admin')", day);
+            Exec("insert into ConsumptionPay(ConsumptionID,PayWay,Pay) values('XRPT01','000001',20)");
+            ReportHubFrm hub = new ReportHubFrm();
+            hub.Show();
+            TreeView tvReports = (TreeView)hub.Controls.Find("tvReports", true)[0];
+            TreeNode[] reports = tvReports.Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()).ToArray();
+            Assert.Equal(51, reports.Length);
+            foreach (TreeNode node in reports)
+            {
+                tvReports.SelectedNode = node;
+                ((ReportBase)node.Tag).Show();
+                Assert.NotNull(ShownTable(node.Text));
+            }
         }
 
         static object[] Row(DataRow row, params string[] columns)
