@@ -6,8 +6,10 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using CalmeVik.BRIMETEC;
+using CalmeVik.BRIMETEC.Common;
 using CalmeVik.BRIMETEC.DBUtility;
 using CalmeVik.BRIMETEC.Facade;
+using CalmeVik.BRIMETEC.Windows.Login;
 using Xunit;
 
 namespace BRIMETEC.Tests
@@ -20,7 +22,7 @@ namespace BRIMETEC.Tests
             return form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        /// <summary>Runs the action while closing each message box it shows; returns their texts.</summary>
+        /// <summary>Runs the action while answering OK to each message box it shows; returns their texts.</summary>
         static List<string> CloseMessages(Action action)
         {
             List<string> texts = new List<string>();
@@ -34,7 +36,7 @@ namespace BRIMETEC.Tests
                 {
                     FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     texts.Add(text == null ? form.Text : (string)text.GetValue(form));
-                    form.Close();
+                    if (text != null) form.DialogResult = DialogResult.OK; else form.Close();
                 }
             };
             timer.Start();
@@ -153,6 +155,83 @@ namespace BRIMETEC.Tests
             Assert.NotEqual(DialogResult.OK, frm.DialogResult);
             Assert.Equal(pathIs, DispositionValue("BackUpPathIs"));
             frm.Dispose();
+        }
+
+        /// <summary>Runs the action on a copy of the shared database (backed up and restored under another name by SQLDatabase),
+        /// with one medicine that has an old, sold-out batch (SMC1, SMV1) and a current one (SMC2, SMV2); drops the copy after.</summary>
+        static void OnOwnDatabase(Action action)
+        {
+            string shared = DataBaseInfo.Database, file = Path.GetTempFileName();
+            SQLDatabase copy = new SQLDatabase { Server = DataBaseInfo.Server, Database = shared, User = DataBaseInfo.User, Password = DataBaseInfo.Password };
+            copy.DbBackup(file);
+            copy.Database = shared + "_SysManage";
+            copy.DbRestore(file);
+            DataBaseInfo.Database = copy.Database;
+            try
+            {
+                Sql("insert into MdcBatch(BarCode,[Count],InCount,InStorageDate) values(@Code,5,10,@Now);" +
+                    "insert into InStorageHistory(BarCode,[Count],InStorageDate,InStorageID) values(@Code,10,@Old,'SMV1');" +
+                    "insert into InStorageHistory(BarCode,[Count],InStorageDate,InStorageID) values(@Code,10,@Now,'SMV2');" +
+                    "insert into Retail(BarCode,[Count],ConsumptionID,InStorageDate) values(@Code,10,'SMC1',@Old);" +
+                    "insert into Retail(BarCode,[Count],ConsumptionID,InStorageDate) values(@Code,5,'SMC2',@Now);" +
+                    "insert into Consumption(ID,Cost,PayDate) values('SMC1',10,@Old);insert into Consumption(ID,Cost,PayDate) values('SMC2',5,@Now)",
+                    new SqlParameter("@Code", "SM-X1"), new SqlParameter("@Old", new DateTime(2025, 1, 1, 10, 0, 0)), new SqlParameter("@Now", new DateTime(2025, 6, 1, 10, 0, 0)));
+                UserLogin.RoleID = 0;
+                action();
+            }
+            finally
+            {
+                DataBaseInfo.Database = shared;
+                SqlConnection.ClearAllPools();
+                using (SqlConnection conn = new SqlConnection(new SqlConnectionStringBuilder(DataBaseInfo.SqlConnectionString) { InitialCatalog = "master" }.ConnectionString))
+                {
+                    conn.Open();
+                    new SqlCommand("DROP DATABASE [" + shared + "_SysManage]", conn).ExecuteNonQuery();
+                }
+                File.Delete(file);
+            }
+        }
+
+        static string Values(string sql)
+        {
+            List<string> values = new List<string>();
+            foreach (DataRow row in SQLHelper.ExecuteDataTable(sql).Rows) values.Add(row[0].ToString());
+            values.Sort();
+            return string.Join(",", values);
+        }
+
+        [Fact]
+        public void SysManageInitEmptiesTheBusinessTablesAndLeavesAdminToLogIn()
+        {
+            OnOwnDatabase(() =>
+            {
+                SysManage sysManage = new SysManage();
+                Assert.Contains("初始化数据完成！", CloseMessages(() => sysManage.btnInit_Click(null, EventArgs.Empty)));
+                sysManage.Dispose();
+                Assert.Equal("0,0,0,0", Values("select count(*) from MdcBatch union all select count(*) from InStorageHistory union all select count(*) from Retail union all select count(*) from Consumption"));
+                Assert.Equal("Admin", Values("select Name from UserInfo"));
+                LoginFrm login = new LoginFrm();
+                ((TextBox)Field(login, "txtUserName")).Text = "Admin";
+                ((TextBox)Field(login, "txtPassword")).Text = "111111";
+                Assert.Empty(CloseMessages(() => typeof(LoginFrm).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, new object[] { null, EventArgs.Empty })));
+                Assert.Equal(DialogResult.OK, login.DialogResult);
+                Assert.Equal("超级管理员", UserLogin.RoleName);
+            });
+        }
+
+        [Fact]
+        public void SysManageAdjustKeepsOnlyTheCurrentBatchHistory()
+        {
+            OnOwnDatabase(() =>
+            {
+                SysManage sysManage = new SysManage();
+                Assert.Contains("整理数据完成！", CloseMessages(() => sysManage.btnAdjust_Click(null, EventArgs.Empty)));
+                sysManage.Dispose();
+                Assert.Equal("SMV2", Values("select InStorageID from InStorageHistory where BarCode='SM-X1'"));
+                Assert.Equal("SMC2", Values("select ConsumptionID from Retail where BarCode='SM-X1'"));
+                Assert.Equal("SMC2", Values("select ID from Consumption where ID like 'SMC%'"));
+                Assert.Equal("5", Values("select [Count] from MdcBatch where BarCode='SM-X1'"));
+            });
         }
     }
 }
