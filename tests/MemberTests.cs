@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CalmeVik.BRIMETEC.Common;
@@ -282,6 +283,41 @@ namespace BRIMETEC.Tests
                 Assert.Equal(consumption, rows.Rows[0].Cells["ConsumptionID"].Value);
                 report.Close();
             }
+            AssertNoError();
+        }
+
+        [Fact]
+        public void ExportTheCardListWritesTheVisibleColumnsInDisplayOrder()
+        {
+            NewCard(0, 0);
+            string xls = System.IO.Path.GetTempFileName() + ".xls";
+            Timer save = new Timer();
+            save.Interval = 50;
+            save.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open.GetType().Name != "DialogForm" || !open.Visible) continue;
+                    save.Stop();
+                    object dialog = open.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open);
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = xls;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                    return;
+                }
+            };
+            using (MemberCardFrm frm = new MemberCardFrm())
+            {
+                frm.Show();
+                ((RadioButton)Ctl(frm, "rdoIdentityCard")).Checked = true;
+                Ctl(frm, "txtIdentityCard").Text = identity;
+                Call(frm, "btnFind_Click", null, EventArgs.Empty);
+                save.Start();
+                Call(frm, "mnuExcel_Click", null, EventArgs.Empty);
+            }
+            DataTable read = new CalmeVik.CSharp.Ctrl.DataGridExtend().ExecleDs(xls);
+            System.IO.File.Delete(xls);
+            Assert.Equal(new[] { "是否启用", "状态", "余额", "积分", "诊疗折扣", "姓名" }, new[] { 0, 1, 2, 3, 4, 5 }.Select(i => read.Columns[i].ColumnName));
+            Assert.Equal(identity, read.Rows[0]["身份证号"]);
             AssertNoError();
         }
 

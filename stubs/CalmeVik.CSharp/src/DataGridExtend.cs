@@ -68,10 +68,12 @@ namespace CalmeVik.CSharp.Ctrl
         DataTable GridTable()
         {
             DataTable table = new DataTable();
-            DataGridViewColumn column = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-            for (; column != null; column = Columns.GetNextColumn(column, DataGridViewElementStates.Visible, DataGridViewElementStates.None))
+            DataGridViewColumn[] columns = new DataGridViewColumn[Columns.Count];
+            Columns.CopyTo(columns, 0);
+            Array.Sort(columns, (a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
+            foreach (DataGridViewColumn column in columns)
             {
-                if (column is DataGridViewImageColumn || column is DataGridViewButtonColumn) continue;
+                if (!column.Visible || column is DataGridViewImageColumn || column is DataGridViewButtonColumn) continue;
                 table.Columns.Add(column.Name, typeof(object)).Caption = column.HeaderText;
             }
             foreach (DataGridViewRow row in Rows)
