@@ -620,14 +620,15 @@ namespace CalmeVik.BRIMETEC
                     if (MessageBox.Show("还原数据库需要重新登陆应用程序。\n是否重新登陆应用程序？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         // A restore happens only after the user agrees to log in again. Once it
-                        // succeeds, registration is marked off, the application exits and a new
-                        // instance is started by name.
+                        // succeeds, registration is marked off and the application starts anew at
+                        // its login; this process then ends (Application.Exit inside this modal
+                        // dialog leaves it running under Mono).
                         if (sqlDatabase.DbRestore(ofdRestore.FileName))
                         {
                             CalmeVik.BRIMETEC.Common.DataBaseInfo.IsRegister = false;
 
-                            Application.Exit();
-                            System.Diagnostics.Process.Start("BRIMETEC");
+                            Application.Restart();
+                            Environment.Exit(0);
                         }
                     }
                 }
@@ -883,8 +884,8 @@ namespace CalmeVik.BRIMETEC
                 ActiveFrom.Cursor = System.Windows.Forms.Cursors.Default;
                 Completed(100);
                 CalmeVik.BRIMETEC.Common.DataBaseInfo.IsRegister = false;
-                Application.Exit();
-                System.Diagnostics.Process.Start("BRIMETEC");
+                Application.Restart();
+                Environment.Exit(0);
             }
             catch (System.Exception ex)
             {
