@@ -1,0 +1,37 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using CalmeVik.BRIMETEC.DBUtility;
+using Xunit;
+
+namespace BRIMETEC.Tests
+{
+    /// <summary>
+    /// The medicine cloud example (027) against stubs/MedicineCloud (started by stubs/start); the tests' config is the
+    /// example's App.config (AppConfig in the test project).
+    /// </summary>
+    public class MedicineCloudTests
+    {
+        [Fact]
+        public void ExampleBringsTheCloudRowsIntoTheDictionaries()
+        {
+            SQLHelper.ExecuteNonQuery(CommandType.Text, "delete DictionaryMdc where BarCode='6901234567892'", (SqlParameter[])null);
+            SQLHelper.ExecuteNonQuery(CommandType.Text, "delete DictionaryMdcChs", (SqlParameter[])null);
+            Timer ok = new Timer();
+            ok.Interval = 100;
+            ok.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                    if (form.Modal) { form.DialogResult = DialogResult.OK; return; }
+            };
+            ok.Start();
+            System.Reflection.Assembly.Load("NormeTra.MIRIVEX.MedicineCloud.Example").EntryPoint.Invoke(null, new object[] { new string[0] });
+            ok.Dispose();
+
+            DataTable mdc = SQLHelper.ExecuteDataTable("select Name from DictionaryMdc where BarCode='6901234567892'", (SqlParameter[])null);
+            Assert.Equal("阿莫西林胶囊", ((DataRow)Assert.Single(mdc.Rows))[0]);
+            Assert.Equal(24, Convert.ToInt32(SQLHelper.ExecuteDataTable("select count(*) from DictionaryMdcChs where No between 500001 and 500024", (SqlParameter[])null).Rows[0][0]));
+        }
+    }
+}
