@@ -29,8 +29,10 @@ namespace BRIMETEC.Tests
             System.Reflection.Assembly.Load("NormeTra.MIRIVEX.MedicineCloud.Example").EntryPoint.Invoke(null, new object[] { new string[0] });
             ok.Dispose();
 
-            DataTable mdc = SQLHelper.ExecuteDataTable("select Name from DictionaryMdc where BarCode='6901234567892'", (SqlParameter[])null);
-            Assert.Equal("阿莫西林胶囊", ((DataRow)Assert.Single(mdc.Rows))[0]);
+            DataTable mdc = SQLHelper.ExecuteDataTable("select Name,UnitCode from DictionaryMdc where BarCode='6901234567892'", (SqlParameter[])null);
+            DataRow row = (DataRow)Assert.Single(mdc.Rows);
+            Assert.Equal("阿莫西林胶囊", row["Name"]);
+            Assert.Matches("^[0-9]{6}$", row["UnitCode"].ToString());
             Assert.Equal(24, Convert.ToInt32(SQLHelper.ExecuteDataTable("select count(*) from DictionaryMdcChs where No between 500001 and 500024", (SqlParameter[])null).Rows[0][0]));
         }
     }

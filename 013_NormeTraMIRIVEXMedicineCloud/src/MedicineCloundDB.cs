@@ -103,7 +103,7 @@ namespace NormeTra.MIRIVEX.MedicineCloud
         private static string GetBaseInfoCode(char mdsType, string nodeType, string name)
         {
             baseInfoDal = new BaseInfoDal();
-            string code = "";
+            string code = "000001";
             if (String.IsNullOrEmpty(name.Trim())) return "";
             DataTable dt = baseInfoDal.GetBaseInfo(mdsType, nodeType, name);
             if (dt.Rows.Count > 0)
@@ -111,7 +111,7 @@ namespace NormeTra.MIRIVEX.MedicineCloud
                 return dt.Rows[0]["Code"].ToString();
             }
             // A name not yet in base info gets the last code plus one, zero-padded to six digits:
-            // "000041" becomes "000042", and the new entry is stored.
+            // "000041" becomes "000042" (the first of its type 000001), and the new entry is stored.
             dt = baseInfoDal.GetLastCode(mdsType, nodeType);
             if(dt.Rows.Count>0)
 
