@@ -61,6 +61,7 @@ namespace BRIMETEC.Tests
             DataTable batches = new MdcBatchDAL().GetOutSellGetMdcBatch(barCode);
             Assert.Equal(1, batches.Rows.Count);
             Assert.Equal(10, Convert.ToInt32(batches.Rows[0]["Count"]));
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(batches.Rows[0]["InStorageDate"]));
             Assert.Equal(0, new InStorageFCD().GetInStorage(id).Rows.Count);
             Assert.Equal(1, new InStorageFCD().GetInStorageByID(id).Rows.Count);
             Assert.True(Convert.ToBoolean(new InStorageFCD().GetMdcInVouchers(id).Rows[0]["IsIn"]));
@@ -68,7 +69,7 @@ namespace BRIMETEC.Tests
         }
 
         [Fact]
-        public void ReceiveChineseMedicineStraightFromTheEditorPostsTheChineseVoucher()
+        public void ReceiveChineseMedicineSavedAndStraightFromTheEditorPostsTheChineseVoucher()
         {
             InStorageTests.Admin();
             new BaseInfoFCD().GetDictionaryCode('Z', "GY", "测试中药供应商");
@@ -81,15 +82,21 @@ namespace BRIMETEC.Tests
             Assert.DoesNotContain("X", id);
             InStorageTests.Modal(() => InStorageTests.Call(form, "mnuItemAdd_Click"), dialog =>
             {
+                Fill(dialog, "300", "0.1", "txtName", name + "A");
+                InStorageTests.Call(dialog, "btnSave_Click");
+            });
+            InStorageTests.Modal(() => InStorageTests.Call(form, "mnuItemAdd_Click"), dialog =>
+            {
                 Fill(dialog, "500", "0.2", "txtName", name);
                 InStorageTests.Call(dialog, "btnInStorage_Click");
             });
             InStorageTests.Modal(() => InStorageTests.Call(form, "btnInStorage_Click"), dialog => { });
 
             DataTable history = new InStorageFCD().GetInChsStorageByID(id);
-            Assert.Equal(1, history.Rows.Count);
-            string chsMdcID = history.Rows[0]["ChsMdcID"].ToString();
-            Assert.Equal(name, new StorageManageFCD().GetMdcChsRoomByCode(chsMdcID).Name);
+            Assert.Equal(2, history.Rows.Count);
+            foreach (DataRow row in history.Rows)
+                Assert.Equal(row["Name"].ToString(), new StorageManageFCD().GetMdcChsRoomByCode(row["ChsMdcID"].ToString()).Name);
+            string chsMdcID = history.Select("Name='" + name + "'")[0]["ChsMdcID"].ToString();
             Assert.Equal(500, Convert.ToInt32(new MdcChsBatchDAL().GetOutSellGetMdcChsBatch(chsMdcID).Rows[0]["Count"]));
             Assert.True(Convert.ToBoolean(new InStorageFCD().GetMdcInVouchers(id).Rows[0]["IsIn"]));
             form.Dispose();

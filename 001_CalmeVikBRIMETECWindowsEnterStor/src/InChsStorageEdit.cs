@@ -8,7 +8,7 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
 {
     /// <summary>
     /// 中药入库药品：保存为本单待入库药品（OK），或保存后直接入库（Yes）；建库时只能直接入库。
-    /// 新品种没有中药ID，入库时才分配。
+    /// 新品种存入本单时分配中药ID；直接入库时入库才分配。
     /// </summary>
     public partial class InChsStorageEdit : Form
     {
@@ -104,6 +104,8 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
         {
             if (!string.IsNullOrEmpty(oldView.Name) && inStorageFCD.IsInChsStorageExistName(oldView.ChsMdcID ?? "", oldView.Name, oldView.InStorageID))
                 inStorageFCD.DeleteInChsStorage(oldView.ChsMdcID ?? "", oldView.Name, oldView.InStorageID);
+            if (CurInChsStorageView.ChsMdcID == "")
+                CurInChsStorageView.ChsMdcID = inStorageFCD.GetNewMdcChsRoomID();
             if (inStorageFCD.IsInChsStorageExistName(CurInChsStorageView.ChsMdcID, CurInChsStorageView.Name, CurInChsStorageView.InStorageID))
                 inStorageFCD.UpdateInChsStorage(CurInChsStorageView);
             else

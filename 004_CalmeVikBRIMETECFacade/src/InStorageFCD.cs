@@ -121,7 +121,20 @@ namespace CalmeVik.BRIMETEC.Facade
         public bool IsMdcChsRoomExistID(string id) { return mdcChsRoomBLL.IsExistID(id); }
         public MdcRoomView GetMdcRoomView(string barCode) { return storageManageFCD.GetMdcRoomByCode(barCode); }
         public MdcChsRoomView GetMdcChsRoomView(string id) { return mdcChsRoomBLL.GetMdcChsRoomByCode(id); }
-        public string GetNewMdcChsRoomID() { return storageManageFCD.GetNewMdcChsRoomID(); }
+
+        /// <summary>
+        /// 新中药ID：药房的新ID已给了待入库的新品种时，接在待入库中药最大的ID之后
+        /// </summary>
+        public string GetNewMdcChsRoomID()
+        {
+            string id = storageManageFCD.GetNewMdcChsRoomID();
+            DataTable dt = inChsStorageDAL.GetMaxID(id.Substring(0, 4));
+            string maxId = dt.Rows.Count > 0 ? dt.Rows[0]["MaxID"].ToString() : "";
+            if (maxId.Length != id.Length || string.CompareOrdinal(maxId, id) < 0)
+                return id;
+            return id.Substring(0, 4) + (int.Parse(maxId.Substring(4)) + 1).ToString(new string('0', id.Length - 4));
+        }
+
         public int InsertMdcRoom(MdcRoom mdcRoom) { return mdcRoomDAL.Insert(mdcRoom); }
         public int InsertMdcChsRoom(MdcChsRoom mdcChsRoom) { return mdcChsRoomBLL.Insert(mdcChsRoom); }
         public int UpdateMdcRoomInfo(MdcRoom mdcRoom) { return mdcRoomDAL.UpdateInfo(mdcRoom); }
