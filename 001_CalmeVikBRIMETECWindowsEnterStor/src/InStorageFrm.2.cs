@@ -85,7 +85,7 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
             DateTime inStorageDate;
             inChsStorageHistory.InStorageDate = inStorageDate = this.dtpInStorage.Value;
             mdcChsBatch.InStorageDate = inStorageDate;
-            // The first check uses the picker's full value, time included. Once the user confirms,
+            // The first check uses the picker's value, a day with no time. Once the user confirms,
             // the loop below moves to midnight of the picked day and steps forward one day at a
             // time until history has no entry for this item on that day. For example, if the
             // picked day and the next two are taken, the receipt is dated three days later. Cancel

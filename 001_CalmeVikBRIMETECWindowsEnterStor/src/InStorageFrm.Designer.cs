@@ -441,6 +441,7 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
             // dtpInStorage
             // 
             this.dtpInStorage.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpInStorage.Value = System.DateTime.Today;
             this.dtpInStorage.Location = new System.Drawing.Point(582, 7);
             this.dtpInStorage.Size = new System.Drawing.Size(110, 21);
             this.dtpInStorage.Name = "dtpInStorage";
