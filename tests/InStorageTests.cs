@@ -120,6 +120,9 @@ namespace BRIMETEC.Tests
             Assert.Equal(DialogResult.OK, form.DialogResult);
             Assert.Equal(100, progress[progress.Count - 1]);
             Assert.Equal(7, Stock(barCode));
+            Field<TextBox>(form, "txtCount").Text = "8";
+            Call(form, "btnOK_Click");
+            Assert.Equal(7, Stock(barCode));
             DataTable outs = new StorageManageFCD().GetOutRetail(barCode, inDate);
             Assert.Equal(1, outs.Rows.Count);
             Assert.StartsWith("CX", outs.Rows[0]["ConsumptionID"].ToString());

@@ -193,6 +193,12 @@ namespace CalmeVik.BRIMETEC.Windows.OutStorage
                     new OutContactShopDAL().Insert(id, contactShop.Code);
                 OnCompleted(100);
                 this.DialogResult = DialogResult.OK;
+                // 用Show打开时窗口不关闭：表格中的批次显示新的库存
+                DataTable batches = isMdc ? new MdcBatchDAL().GetOutSellGetMdcBatch(code) : new MdcChsBatchDAL().GetOutSellGetMdcChsBatch(code);
+                foreach (DataRow shown in ((DataTable)this.dgvBatch.DataSource).Rows)
+                    foreach (DataRow batch in batches.Rows)
+                        if (Convert.ToDateTime(batch["InStorageDate"]) == Convert.ToDateTime(shown["InStorageDate"]))
+                            shown["Count"] = batch["Count"];
             }
             catch (Exception ex)
             {
