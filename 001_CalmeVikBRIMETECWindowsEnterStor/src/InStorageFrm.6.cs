@@ -218,12 +218,20 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
 
         /// <summary>
         /// 隐藏已入库的行。Mono的表格不受SuspendBinding影响，数据源当前位置的行不能隐藏：
-        /// 该行已经入库，入库完成后表格会重新载入，这时只是不隐藏
+        /// 当前单元格先移到另一显示的行；没有别的显示的行时只是不隐藏
         /// </summary>
         private static void HideRow(DataGridViewRow row)
         {
             try
             {
+                DataGridView grid = row.DataGridView;
+                foreach (DataGridViewRow other in grid.Rows)
+                {
+                    if (grid.CurrentCell == null || grid.CurrentCell.RowIndex != row.Index)
+                        break;
+                    if (other != row && other.Visible)
+                        grid.CurrentCell = other.Cells[grid.CurrentCell.ColumnIndex];
+                }
                 row.Visible = false;
             }
             catch (InvalidOperationException)
@@ -389,14 +397,20 @@ namespace CalmeVik.BRIMETEC.Windows.EnterStorage
             if (this.tbcMedicine.SelectedTab == this.tabMdcPage)
             {
                 if (view.IsIn)
+                {
                     this.ShowData(this.inStorageFCD.GetInStorageByID(this.txtId.Text));
+                    this.ComputeMdc();
+                }
                 else
                     this.tvwMedicine_AfterSelect(null, null);
             }
             else if (this.tbcMedicine.SelectedTab == this.tabChsMdcPage)
             {
                 if (view.IsIn)
+                {
                     this.ShowChsData(this.inStorageFCD.GetInChsStorageByID(this.txtId.Text));
+                    this.ComputeMdcChs();
+                }
                 else
                     this.tvwChsMedicine_AfterSelect(null, null);
             }
