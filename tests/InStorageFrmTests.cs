@@ -65,6 +65,7 @@ namespace BRIMETEC.Tests
             Assert.Equal(0, new InStorageFCD().GetInStorage(id).Rows.Count);
             Assert.Equal(1, new InStorageFCD().GetInStorageByID(id).Rows.Count);
             Assert.True(Convert.ToBoolean(new InStorageFCD().GetMdcInVouchers(id).Rows[0]["IsIn"]));
+            Assert.Equal("合计金额：25.00元", InStorageTests.Field<Label>(form, "lblSum").Text);
             form.Dispose();
         }
 
