@@ -84,6 +84,12 @@ namespace BRIMETEC.Tests
         [Fact]
         public void CashSaleOfTwoWesternAndOneHerbal()
         {
+            WhenShown<RegisteredLoginFrm>(frm =>
+            {
+                Control(frm, "txtName").Text = "POS Patient";
+                frm.GetType().GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+            });
+            Call("btnRegisteredLogin_Click", null, EventArgs.Empty);
             Scan(W1);
             Scan(W2);
             ScanHerb(H1);

@@ -42,11 +42,12 @@ namespace CalmeVik.CSharp.Ctrl
         }
 
         /// <summary>
-        /// Empty text stays empty; a number is shown with DecimalLength places; anything else is refused.
+        /// An empty box reads as zero with DecimalLength places; a number is shown with DecimalLength places;
+        /// anything else is refused.
         /// </summary>
         public override string Text
         {
-            get { return base.Text; }
+            get { return base.Text.Trim().Length == 0 ? Format("0", "") : base.Text; }
             set { base.Text = Format(value, base.Text); }
         }
 
