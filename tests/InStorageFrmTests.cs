@@ -89,6 +89,7 @@ namespace BRIMETEC.Tests
             DataTable history = new InStorageFCD().GetInChsStorageByID(id);
             Assert.Equal(1, history.Rows.Count);
             string chsMdcID = history.Rows[0]["ChsMdcID"].ToString();
+            Assert.Equal(8, chsMdcID.Length);
             Assert.Equal(name, new StorageManageFCD().GetMdcChsRoomByCode(chsMdcID).Name);
             Assert.Equal(500, Convert.ToInt32(new MdcChsBatchDAL().GetOutSellGetMdcChsBatch(chsMdcID).Rows[0]["Count"]));
             Assert.True(Convert.ToBoolean(new InStorageFCD().GetMdcInVouchers(id).Rows[0]["IsIn"]));

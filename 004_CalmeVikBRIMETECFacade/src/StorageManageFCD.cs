@@ -126,11 +126,11 @@ namespace CalmeVik.BRIMETEC.Facade
         public int DeleteMdcChsRoom(string id) { return mdcChsRoomBLL.Delete(id); }
 
         /// <summary>
-        /// 取得新的中药编号（前缀+5位序号）
+        /// 取得新的中药编号（前缀+4位序号，共8位）
         /// </summary>
         public string GetNewMdcChsRoomID()
         {
-            return MDC_CHS_ID_HEAD + mdcChsRoomBLL.GetNewID(MDC_CHS_ID_HEAD).ToString("00000");
+            return MDC_CHS_ID_HEAD + mdcChsRoomBLL.GetNewID(MDC_CHS_ID_HEAD).ToString("0000");
         }
 
         #endregion
