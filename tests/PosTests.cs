@@ -20,6 +20,7 @@ namespace BRIMETEC.Tests
         private SellMedicine form;
         private List<string> messages = new List<string>();
         private Timer closer = new Timer();
+        private object settings;
 
         public PosTests()
         {
@@ -43,7 +44,7 @@ namespace BRIMETEC.Tests
             Exec("DELETE FROM BaseInfo WHERE MdsType='C' AND NodeType='JS' AND Code=@ID", "POS999");
             Exec("INSERT INTO BaseInfo(MdsType,NodeType,Code,Name,ChsCode) VALUES('C','JS',@ID,@Name,'')", "POS999", CARD);
             // the stand-in payment plug-in (stubs/PayStub), listed in the POS settings as the plug-ins to load
-            object settings = typeof(SellMedicine).Assembly.GetType("CalmeVik.BRIMETEC.Windows.POS.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings = typeof(SellMedicine).Assembly.GetType("CalmeVik.BRIMETEC.Windows.POS.Properties.Settings").GetProperty("Default").GetValue(null);
             settings.GetType().GetProperty("PayDlls").SetValue(settings, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PayStub.dll"));
             closer.Interval = 50;
             closer.Tick += delegate
@@ -76,6 +77,7 @@ namespace BRIMETEC.Tests
         public void Dispose()
         {
             Set("nebSum", "0");
+            settings.GetType().GetProperty("PayedPrint").SetValue(settings, false);
             form.Close();
             form.Dispose();
             closer.Dispose();
@@ -95,6 +97,7 @@ namespace BRIMETEC.Tests
             ScanHerb(H1);
             string mdcID = Text("lblConsumptionID"), chsID = Text("lblChsConsumptionID");
             decimal given = -1;
+            settings.GetType().GetProperty("PayedPrint").SetValue(settings, true);
             WhenShown<PayCash>(pay =>
             {
                 Assert.Equal(25m + 2m, decimal.Parse(Control(pay, "txtRealPay").Text));
@@ -104,6 +107,9 @@ namespace BRIMETEC.Tests
             });
             Call("mnuPay_Click", null, EventArgs.Empty);
             Assert.Equal(3m, given);
+            string ticket = ((CalmeVik.BRIMETEC.Windows.POS.PrintBase.PrintTicketBase)Field("posPrinter")).GetPrintTXT();
+            Assert.Contains("实付:30.00", ticket);
+            Assert.Contains("找零:3.00", ticket);
             Assert.Equal(49, Scalar("SELECT [Count] FROM MdcBatch WHERE BarCode=@ID", W1));
             Assert.Equal(490, Scalar("SELECT [Count] FROM MdcChsBatch WHERE ID=@ID", H1));
             Assert.Equal(2, Scalar("SELECT COUNT(*) FROM Retail WHERE ConsumptionID=@ID", mdcID));
@@ -181,14 +187,7 @@ namespace BRIMETEC.Tests
         {
             Scan(W1);
             ScanHerb(H1);
-            try
-            {
-                Call("Print", Call("ToFeesTicket"));
-            }
-            catch (TargetInvocationException)
-            {
-                // no printer on this machine: the ticket text is laid out before the document is sent
-            }
+            Call("Print", Call("ToFeesTicket"), null);
             string text = ((CalmeVik.BRIMETEC.Windows.POS.PrintBase.PrintTicketBase)Field("posPrinter")).GetPrintTXT();
             Assert.Contains("测试西药" + W1, text);
             Assert.Contains("测试甘草", text);

@@ -119,7 +119,8 @@ namespace CalmeVik.BRIMETEC.Windows.POS
         /// <summary>
         /// 打印收费小票
         /// </summary>
-        private void Print(FeesTicket feesTicket)
+        /// <param name="payCash">现金收款时收银员所收的实收与找零，其他支付方式为空</param>
+        private void Print(FeesTicket feesTicket, PayCash payCash = null)
         {
             Ticket ticket = new Ticket();
             bool isRHPS = tabSellMdc.SelectedTab == tabRHPS;
@@ -145,12 +146,21 @@ namespace CalmeVik.BRIMETEC.Windows.POS
             ticket.Head = RegisterInfo.Drugstore;
             ticket.LoginID = feesTicket.BillingClerk;
             ticket.Pay = feesTicket.TotalSum.ToString("0.00");
-            ticket.RealPay = ticket.Pay;
+            ticket.RealPay = payCash == null ? ticket.Pay : payCash.RealPay.ToString("0.00");
+            ticket.Givesmall = payCash == null ? "0.00" : payCash.Givesmall.ToString("0.00");
             ticket.PayWay = feesTicket.PayWay;
             ticket.Fraction = feesTicket.Fraction;
             ticket.SumFraction = feesTicket.SumFraction;
             ticket.MemberName = feesTicket.PatientName;
-            posPrinter.Print(ticket);
+            try
+            {
+                posPrinter.Print(ticket);
+            }
+            catch (Exception ex)
+            {
+                // 小票打印失败不影响已结帐的单据
+                MessageBox.Show("小票打印失败：" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
         #endregion
 

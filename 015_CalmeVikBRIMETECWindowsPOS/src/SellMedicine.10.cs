@@ -374,7 +374,7 @@ namespace CalmeVik.BRIMETEC.Windows.POS
 
                         if (POSConfig.PayedPrint)
                         {
-                            this.Print(ticket);
+                            this.Print(ticket, pCashForm);
                         }
 
                     }

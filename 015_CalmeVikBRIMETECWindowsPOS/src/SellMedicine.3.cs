@@ -452,7 +452,7 @@ namespace CalmeVik.BRIMETEC.Windows.POS
                             }
                             if (POSConfig.PayedPrint)
                             {
-                                this.Print(ticket);
+                                this.Print(ticket, payCash);
                             }
                         }
                         else
@@ -678,7 +678,7 @@ namespace CalmeVik.BRIMETEC.Windows.POS
                             }
                             if (POSConfig.PayedPrint)
                             {
-                                this.Print(ticket);
+                                this.Print(ticket, payCash);
                             }
                         }
                         else
