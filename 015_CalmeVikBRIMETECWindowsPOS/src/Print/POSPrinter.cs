@@ -31,30 +31,38 @@ namespace CalmeVik.BRIMETEC.Windows.POS.Print
 
         public override void OpenCashBox(int boxType, string boxPort)
         {
-            if (boxType == 1)
+            try
             {
-                // 网口钱箱：主机:端口
-                string[] address = boxPort.Split(':');
-                using (TcpClient client = new TcpClient(address[0], address.Length > 1 ? int.Parse(address[1]) : 9100))
+                if (boxType == 1)
                 {
-                    client.GetStream().Write(CASHBOX_KICK, 0, CASHBOX_KICK.Length);
+                    // 网口钱箱：主机:端口
+                    string[] address = boxPort.Split(':');
+                    using (TcpClient client = new TcpClient(address[0], address.Length > 1 ? int.Parse(address[1]) : 9100))
+                    {
+                        client.GetStream().Write(CASHBOX_KICK, 0, CASHBOX_KICK.Length);
+                    }
+                }
+                else if (boxPort.StartsWith("COM", StringComparison.OrdinalIgnoreCase) || boxPort.StartsWith("/dev/tty"))
+                {
+                    using (SerialPort port = new SerialPort(boxPort))
+                    {
+                        port.Open();
+                        port.Write(CASHBOX_KICK, 0, CASHBOX_KICK.Length);
+                    }
+                }
+                else
+                {
+                    // 接在打印机上的钱箱：向打印机端口写入指令
+                    using (FileStream stream = new FileStream(boxPort, FileMode.Open, FileAccess.Write))
+                    {
+                        stream.Write(CASHBOX_KICK, 0, CASHBOX_KICK.Length);
+                    }
                 }
             }
-            else if (boxPort.StartsWith("COM", StringComparison.OrdinalIgnoreCase) || boxPort.StartsWith("/dev/tty"))
+            catch (Exception ex)
             {
-                using (SerialPort port = new SerialPort(boxPort))
-                {
-                    port.Open();
-                    port.Write(CASHBOX_KICK, 0, CASHBOX_KICK.Length);
-                }
-            }
-            else
-            {
-                // 接在打印机上的钱箱：向打印机端口写入指令
-                using (FileStream stream = new FileStream(boxPort, FileMode.Open, FileAccess.Write))
-                {
-                    stream.Write(CASHBOX_KICK, 0, CASHBOX_KICK.Length);
-                }
+                // 钱箱未连接：只作提示，不中断结帐
+                MessageBox.Show("钱箱未能打开：" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
