@@ -77,7 +77,8 @@ namespace BRIMETEC.Tests
         public void Dispose()
         {
             Set("nebSum", "0");
-            settings.GetType().GetProperty("PayedPrint").SetValue(settings, false);
+            Setting("PayedPrint", false);
+            Setting("CashBoxEnable", true);
             form.Close();
             form.Dispose();
             closer.Dispose();
@@ -97,7 +98,9 @@ namespace BRIMETEC.Tests
             ScanHerb(H1);
             string mdcID = Text("lblConsumptionID"), chsID = Text("lblChsConsumptionID");
             decimal given = -1;
-            settings.GetType().GetProperty("PayedPrint").SetValue(settings, true);
+            // the ticket is printed and the cash drawer (none here) opened after the payment
+            Setting("PayedPrint", true);
+            Setting("CashBoxEnable", false);
             WhenShown<PayCash>(pay =>
             {
                 Assert.Equal(25m + 2m, decimal.Parse(Control(pay, "txtRealPay").Text));
@@ -242,6 +245,7 @@ namespace BRIMETEC.Tests
             return (Control)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
+        private void Setting(string name, object value) { settings.GetType().GetProperty(name).SetValue(settings, value); }
         private DataGridView Grid(string name) { return (DataGridView)Field(name); }
         private string Text(string name) { return ((Control)Field(name)).Text; }
         private void Set(string name, string text) { ((Control)Field(name)).Text = text; }
