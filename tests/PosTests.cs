@@ -146,6 +146,7 @@ namespace BRIMETEC.Tests
             Assert.Equal(1, Grid("dgvSellList").RowCount);
             Assert.Equal("测试西药" + W1, Grid("dgvSellList").Rows[0].Cells["Name"].Value);
             Assert.Equal("12.50", Text("nebSum"));
+            Assert.Equal("tabMdcPage", ((TabControl)Field("tabSellMdc")).SelectedTab.Name);
         }
 
         [Fact]

@@ -58,6 +58,8 @@ namespace CalmeVik.BRIMETEC.Common
         {
             if (dest.Columns.Count == 0)
             {
+                // 空白新行不算一行：挂单的空表格取单时仍为空
+                dest.AllowUserToAddRows = src.AllowUserToAddRows;
                 foreach (DataGridViewColumn column in src.Columns)
                 {
                     dest.Columns.Add((DataGridViewColumn)column.Clone());
