@@ -93,6 +93,7 @@ namespace BRIMETEC.Tests
                 frm.GetType().GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
             });
             Call("btnRegisteredLogin_Click", null, EventArgs.Empty);
+            Assert.Single(((DataTable)Grid("dgvPatientInfo").DataSource).Select("PatientID='" + Text("lblPatientID") + "'"));
             Scan(W1);
             Scan(W2);
             ScanHerb(H1);

@@ -88,7 +88,8 @@ namespace CalmeVik.BRIMETEC.Windows.POS
                 patientInfo.AgeUnit = "岁";
                 patientInfo.PersonID = txtPersonID.Text.Trim();
                 patientInfo.Address = txtAddress.Text.Trim();
-                patientInfo.LoginDate = DateTime.Now;
+                // 挂号日期只记日期：今日就诊患者按日期查找
+                patientInfo.LoginDate = DateTime.Now.Date;
                 patientInfo.HealthyID = "";
                 patientInfo.ChsCode = Tool.ToChsCode(PatientName);
                 patientInfo.State = 1;
