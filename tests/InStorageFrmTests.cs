@@ -98,6 +98,7 @@ namespace BRIMETEC.Tests
             foreach (DataRow row in history.Rows)
                 Assert.Equal(row["Name"].ToString(), new StorageManageFCD().GetMdcChsRoomByCode(row["ChsMdcID"].ToString()).Name);
             string chsMdcID = history.Select("Name='" + name + "'")[0]["ChsMdcID"].ToString();
+            Assert.Equal(8, chsMdcID.Length);
             Assert.Equal(500, Convert.ToInt32(new MdcChsBatchDAL().GetOutSellGetMdcChsBatch(chsMdcID).Rows[0]["Count"]));
             Assert.True(Convert.ToBoolean(new InStorageFCD().GetMdcInVouchers(id).Rows[0]["IsIn"]));
             form.Dispose();
