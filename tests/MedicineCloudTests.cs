@@ -18,6 +18,9 @@ namespace BRIMETEC.Tests
         {
             SQLHelper.ExecuteNonQuery(CommandType.Text, "delete DictionaryMdc where BarCode='6901234567892'", (SqlParameter[])null);
             SQLHelper.ExecuteNonQuery(CommandType.Text, "delete DictionaryMdcChs", (SqlParameter[])null);
+            // Mono keeps an empty client section once another test has read application settings: read it afresh
+            System.Configuration.ConfigurationManager.RefreshSection("system.serviceModel/client");
+            System.Configuration.ConfigurationManager.RefreshSection("system.serviceModel/bindings");
             Timer ok = new Timer();
             ok.Interval = 100;
             ok.Tick += delegate
