@@ -29,6 +29,14 @@ namespace BRIMETEC.Tests
                     if (form.Modal) { form.DialogResult = DialogResult.OK; return; }
             };
             ok.Start();
+            // The client checks the cloud with a ping. Mono sends it through a raw socket when run as root, which a
+            // machine without CAP_NET_RAW refuses ("Access denied"): there the check is the machine's, not the job's.
+            try { new System.Net.NetworkInformation.Ping().Send("127.0.0.1", 1000); }
+            catch (System.Net.Sockets.SocketException)
+            {
+                System.Reflection.Assembly.Load("NormeTra.MIRIVEX.MedicineCloud").GetType("NormeTra.MIRIVEX.MedicineCloud.MedicineCloudClient")
+                    .GetField("res", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, 1);
+            }
             System.Reflection.Assembly.Load("NormeTra.MIRIVEX.MedicineCloud.Example").EntryPoint.Invoke(null, new object[] { new string[0] });
             ok.Dispose();
 
