@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using CalmeVik.BRIMETEC.DBUtility;
 using Xunit;
@@ -8,8 +10,9 @@ using Xunit;
 namespace BRIMETEC.Tests
 {
     /// <summary>
-    /// The medicine cloud example (027) against stubs/MedicineCloud (started by stubs/start); the tests' config is the
-    /// example's App.config (AppConfig in the test project).
+    /// The medicine cloud example (027) against stubs/MedicineCloud (started by stubs/start). It runs as its own
+    /// program does, in a domain of its own with its own config: Mono's settings provider, once another test has used
+    /// it, leaves this domain's system.serviceModel sections empty.
     /// </summary>
     public class MedicineCloudTests
     {
@@ -18,9 +21,23 @@ namespace BRIMETEC.Tests
         {
             SQLHelper.ExecuteNonQuery(CommandType.Text, "delete DictionaryMdc where BarCode='6901234567892'", (SqlParameter[])null);
             SQLHelper.ExecuteNonQuery(CommandType.Text, "delete DictionaryMdcChs", (SqlParameter[])null);
-            // Mono keeps an empty client section once another test has read application settings: read it afresh
-            System.Configuration.ConfigurationManager.RefreshSection("system.serviceModel/client");
-            System.Configuration.ConfigurationManager.RefreshSection("system.serviceModel/bindings");
+            AppDomainSetup setup = new AppDomainSetup();
+            setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory;
+            setup.ConfigurationFile = Path.Combine(setup.ApplicationBase, "NormeTra.MIRIVEX.MedicineCloud.Example.exe.config");
+            AppDomain example = AppDomain.CreateDomain("MedicineCloudExample", null, setup);
+            try { example.DoCallBack(RunExample); }
+            finally { AppDomain.Unload(example); }
+
+            DataTable mdc = SQLHelper.ExecuteDataTable("select Name,UnitCode from DictionaryMdc where BarCode='6901234567892'", (SqlParameter[])null);
+            DataRow row = (DataRow)Assert.Single(mdc.Rows);
+            Assert.Equal("阿莫西林胶囊", row["Name"]);
+            Assert.Matches("^[0-9]{6}$", row["UnitCode"].ToString());
+            Assert.Equal(24, Convert.ToInt32(SQLHelper.ExecuteDataTable("select count(*) from DictionaryMdcChs where No between 500001 and 500024", (SqlParameter[])null).Rows[0][0]));
+        }
+
+        // In the example's domain: answers OK to its message box and runs its Main.
+        static void RunExample()
+        {
             Timer ok = new Timer();
             ok.Interval = 100;
             ok.Tick += delegate
@@ -34,17 +51,11 @@ namespace BRIMETEC.Tests
             try { new System.Net.NetworkInformation.Ping().Send("127.0.0.1", 1000); }
             catch (System.Net.Sockets.SocketException)
             {
-                System.Reflection.Assembly.Load("NormeTra.MIRIVEX.MedicineCloud").GetType("NormeTra.MIRIVEX.MedicineCloud.MedicineCloudClient")
-                    .GetField("res", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, 1);
+                Assembly.Load("NormeTra.MIRIVEX.MedicineCloud").GetType("NormeTra.MIRIVEX.MedicineCloud.MedicineCloudClient")
+                    .GetField("res", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 1);
             }
-            System.Reflection.Assembly.Load("NormeTra.MIRIVEX.MedicineCloud.Example").EntryPoint.Invoke(null, new object[] { new string[0] });
-            ok.Dispose();
-
-            DataTable mdc = SQLHelper.ExecuteDataTable("select Name,UnitCode from DictionaryMdc where BarCode='6901234567892'", (SqlParameter[])null);
-            DataRow row = (DataRow)Assert.Single(mdc.Rows);
-            Assert.Equal("阿莫西林胶囊", row["Name"]);
-            Assert.Matches("^[0-9]{6}$", row["UnitCode"].ToString());
-            Assert.Equal(24, Convert.ToInt32(SQLHelper.ExecuteDataTable("select count(*) from DictionaryMdcChs where No between 500001 and 500024", (SqlParameter[])null).Rows[0][0]));
+            try { Assembly.Load("NormeTra.MIRIVEX.MedicineCloud.Example").EntryPoint.Invoke(null, new object[] { new string[0] }); }
+            finally { ok.Dispose(); }
         }
     }
 }
