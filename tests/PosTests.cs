@@ -153,24 +153,63 @@ namespace BRIMETEC.Tests
         [Fact]
         public void ReturnASale()
         {
+            Exec("UPDATE MdcBatch SET OutPrice=10 WHERE BarCode=@ID", W2);
             Scan(W1);
-            string mdcID = Text("lblConsumptionID");
+            Scan(W2);
+            string mdcID = Text("lblConsumptionID"), feesID = Text("lblFeesID");
             WhenShown<PayCash>(pay => pay.DialogResult = DialogResult.OK);
             Call("mnuPay_Click", null, EventArgs.Empty);
             Assert.Equal(49, Scalar("SELECT [Count] FROM MdcBatch WHERE BarCode=@ID", W1));
+            ReturnLine(mdcID, W1);
+            Assert.Equal(50, Scalar("SELECT [Count] FROM MdcBatch WHERE BarCode=@ID", W1));
+            Assert.Equal(0, Scalar("SELECT [Count] FROM Retail WHERE ConsumptionID=@ID AND BarCode=@Name", mdcID, W1));
+            // what stays paid is the other line, in the payment, the bill's fees and the sale's lines
+            Assert.Equal(100, Scalar("SELECT Pay*10 FROM ConsumptionPay WHERE ConsumptionID=@ID", mdcID));
+            Assert.Equal(100, Scalar("SELECT Price*10 FROM RetailFees WHERE ItemID=@ID", mdcID));
+            Assert.Equal(100, Scalar("SELECT Pay*10 FROM ItemFees WHERE ID=@ID", feesID));
+            Assert.Equal(1, Scalar("SELECT Amount FROM Consumption WHERE ID=@ID", mdcID));
+            ReturnLine(mdcID, W2);
+            Assert.Equal(0, Scalar("SELECT Pay*100 FROM ConsumptionPay WHERE ConsumptionID=@ID", mdcID));
+            Assert.Equal(0, Scalar("SELECT Amount FROM Consumption WHERE ID=@ID", mdcID));
+            Assert.False(new ReturnedMedicineFCD().GetRetailFeesExistMDC(feesID));
+        }
+
+        [Fact]
+        public void ReturnOfACardSaleGoesBackToTheCard()
+        {
+            Exec("DELETE FROM MemberCard WHERE ID=@ID", "POSM2");
+            Exec("INSERT INTO MemberCard(ID,Name,Sex,Birthday,IdentityCard,Telephone,Mobilephone,Address,IsEffective,Cash,Fraction,Discount,LoginDate,StateChangeDate,Remarks,Worker,CardState) " +
+                 "VALUES(@ID,@Name,1,'1980-01-01','POSM2ID','','','',1,100,0,100,'2026-01-01','2026-01-01','','Admin','0')", "POSM2", "测试会员");
+            Set("txtID", "POSM2");
+            Call("txtID_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Scan(W1);
+            Scan(W2);
+            string mdcID = Text("lblConsumptionID"), feesID = Text("lblFeesID");
+            Set("cboPayWay", "诊疗卡");
+            Call("mnuPay_Click", null, EventArgs.Empty);
+            Assert.Equal(750, Scalar("SELECT Cash*10 FROM MemberCard WHERE ID=@ID", "POSM2"));
+            // the question "back to the card?" is answered yes
+            ReturnLine(mdcID, W1);
+            Assert.Equal(875, Scalar("SELECT Cash*10 FROM MemberCard WHERE ID=@ID", "POSM2"));
+            Assert.Equal(125, Scalar("SELECT Consumption*10 FROM MemberConsumption WHERE ConsumptionID=@ID", feesID));
+        }
+
+        /// <summary>
+        /// 退药 (F12) of one line of a sale, all of its count.
+        /// </summary>
+        private void ReturnLine(string consumptionID, string barCode)
+        {
             WhenShown<ReturnedMedicineFrm>(frm =>
             {
-                frm.Find(mdcID);
-                DataGridView dgv = (DataGridView)Control(frm, "dgvReturn");
-                dgv.Rows[0].Cells["ReturnCount"].Value = 1;
+                frm.Find(consumptionID);
+                foreach (DataGridViewRow row in ((DataGridView)Control(frm, "dgvReturn")).Rows)
+                    if (row.Cells["BarCode"].Value.ToString() == barCode) row.Cells["ReturnCount"].Value = 1;
                 Assert.Equal(1, frm.Return());
                 frm.Close();
             });
             ((Label)Field("lblPayChsSum")).Text = "";
             Call("mnuReturnMdc_Click", null, EventArgs.Empty);
             WaitPaySum();
-            Assert.Equal(50, Scalar("SELECT [Count] FROM MdcBatch WHERE BarCode=@ID", W1));
-            Assert.Equal(0, Scalar("SELECT [Count] FROM Retail WHERE ConsumptionID=@ID", mdcID));
         }
 
         [Fact]

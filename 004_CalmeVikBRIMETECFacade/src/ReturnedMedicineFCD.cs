@@ -337,6 +337,15 @@ namespace CalmeVik.BRIMETEC.Facade
         }
 
         /// <summary>
+        /// 退药——整单退完，消费表清零
+        /// </summary>
+        /// <param name="consumptionID"></param>
+        public int ReturnConsumptionAll(string consumptionID)
+        {
+            return consumptionBLL.ReturnALL(consumptionID);
+        }
+
+        /// <summary>
         /// 退药——更新支付记录
         /// </summary>
         /// <param name="consumptionID"></param>

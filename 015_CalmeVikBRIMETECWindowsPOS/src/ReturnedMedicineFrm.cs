@@ -119,7 +119,7 @@ namespace CalmeVik.BRIMETEC.Windows.POS
         }
 
         /// <summary>
-        /// 退回录入了退药数量的各行：退药记录、库存、零售明细、消费单和支付记录
+        /// 退回录入了退药数量的各行：退药记录、库存、零售明细、消费单、支付记录、单据费用和诊疗卡
         /// </summary>
         /// <returns>退回的药品数量</returns>
         public int Return()
@@ -127,13 +127,21 @@ namespace CalmeVik.BRIMETEC.Windows.POS
             Consumption consumption = new Consumption();
             consumption.ID = txtConsumptionID.Text;
             int amount = 0;
+            // 整行退完的西药行数（西药消费单的 Amount 是行数，中药的是剂数）、留下的金额、退回的积分
+            short lines = 0;
+            bool allReturned = true;
+            double left = 0;
+            float fraction = 0;
             foreach (DataGridViewRow row in dgvReturn.Rows)
             {
-                if (row.Cells["ReturnCount"].Value == DBNull.Value || row.Cells["ReturnCount"].Value == null) continue;
-                int returnCount = Convert.ToInt32(row.Cells["ReturnCount"].Value);
+                int returnCount = 0;
+                if (row.Cells["ReturnCount"].Value != DBNull.Value && row.Cells["ReturnCount"].Value != null)
+                    returnCount = Math.Max(Convert.ToInt32(row.Cells["ReturnCount"].Value), 0);
+                int leftCount = Convert.ToInt32(row.Cells["Count"].Value) - returnCount;
+                left += Convert.ToDouble(row.Cells["OutPrice"].Value) * leftCount * Convert.ToDouble(row.Cells["Discount"].Value) / 100;
+                allReturned &= leftCount == 0;
                 if (returnCount <= 0) continue;
                 returnedMedicineFCD.ComputeRow(row);
-                int leftCount = Convert.ToInt32(row.Cells["Count"].Value) - returnCount;
                 DateTime inDate = Convert.ToDateTime(row.Cells["InStorageDate"].Value);
                 returnedMedicineFCD.SaveReturnedMedicine(row, txtReason.Text);
                 if (IsMdc)
@@ -141,6 +149,7 @@ namespace CalmeVik.BRIMETEC.Windows.POS
                     string barCode = row.Cells["BarCode"].Value.ToString();
                     returnedMedicineFCD.ReturnMdcRoom(barCode, returnCount, Convert.ToSingle(row.Cells["OutPrice"].Value), inDate);
                     returnedMedicineFCD.UpdateRetail(row.Cells["SNO"].Value.ToString(), barCode, consumption.ID, leftCount, inDate);
+                    if (leftCount == 0) lines++;
                 }
                 else
                 {
@@ -150,13 +159,61 @@ namespace CalmeVik.BRIMETEC.Windows.POS
                 }
                 consumption.Cost += Convert.ToSingle(row.Cells["Cost"].Value);
                 consumption.RealPay += Convert.ToSingle(row.Cells["SUM"].Value);
+                if (row.Cells["Fraction"].Value != DBNull.Value) fraction += Convert.ToSingle(row.Cells["Fraction"].Value);
                 amount += returnCount;
             }
             if (amount == 0) return 0;
-            consumption.Amount = (short)amount;
-            returnedMedicineFCD.ReturnConsumption(consumption);
-            returnedMedicineFCD.ReturnPay(consumption.ID, consumption.RealPay);
+            // 中药的剂数在整单退完时才清零
+            if (allReturned)
+            {
+                returnedMedicineFCD.ReturnConsumptionAll(consumption.ID);
+            }
+            else
+            {
+                consumption.Amount = lines;
+                returnedMedicineFCD.ReturnConsumption(consumption);
+            }
+            float stays = (float)Math.Round(left, 2);
+            returnedMedicineFCD.ReturnPay(consumption.ID, stays);
+            ReturnFees(consumption.ID, stays, fraction);
             return amount;
+        }
+
+        /// <summary>
+        /// 冲减该消费单所在单据的药品划价和收费（交班、单据作废读它们），诊疗卡单据退回积分和金额
+        /// </summary>
+        /// <param name="consumptionID">消费单号</param>
+        /// <param name="stays">该消费单留下的金额</param>
+        /// <param name="fraction">退回的积分</param>
+        private void ReturnFees(string consumptionID, float stays, float fraction)
+        {
+            string feesID = returnedMedicineFCD.GetRetailFeesID(consumptionID);
+            if (feesID == "") return;
+            foreach (DataRow fees in returnedMedicineFCD.GetRetailFees(feesID).Rows)
+            {
+                if (fees["ItemID"].ToString() != consumptionID) continue;
+                float pay = Convert.ToSingle(fees["Price"]) - stays;
+                returnedMedicineFCD.ReturnRetailFees(consumptionID, pay);
+                returnedMedicineFCD.ReturnItemFees(feesID, pay);
+                MemberConsumption mc = returnedMedicineFCD.GetMemberConsumption(feesID);
+                if (mc.Consumption <= 0) continue;
+                returnedMedicineFCD.ReturnMemberConsumption(feesID, fraction, pay);
+                DataRow card = returnedMedicineFCD.GetMemberCardByIdentity(mc.IdentityCard).Rows[0];
+                float cash = Convert.ToSingle(card["Cash"]);
+                float cardFraction = Convert.ToSingle(card["Fraction"]) - fraction;
+                if (MessageBox.Show(string.Format("是否将所退金额[{0}元]返回到卡内保存？", pay.ToString("0.00")), "提示",
+                        MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                {
+                    // 退现金：卡内余额不变，只扣除积分
+                    returnedMedicineFCD.UpdateMemberCard(card["ID"].ToString(), mc.IdentityCard, cash, cardFraction);
+                }
+                else
+                {
+                    returnedMedicineFCD.UpdateMemberCard(card["ID"].ToString(), mc.IdentityCard, cash + pay, cardFraction);
+                    MemberFillCash mfc = new MemberFillCash { CardID = card["ID"].ToString(), Cash = pay, Date = DateTime.Now.Date, IdentityCard = mc.IdentityCard, Surplus = cash, Worker = "R" + UserLogin.UserID };
+                    returnedMedicineFCD.MemberCardFillCash(mfc);
+                }
+            }
         }
     }
 }
