@@ -7,7 +7,7 @@ SELECT cast(year(RetailDate) as varchar(4))+'-'+cast(month(RetailDate) as varcha
  sum(OutPrice*[Count]*Discount/100)-sum(InPrice*[Count]) as InCome
 FROM (select '药品' as MdcType, RetailDate, [Count], InPrice, OutPrice, Discount, ConsumptionID from Retail
  union all select '中药' as MdcType, RetailDate, [Count], InPrice, OutPrice, Discount, ConsumptionID from RetailChs) as Sell
-WHERE RetailDate>=@StartDate and RetailDate<=@EndDate and ConsumptionID not like 'P%' and (@IsContanOut=1 or ConsumptionID not like 'C%')
+WHERE datediff(day,@StartDate,RetailDate)>=0 and datediff(day,RetailDate,@EndDate)>=0 and ConsumptionID not like 'P%' and (@IsContanOut=1 or ConsumptionID not like 'C%')
 GROUP BY year(RetailDate), month(RetailDate), day(RetailDate), MdcType
 ORDER BY year(RetailDate), month(RetailDate), day(RetailDate), MdcType
 GO
@@ -17,7 +17,7 @@ SELECT cast(year(RetailDate) as varchar(4))+'-'+cast(month(RetailDate) as varcha
  sum(OutPrice*[Count]*Discount/100)-sum(InPrice*[Count]) as InCome
 FROM (select '药品' as MdcType, RetailDate, [Count], InPrice, OutPrice, Discount, ConsumptionID from Retail
  union all select '中药' as MdcType, RetailDate, [Count], InPrice, OutPrice, Discount, ConsumptionID from RetailChs) as Sell
-WHERE RetailDate>=@StartDate and RetailDate<=@EndDate and ConsumptionID not like 'P%' and (@IsContanOut=1 or ConsumptionID not like 'C%')
+WHERE datediff(day,@StartDate,RetailDate)>=0 and datediff(day,RetailDate,@EndDate)>=0 and ConsumptionID not like 'P%' and (@IsContanOut=1 or ConsumptionID not like 'C%')
 GROUP BY year(RetailDate), month(RetailDate), MdcType
 ORDER BY year(RetailDate), month(RetailDate), MdcType
 GO
@@ -26,7 +26,7 @@ SELECT (select Name from BaseInfo where MdsType='X' and NodeType='FL' and Code=S
  SumSell.SumCount, SumSell.Cost, SumSell.RealPay, SumSell.RealPay-SumSell.Cost as InCome,
  case SumSell.RealPay when 0 then 0 else (SumSell.RealPay-SumSell.Cost)*100/SumSell.RealPay end as InComePer
 FROM (select MdcRoom.TypeCode, sum(Retail.[Count]) as SumCount, sum(InPrice*Retail.[Count]) as Cost, sum(OutPrice*Retail.[Count]*Retail.Discount/100) as RealPay
- from Retail, MdcRoom where Retail.BarCode=MdcRoom.BarCode and RetailDate>=@StartDate and RetailDate<=@EndDate
+ from Retail, MdcRoom where Retail.BarCode=MdcRoom.BarCode and datediff(day,@StartDate,RetailDate)>=0 and datediff(day,RetailDate,@EndDate)>=0
  and ConsumptionID not like 'P%' and (@IsContanOut=1 or ConsumptionID not like 'C%') group by MdcRoom.TypeCode) as SumSell
 ORDER BY SumSell.TypeCode
 GO
@@ -35,7 +35,7 @@ SELECT (select Name from BaseInfo where MdsType='Z' and NodeType='FL' and Code=S
  SumSell.SumCount, SumSell.Cost, SumSell.RealPay, SumSell.RealPay-SumSell.Cost as InCome,
  case SumSell.RealPay when 0 then 0 else (SumSell.RealPay-SumSell.Cost)*100/SumSell.RealPay end as InComePer
 FROM (select MdcChsRoom.TypeCode, sum(RetailChs.[Count]) as SumCount, sum(InPrice*RetailChs.[Count]) as Cost, sum(OutPrice*RetailChs.[Count]*RetailChs.Discount/100) as RealPay
- from RetailChs, MdcChsRoom where RetailChs.ChsMdcID=MdcChsRoom.ID and RetailDate>=@StartDate and RetailDate<=@EndDate
+ from RetailChs, MdcChsRoom where RetailChs.ChsMdcID=MdcChsRoom.ID and datediff(day,@StartDate,RetailDate)>=0 and datediff(day,RetailDate,@EndDate)>=0
  and ConsumptionID not like 'P%' and (@IsContanOut=1 or ConsumptionID not like 'C%') group by MdcChsRoom.TypeCode) as SumSell
 ORDER BY SumSell.TypeCode
 GO
@@ -60,7 +60,7 @@ SELECT (select Name from BaseInfo where MdsType='Z' and NodeType='FL' and Code=M
  SumSell.SumCount, SumSell.Cost, SumSell.RealPay, SumSell.RealPay-SumSell.Cost as InCome,
  case SumSell.RealPay when 0 then 0 else (SumSell.RealPay-SumSell.Cost)*100/SumSell.RealPay end as InComePer
 FROM MdcChsRoom, (select ChsMdcID, sum([Count]) as SumCount, sum(InPrice*[Count]) as Cost, sum(OutPrice*[Count]*Discount/100) as RealPay
- from RetailChs where RetailDate>=@StartDate and RetailDate<=@EndDate and ConsumptionID not like 'P%'
+ from RetailChs where datediff(day,@StartDate,RetailDate)>=0 and datediff(day,RetailDate,@EndDate)>=0 and ConsumptionID not like 'P%'
  and (@IsContanOut=1 or ConsumptionID not like 'C%') group by ChsMdcID) as SumSell
 WHERE MdcChsRoom.ID=SumSell.ChsMdcID and MdcChsRoom.TypeCode=@TypeCode
 ORDER BY MdcChsRoom.ID
@@ -69,7 +69,7 @@ GO
 CREATE PROCEDURE PayWayReport @StartDate datetime, @EndDate datetime, @MdcType char(1), @IsContanOut bit AS
 SELECT (select Name from BaseInfo where MdsType='C' and NodeType='JS' and Code=ConsumptionPay.PayWay) as Name, sum(ConsumptionPay.Pay) as Payed
 FROM Consumption, ConsumptionPay
-WHERE Consumption.ID=ConsumptionPay.ConsumptionID and PayDate>=@StartDate and PayDate<=@EndDate and Consumption.ID not like 'P%'
+WHERE Consumption.ID=ConsumptionPay.ConsumptionID and datediff(day,@StartDate,PayDate)>=0 and datediff(day,PayDate,@EndDate)>=0 and Consumption.ID not like 'P%'
  and (@IsContanOut=1 or Consumption.ID not like 'C%') and (@MdcType='*' or Consumption.ID like @MdcType+'%' or Consumption.ID like 'C'+@MdcType+'%')
 GROUP BY ConsumptionPay.PayWay
 ORDER BY ConsumptionPay.PayWay
@@ -78,7 +78,7 @@ CREATE PROCEDURE PayWayDayDetailReport @StartDate datetime, @EndDate datetime, @
 SELECT (select Name from BaseInfo where MdsType='C' and NodeType='JS' and Code=ConsumptionPay.PayWay) as Name, sum(ConsumptionPay.Pay) as PaySum,
  cast(year(PayDate) as varchar(4))+'-'+cast(month(PayDate) as varchar(2))+'-'+cast(day(PayDate) as varchar(2)) as PayDate
 FROM Consumption, ConsumptionPay
-WHERE Consumption.ID=ConsumptionPay.ConsumptionID and PayDate>=@StartDate and PayDate<=@EndDate and Consumption.ID not like 'P%'
+WHERE Consumption.ID=ConsumptionPay.ConsumptionID and datediff(day,@StartDate,PayDate)>=0 and datediff(day,PayDate,@EndDate)>=0 and Consumption.ID not like 'P%'
  and (@IsContanOut=1 or Consumption.ID not like 'C%') and (@MdcType='*' or Consumption.ID like @MdcType+'%' or Consumption.ID like 'C'+@MdcType+'%')
 GROUP BY year(PayDate), month(PayDate), day(PayDate), ConsumptionPay.PayWay
 ORDER BY year(PayDate), month(PayDate), day(PayDate), ConsumptionPay.PayWay
@@ -86,7 +86,7 @@ GO
 CREATE PROCEDURE UserPayWayReport @StartDate datetime, @EndDate datetime, @MdcType char(1), @IsContanOut bit AS
 SELECT (select Name from BaseInfo where MdsType='C' and NodeType='JS' and Code=ConsumptionPay.PayWay) as Name, sum(ConsumptionPay.Pay) as Payed, Consumption.Worker
 FROM Consumption, ConsumptionPay
-WHERE Consumption.ID=ConsumptionPay.ConsumptionID and PayDate>=@StartDate and PayDate<=@EndDate and Consumption.ID not like 'P%'
+WHERE Consumption.ID=ConsumptionPay.ConsumptionID and datediff(day,@StartDate,PayDate)>=0 and datediff(day,PayDate,@EndDate)>=0 and Consumption.ID not like 'P%'
  and (@IsContanOut=1 or Consumption.ID not like 'C%') and (@MdcType='*' or Consumption.ID like @MdcType+'%' or Consumption.ID like 'C'+@MdcType+'%')
 GROUP BY Consumption.Worker, ConsumptionPay.PayWay
 ORDER BY Consumption.Worker, ConsumptionPay.PayWay
@@ -101,7 +101,7 @@ SELECT (select Name from BaseInfo where MdsType='C' and NodeType='CK' and Code='
  Retail.ConsumptionID, Retail.BarCode, MdcRoom.Name, MdcRoom.Standards, MdcRoom.LicenseTitle, Retail.InPrice, Retail.OutPrice,
  Retail.[Count] as SellCount, Retail.OutPrice*Retail.[Count] as Pay, Retail.InPrice*Retail.[Count] as Cost, Retail.RetailDate, Retail.InStorageDate
 FROM Retail LEFT JOIN MdcRoom ON MdcRoom.BarCode=Retail.BarCode LEFT JOIN OutContactShop ON OutContactShop.ConsumptionID=Retail.ConsumptionID
-WHERE Retail.ConsumptionID like 'CX'+@OutType+'%' and RetailDate>=@StartDate and RetailDate<=@EndDate
+WHERE Retail.ConsumptionID like 'CX'+@OutType+'%' and datediff(day,@StartDate,RetailDate)>=0 and datediff(day,RetailDate,@EndDate)>=0
 ORDER BY Retail.ConsumptionID, Retail.BarCode
 GO
 CREATE PROCEDURE OutMdcChsStorageTypeReport @StartDate datetime, @EndDate datetime, @OutType varchar(2) AS
@@ -113,7 +113,7 @@ SELECT (select Name from BaseInfo where MdsType='C' and NodeType='CK' and Code='
  RetailChs.ConsumptionID, RetailChs.ChsMdcID as ID, MdcChsRoom.Name, MdcChsRoom.Standards, RetailChs.InPrice, RetailChs.OutPrice,
  RetailChs.[Count] as SellCount, RetailChs.OutPrice*RetailChs.[Count] as Pay, RetailChs.InPrice*RetailChs.[Count] as Cost, RetailChs.RetailDate, RetailChs.InStorageDate
 FROM RetailChs LEFT JOIN MdcChsRoom ON MdcChsRoom.ID=RetailChs.ChsMdcID LEFT JOIN OutContactShop ON OutContactShop.ConsumptionID=RetailChs.ConsumptionID
-WHERE RetailChs.ConsumptionID like 'CZ'+@OutType+'%' and RetailDate>=@StartDate and RetailDate<=@EndDate
+WHERE RetailChs.ConsumptionID like 'CZ'+@OutType+'%' and datediff(day,@StartDate,RetailDate)>=0 and datediff(day,RetailDate,@EndDate)>=0
 ORDER BY RetailChs.ConsumptionID, RetailChs.ChsMdcID
 GO
 -- Stock check (盘点): a PX/PZ row holds the shortfall as Count, so CheckCount = -Count is the gain (negative = loss).
@@ -123,7 +123,7 @@ SELECT (select Name from BaseInfo where MdsType='X' and NodeType='FL' and Code=M
  (select Name from BaseInfo where MdsType='X' and NodeType='SC' and Code=MdcRoom.ProductionFactoryCode) as ProductionFactory,
  MdcRoom.BarCode, Name, TypeCode, Standards, LicenseTitle, SumCheck.CheckCount, SumCheck.InMoney, SumCheck.OutMoney
 FROM MdcRoom, (select BarCode, sum(-[Count]) as CheckCount, sum(-[Count]*InPrice) as InMoney, sum(-[Count]*OutPrice) as OutMoney
- from Retail where ConsumptionID like 'PX%' and RetailDate>=@StartDate and RetailDate<=@EndDate group by BarCode) as SumCheck
+ from Retail where ConsumptionID like 'PX%' and datediff(day,@StartDate,RetailDate)>=0 and datediff(day,RetailDate,@EndDate)>=0 group by BarCode) as SumCheck
 WHERE MdcRoom.BarCode=SumCheck.BarCode
 ORDER BY TypeCode, MdcRoom.BarCode
 GO
@@ -133,7 +133,7 @@ SELECT (select Name from BaseInfo where MdsType='Z' and NodeType='FL' and Code=M
  (select Name from BaseInfo where MdsType='Z' and NodeType='CD' and Code=MdcChsRoom.ProductionAreaCode) as ProductionArea,
  MdcChsRoom.ID, Name, TypeCode, Standards, SumCheck.CheckCount, SumCheck.InMoney, SumCheck.OutMoney
 FROM MdcChsRoom, (select ChsMdcID, sum(-[Count]) as CheckCount, sum(-[Count]*InPrice) as InMoney, sum(-[Count]*OutPrice) as OutMoney
- from RetailChs where ConsumptionID like 'PZ%' and RetailDate>=@StartDate and RetailDate<=@EndDate group by ChsMdcID) as SumCheck
+ from RetailChs where ConsumptionID like 'PZ%' and datediff(day,@StartDate,RetailDate)>=0 and datediff(day,RetailDate,@EndDate)>=0 group by ChsMdcID) as SumCheck
 WHERE MdcChsRoom.ID=SumCheck.ChsMdcID
 ORDER BY TypeCode, MdcChsRoom.ID
 GO

@@ -100,6 +100,15 @@ namespace BRIMETEC.Tests
         }
 
         [Fact]
+        public void UserPayWayReportShowsTodaysSalesWithItsDefaultDates()
+        {
+            Exec("insert into Consumption(ID,PayDate,Worker) values('XRPT01',@p0,'RPTW')", DateTime.Now.Date);
+            Exec("insert into ConsumptionPay(ConsumptionID,PayWay,Pay) values('XRPT01','000001',38.5)");
+            DataTable dt = ShowFromHub("人员结算统计报表");
+            Assert.Equal(new[] { "现金:38.5" }, dt.Select("Worker='RPTW'").Select(r => r["Name"] + ":" + Convert.ToDouble(r["Payed"])).ToArray());
+        }
+
+        [Fact]
         public void EffectingReportListsBatchesExpiringWithinTheSetDays()
         {
             DateTime today = DateTime.Now.Date;
