@@ -156,7 +156,8 @@ namespace BRIMETEC.Tests
             Exec("UPDATE MdcBatch SET OutPrice=10 WHERE BarCode=@ID", W2);
             Scan(W1);
             Scan(W2);
-            string mdcID = Text("lblConsumptionID"), feesID = Text("lblFeesID");
+            ScanHerb(H1);
+            string mdcID = Text("lblConsumptionID"), chsID = Text("lblChsConsumptionID"), feesID = Text("lblFeesID");
             WhenShown<PayCash>(pay => pay.DialogResult = DialogResult.OK);
             Call("mnuPay_Click", null, EventArgs.Empty);
             Assert.Equal(49, Scalar("SELECT [Count] FROM MdcBatch WHERE BarCode=@ID", W1));
@@ -166,11 +167,15 @@ namespace BRIMETEC.Tests
             // what stays paid is the other line, in the payment, the bill's fees and the sale's lines
             Assert.Equal(100, Scalar("SELECT Pay*10 FROM ConsumptionPay WHERE ConsumptionID=@ID", mdcID));
             Assert.Equal(100, Scalar("SELECT Price*10 FROM RetailFees WHERE ItemID=@ID", mdcID));
-            Assert.Equal(100, Scalar("SELECT Pay*10 FROM ItemFees WHERE ID=@ID", feesID));
+            Assert.Equal(120, Scalar("SELECT Pay*10 FROM ItemFees WHERE ID=@ID", feesID));
             Assert.Equal(1, Scalar("SELECT Amount FROM Consumption WHERE ID=@ID", mdcID));
             ReturnLine(mdcID, W2);
             Assert.Equal(0, Scalar("SELECT Pay*100 FROM ConsumptionPay WHERE ConsumptionID=@ID", mdcID));
             Assert.Equal(0, Scalar("SELECT Amount FROM Consumption WHERE ID=@ID", mdcID));
+            // the herb still partly paid keeps the bill's medicine charges, whichever fee row comes first
+            ReturnLine(chsID, H1, 5);
+            Assert.True(new ReturnedMedicineFCD().GetRetailFeesExistMDC(feesID));
+            ReturnLine(chsID, H1, 5);
             Assert.False(new ReturnedMedicineFCD().GetRetailFeesExistMDC(feesID));
         }
 
@@ -195,15 +200,15 @@ namespace BRIMETEC.Tests
         }
 
         /// <summary>
-        /// 退药 (F12) of one line of a sale, all of its count.
+        /// 退药 (F12) of one line of a sale (a Western bar code or a herb's ID), count units of it.
         /// </summary>
-        private void ReturnLine(string consumptionID, string barCode)
+        private void ReturnLine(string consumptionID, string line, int count = 1)
         {
             WhenShown<ReturnedMedicineFrm>(frm =>
             {
                 frm.Find(consumptionID);
                 foreach (DataGridViewRow row in ((DataGridView)Control(frm, "dgvReturn")).Rows)
-                    if (row.Cells["BarCode"].Value.ToString() == barCode) row.Cells["ReturnCount"].Value = 1;
+                    if (row.Cells[consumptionID.Contains("X") ? "BarCode" : "ChsMdcID"].Value.ToString() == line) row.Cells["ReturnCount"].Value = count;
                 Assert.Equal(1, frm.Return());
                 frm.Close();
             });

@@ -82,8 +82,8 @@ namespace CalmeVik.BRIMETEC.Facade
         /// <returns></returns>
         public bool GetRetailFeesExistMDC(string feesID)
         {
-            // Returns false when no row is found, or when the first row's price is 0 or less. Any
-            // other price counts as a priced medicine.
+            // Returns false when no row is found, or when no row's price is above 0. Any medicine
+            // row with a price counts as a priced medicine.
             DataTable dtRFDID = retailFeesBLL.GetRetailFeesExistMDC(feesID);
 
             if (dtRFDID.Rows.Count < 1)
@@ -92,14 +92,16 @@ namespace CalmeVik.BRIMETEC.Facade
             }
             else
             {
-                // Only the first row is checked.
-                float price = Convert.ToSingle(dtRFDID.Rows[0]["Price"]);
-
-                if (price <= 0)
+                foreach (DataRow row in dtRFDID.Rows)
                 {
-                    return false;
+                    float price = Convert.ToSingle(row["Price"]);
+
+                    if (price > 0)
+                    {
+                        return true;
+                    }
                 }
-                else return true;
+                return false;
             }
         }
 
