@@ -209,7 +209,7 @@ namespace BRIMETEC.Tests
                 frm.Find(consumptionID);
                 foreach (DataGridViewRow row in ((DataGridView)Control(frm, "dgvReturn")).Rows)
                     if (row.Cells[consumptionID.Contains("X") ? "BarCode" : "ChsMdcID"].Value.ToString() == line) row.Cells["ReturnCount"].Value = count;
-                Assert.Equal(1, frm.Return());
+                Assert.Equal(count, frm.Return());
                 frm.Close();
             });
             ((Label)Field("lblPayChsSum")).Text = "";
