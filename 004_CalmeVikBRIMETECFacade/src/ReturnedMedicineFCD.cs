@@ -82,27 +82,19 @@ namespace CalmeVik.BRIMETEC.Facade
         /// <returns></returns>
         public bool GetRetailFeesExistMDC(string feesID)
         {
-            // Returns false when no row is found, or when no row's price is above 0. Any medicine
-            // row with a price counts as a priced medicine.
+            // Any medicine row with a price above 0 counts as a priced medicine; no such row, false.
             DataTable dtRFDID = retailFeesBLL.GetRetailFeesExistMDC(feesID);
 
-            if (dtRFDID.Rows.Count < 1)
+            foreach (DataRow row in dtRFDID.Rows)
             {
-                return false;
-            }
-            else
-            {
-                foreach (DataRow row in dtRFDID.Rows)
-                {
-                    float price = Convert.ToSingle(row["Price"]);
+                float price = Convert.ToSingle(row["Price"]);
 
-                    if (price > 0)
-                    {
-                        return true;
-                    }
+                if (price > 0)
+                {
+                    return true;
                 }
-                return false;
             }
+            return false;
         }
 
         /// <summary>
