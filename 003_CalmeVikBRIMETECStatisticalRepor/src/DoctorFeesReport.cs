@@ -134,8 +134,8 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             // holding the item name. A price of 20, a count of 3 and a discount of 90 add 54.
             CurReportDocument.SetDataSource(SQLHelper.ExecuteDataTable(
                       @"select   (select Name from UserInfo where ID=Guider) as Name,
-                                     (select Name from OutPatientsFees where Code=ItemID) as Worker,  sum(Price*Count*Discount/100) as Payed from GuideRecord  ,RetailFees where  GuideRecord.ConsumptionID=RetailFees.FeesID and len( ItemID)<4 and PayDate>=@StartDate and PayDate<=@EndDate group by Guider,ItemID "
-                         , new SqlParameter[] { new SqlParameter("@StartDate", start.Date), new SqlParameter("@EndDate", end.Date) }));
+                                     (select Name from OutPatientsFees where Code=ItemID) as Worker,  sum(Price*Count*Discount/100) as Payed from GuideRecord  ,RetailFees where  GuideRecord.ConsumptionID=RetailFees.FeesID and len( ItemID)<4 and PayDate>=@StartDate and PayDate<@EndDate group by Guider,ItemID "
+                         , new SqlParameter[] { new SqlParameter("@StartDate", start.Date), new SqlParameter("@EndDate", end.Date.AddDays(1)) }));
 
             Completed(75);
 
