@@ -107,7 +107,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             string strSql = @"select (select Name from UserInfo where ID=Guider) as GuiderName, Guider,sum(RealPay) as Pays,
                                                 sum(Cost) as Costs, (sum(RealPay) -sum(Cost)) as Own 
                                                 from Consumption,
-                                                (select ItemID ,Guider from GuideRecord  ,RetailFees where  GuideRecord.ConsumptionID=RetailFees.FeesID and ItemID like 'X%') as TempGuideRecord where ID=ItemID   and PayDate>=@startDate and   PayDate<=@endDate   group by Guider";
+                                                (select ItemID ,Guider from GuideRecord  ,RetailFees where  GuideRecord.ConsumptionID=RetailFees.FeesID and ItemID like 'X%') as TempGuideRecord where ID=ItemID   and PayDate>=@startDate and   PayDate<dateadd(day,1,@endDate)   group by Guider";
             // The query gets the same date-only text that the report's startDate and EndDate
             // parameters show, so the printed range and the selected rows match.
             SqlParameter[] sqlParams = new SqlParameter[]
