@@ -110,18 +110,18 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
               (select Name from BaseInfo Where (MdsType='Z' and NodeType='CD' and Code=ProductionAreaCode)) as ProductionArea,  
               (select Name from BaseInfo Where (MdsType='Z' and NodeType='GY' and Code=SupplyFactoryCode)) as SupplyFactory , 
                ChsMdcID,Name,[Count],Standards,InStorageDate,Worker    
-                FROM InChsStorageHistory  where ChsMdcID not like '%*'  and InStorageDate >=@StartDate and InStorageDate<=@EndDate  and   len(InStorageID)=11
+                FROM InChsStorageHistory  where ChsMdcID not like '%*'  and InStorageDate >=@StartDate and InStorageDate<@EndDate  and   len(InStorageID)=11
             union all
             SELECT(select Name from BaseInfo Where (MdsType='Z' and NodeType='FL' and Code=TypeCode)) as Type,
               (select Name from BaseInfo Where (MdsType='Z' and NodeType='DW' and Code=UnitCode)) as Unit,
               (select Name from BaseInfo Where (MdsType='Z' and NodeType='CD' and Code=ProductionAreaCode)) as ProductionArea,  
               (select Name from BaseInfo Where (MdsType='Z' and NodeType='GY' and Code=InChsStorageHistory.SupplyFactoryCode)) as SupplyFactory , 
                ChsMdcID,Name,[Count],Standards,VoucherDate as InStorageDate,Worker    
-                FROM InChsStorageHistory  ,MdcChsInVouchers  where  InChsStorageHistory.InStorageID=MdcChsInVouchers.ID  and ChsMdcID not like '%*'  and VoucherDate >=@StartDate and VoucherDate<=@EndDate
+                FROM InChsStorageHistory  ,MdcChsInVouchers  where  InChsStorageHistory.InStorageID=MdcChsInVouchers.ID  and ChsMdcID not like '%*'  and VoucherDate >=@StartDate and VoucherDate<@EndDate
 
 ";
-            // Both bounds are midnight, so entries later than 00:00 on the end day are excluded.
-            CurReportDocument.SetDataSource(SQLHelper.ExecuteDataTable(strSql, new SqlParameter[] { new SqlParameter("@StartDate", startTime.Date), new SqlParameter("@EndDate", endTime.Date) }));
+            // Both bounds are midnight; the end bound is the midnight after the end day, so the whole end day is included.
+            CurReportDocument.SetDataSource(SQLHelper.ExecuteDataTable(strSql, new SqlParameter[] { new SqlParameter("@StartDate", startTime.Date), new SqlParameter("@EndDate", endTime.Date.AddDays(1)) }));
             Completed(70);
             ShowReport();
             Completed(100);
