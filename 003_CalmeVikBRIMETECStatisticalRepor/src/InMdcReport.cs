@@ -119,7 +119,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
               (select Name from BaseInfo Where (MdsType='X' and NodeType='JX' and Code=DrugFormCode)) as DrugForm  ,  
                (  case EffectiveDate when '1753-01-01 00:00:00.000' then '' else cast( year(EffectiveDate) as varchar (4) )+'-'+ cast( month(EffectiveDate) as varchar (2))+ '-'+ cast( day(EffectiveDate) as varchar (2))  end  ) as EffectiveDate,
                BarCode,Name,UnitCode,LicenseTitle,Standards,ProductionFactoryCode  ,[Count] ,BatchNumber,Worker ,InStorageDate     
-                FROM InStorageHistory  where BarCode not like '%*' and InStorageDate >=@StartDate and InStorageDate<=@EndDate and  len(InStorageID)=11
+                FROM InStorageHistory  where BarCode not like '%*' and InStorageDate >=@StartDate and InStorageDate<@EndDate and  len(InStorageID)=11
             union all
             SELECT(select Name from BaseInfo Where (MdsType='X' and NodeType='FL' and Code=TypeCode)) as Type,
               (select Name from BaseInfo Where (MdsType='X' and NodeType='DW' and Code=UnitCode)) as Unit,
@@ -128,12 +128,11 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
               (select Name from BaseInfo Where (MdsType='X' and NodeType='JX' and Code=DrugFormCode)) as DrugForm  ,  
                (  case EffectiveDate when '1753-01-01 00:00:00.000' then '' else cast( year(EffectiveDate) as varchar (4) )+'-'+ cast( month(EffectiveDate) as varchar (2))+ '-'+ cast( day(EffectiveDate) as varchar (2))  end  ) as EffectiveDate,
                BarCode,Name,UnitCode,LicenseTitle,Standards,ProductionFactoryCode  ,[Count] ,BatchNumber,Worker ,VoucherDate as InStorageDate     
-                FROM InStorageHistory , MdcInVouchers  where  InStorageHistory.InStorageID=MdcInVouchers.ID  and BarCode not like '%*' and VoucherDate >=@StartDate and VoucherDate<=@EndDate
+                FROM InStorageHistory , MdcInVouchers  where  InStorageHistory.InStorageID=MdcInVouchers.ID  and BarCode not like '%*' and VoucherDate >=@StartDate and VoucherDate<@EndDate
 ";
-            // Both bounds are midnight of the chosen day, so with <= only entries at exactly 00:00
-            // on the end date are included; a stock-in at 10:00 on the end date falls outside the
-            // range.
-            CurReportDocument.SetDataSource(SQLHelper.ExecuteDataTable(strSql, new SqlParameter[] { new SqlParameter("@StartDate", startTime.Date), new SqlParameter("@EndDate", endTime.Date) }));
+            // The start bound is midnight of the start day; the end bound is midnight of the day
+            // after the end date, compared with <, so every entry on the end date is included.
+            CurReportDocument.SetDataSource(SQLHelper.ExecuteDataTable(strSql, new SqlParameter[] { new SqlParameter("@StartDate", startTime.Date), new SqlParameter("@EndDate", endTime.Date.AddDays(1)) }));
             Completed(70);
             ShowReport();
             Completed(100);
