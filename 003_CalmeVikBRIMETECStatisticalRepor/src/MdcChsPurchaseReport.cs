@@ -119,8 +119,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             pdvProjectValue.Value = this.Title;
 
             ParameterDiscreteValue pdv = new ParameterDiscreteValue();
-            // Only the date part is kept, so rows later than midnight on the end date are
-            // excluded.
+            // Only the date part is kept, and the query covers the whole of the end date.
             DateTime startTime = ((DateTimePicker)paramGPBControl.Controls["dtpStart"]).Value;
             pdv.Value = startTime.Date.ToString("yyyy年MM月dd日");
 
@@ -146,19 +145,19 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
               (select Name from BaseInfo Where (MdsType='Z' and NodeType='CD' and Code=ProductionAreaCode)) as ProductionArea,  
               (select Name from BaseInfo Where (MdsType='Z' and NodeType='GY' and Code=SupplyFactoryCode)) as SupplyFactory , 
                ChsMdcID,Name,[Count],Standards,InStorageDate,Worker,Price,[Count]*Price as SumCash
-                FROM InChsStorageHistory  where ChsMdcID not like '%*'  and InStorageDate >=@StartDate and InStorageDate<=@EndDate and   len(InStorageID)=11 
+                FROM InChsStorageHistory  where ChsMdcID not like '%*'  and InStorageDate >=@StartDate and InStorageDate<@EndDate and   len(InStorageID)=11 
                union all
                SELECT(select Name from BaseInfo Where (MdsType='Z' and NodeType='FL' and Code=TypeCode)) as Type,
               (select Name from BaseInfo Where (MdsType='Z' and NodeType='DW' and Code=UnitCode)) as Unit,
               (select Name from BaseInfo Where (MdsType='Z' and NodeType='CD' and Code=ProductionAreaCode)) as ProductionArea,  
               (select Name from BaseInfo Where (MdsType='Z' and NodeType='GY' and Code=InChsStorageHistory.SupplyFactoryCode)) as SupplyFactory , 
                ChsMdcID,Name,[Count],Standards,InStorageDate,Worker,Price,[Count]*Price as SumCash
-                FROM InChsStorageHistory,MdcChsInVouchers  where  InChsStorageHistory.InStorageID=MdcChsInVouchers.ID  and ChsMdcID not like '%*'  and VoucherDate >=@StartDate and VoucherDate<=@EndDate 
+                FROM InChsStorageHistory,MdcChsInVouchers  where  InChsStorageHistory.InStorageID=MdcChsInVouchers.ID  and ChsMdcID not like '%*'  and VoucherDate >=@StartDate and VoucherDate<@EndDate 
 ";
             SqlParameter[] parameters = new SqlParameter[]
             {
                 new SqlParameter("@StartDate", startTime.Date),
-                new SqlParameter("@EndDate", endTime.Date)
+                new SqlParameter("@EndDate", endTime.Date.AddDays(1))
             };
             DataTable dt = SQLHelper.ExecuteDataTable(sql, parameters);
 
