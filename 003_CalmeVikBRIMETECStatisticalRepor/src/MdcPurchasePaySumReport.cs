@@ -97,16 +97,16 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             #region  ***********执行数据库查询
 
             SqlParameter par_Start = new SqlParameter("@StartDate", SqlDbType.DateTime);
-            // Truncated to the date like the other inline-SQL reports, so the end day includes
-            // only values at midnight.
+            // Truncated to the date like the other inline-SQL reports; the end bound is the next
+            // day's midnight, exclusive, so the whole end day is included.
             par_Start.Value = start.Date;
             SqlParameter par_End = new SqlParameter("@EndDate", SqlDbType.DateTime);
-            par_End.Value = endDate.Date;
+            par_End.Value = endDate.Date.AddDays(1);
 
             SqlParameter[] pmss = new SqlParameter[] { par_Start, par_End };
             // Only stock-ins tied to a voucher count, filtered on VoucherDate; barcodes ending in
             // '*' are excluded. Rows split by PayState, so a supplier can appear once per state.
-            string sql = @"SELECT  (select Name from BaseInfo Where (MdsType='X' and NodeType='GY' and Code=SupplyFactoryCode))as SupplyFactory , SupplyFactoryCode,PayState,  sum(Price*[Count]) as InSum FROM (  select [Count], Price ,MdcInVouchers.*  from MdcInVouchers,InStorageHistory where MdcInVouchers.ID=InStorageHistory.InStorageID  and  BarCode not like '%*'  and   VoucherDate>=@StartDate and VoucherDate<=@EndDate) tempInStorageHistory group by PayState,SupplyFactoryCode ";
+            string sql = @"SELECT  (select Name from BaseInfo Where (MdsType='X' and NodeType='GY' and Code=SupplyFactoryCode))as SupplyFactory , SupplyFactoryCode,PayState,  sum(Price*[Count]) as InSum FROM (  select [Count], Price ,MdcInVouchers.*  from MdcInVouchers,InStorageHistory where MdcInVouchers.ID=InStorageHistory.InStorageID  and  BarCode not like '%*'  and   VoucherDate>=@StartDate and VoucherDate<@EndDate) tempInStorageHistory group by PayState,SupplyFactoryCode ";
             DataTable table = SQLHelper.ExecuteDataTable(sql, pmss);
 
 
