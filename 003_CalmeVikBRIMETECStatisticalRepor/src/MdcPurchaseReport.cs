@@ -121,8 +121,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             pdvProjectValue.Value = this.Title;
 
             ParameterDiscreteValue pdv = new ParameterDiscreteValue();
-            // Only the date part is kept, so rows later than midnight on the end date are
-            // excluded.
+            // Only the date part is kept; the query covers the whole of the end date.
             DateTime startTime = ((DateTimePicker)paramGPBControl.Controls["dtpStart"]).Value;
             pdv.Value = startTime.Date.ToString("yyyy年MM月dd日");
 
@@ -151,7 +150,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
               (select Name from BaseInfo Where (MdsType='X' and NodeType='JX' and Code=DrugFormCode)) as DrugForm  ,  
                (  case EffectiveDate when '1753-01-01 00:00:00.000' then '' else cast( year(EffectiveDate) as varchar (4) )+'-'+ cast( month(EffectiveDate) as varchar (2))+ '-'+ cast( day(EffectiveDate) as varchar (2))  end  ) as EffectiveDate,
                BarCode,Name,UnitCode,LicenseTitle,Standards,ProductionFactoryCode  ,[Count] ,Price,  [Count]*Price as SumCash, BatchNumber,Worker ,InStorageDate     
-                FROM InStorageHistory  where BarCode not like '%*' and InStorageDate >=@StartDate and InStorageDate<=@EndDate  and   len(InStorageID)=11 
+                FROM InStorageHistory  where BarCode not like '%*' and InStorageDate >=@StartDate and InStorageDate<@EndDate  and   len(InStorageID)=11 
             union all
             SELECT(select Name from BaseInfo Where (MdsType='X' and NodeType='FL' and Code=TypeCode)) as Type,
                           (select Name from BaseInfo Where (MdsType='X' and NodeType='DW' and Code=UnitCode)) as Unit,
@@ -160,12 +159,12 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
               (select Name from BaseInfo Where (MdsType='X' and NodeType='JX' and Code=DrugFormCode)) as DrugForm  ,  
                (  case EffectiveDate when '1753-01-01 00:00:00.000' then '' else cast( year(EffectiveDate) as varchar (4) )+'-'+ cast( month(EffectiveDate) as varchar (2))+ '-'+ cast( day(EffectiveDate) as varchar (2))  end  ) as EffectiveDate,
                BarCode,Name,UnitCode,LicenseTitle,Standards,ProductionFactoryCode  ,[Count] ,Price,  [Count]*Price as SumCash, BatchNumber,Worker ,InStorageDate     
-                FROM InStorageHistory ,MdcInVouchers where  InStorageHistory.InStorageID=MdcInVouchers.ID  and  BarCode not like '%*' and VoucherDate >=@StartDate and VoucherDate<=@EndDate order by InStorageDate
+                FROM InStorageHistory ,MdcInVouchers where  InStorageHistory.InStorageID=MdcInVouchers.ID  and  BarCode not like '%*' and VoucherDate >=@StartDate and VoucherDate<@EndDate order by InStorageDate
 ";
             SqlParameter[] parameters = new SqlParameter[]
             {
                 new SqlParameter("@StartDate", startTime.Date),
-                new SqlParameter("@EndDate", endTime.Date)
+                new SqlParameter("@EndDate", endTime.Date.AddDays(1))
             };
             // Both range parameters are used in both halves of the union.
             DataTable dt = SQLHelper.ExecuteDataTable(sql, parameters);
