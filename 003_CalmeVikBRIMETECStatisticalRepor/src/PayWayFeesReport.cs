@@ -174,8 +174,8 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             // merge into one row.
             CurReportDocument.SetDataSource(
                    SQLHelper.ExecuteDataTable(
-                    " SELECT BaseInfo.Name,   sum(ItemFees.Pay)  as Payed                                              \r\n                                              FROM ItemFees LEFT OUTER JOIN   BaseInfo ON ItemFees.PayWay = BaseInfo.Code\r\n                                         where (PayDate>=@StartDate and PayDate<=@EndDate  and BaseInfo.NodeType = 'JS')  group by Name",
-                    new SqlParameter[] { new SqlParameter("@StartDate", curDateStart.Date), new SqlParameter("@EndDate", curDateEnd.Date) }));
+                    " SELECT BaseInfo.Name,   sum(ItemFees.Pay)  as Payed                                              \r\n                                              FROM ItemFees LEFT OUTER JOIN   BaseInfo ON ItemFees.PayWay = BaseInfo.Code\r\n                                         where (PayDate>=@StartDate and PayDate<@EndDate  and BaseInfo.NodeType = 'JS')  group by Name",
+                    new SqlParameter[] { new SqlParameter("@StartDate", curDateStart.Date), new SqlParameter("@EndDate", curDateEnd.Date.AddDays(1)) }));
             completedHandler(75);
             // Parameters and data must be bound before the base renders.
             base.ShowReport();
