@@ -143,12 +143,12 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             rptParameterFields["Company"].CurrentValues.Add(companyValue);
 
             SqlParameter StartDate = new SqlParameter("@StartDate", SqlDbType.DateTime);
-            // Both bounds are cut to midnight, so with ReturnDate<=@EndDate a return made after
-            // 00:00 on the end day falls outside the range; a range of 3月5日 to 3月5日 only matches
-            // returns stamped exactly at midnight.
+            // The start bound is cut to midnight and the end bound is the last instant of the end
+            // day, so with ReturnDate<=@EndDate every return made on the end day falls inside the
+            // range; a range of 3月5日 to 3月5日 matches all returns of that day.
             StartDate.Value = start.Date;
             SqlParameter EndDate = new SqlParameter("@EndDate", SqlDbType.DateTime);
-            EndDate.Value = end.Date;
+            EndDate.Value = end.Date.AddDays(1).AddMilliseconds(-3);
             SqlParameter[] spBase = { StartDate, EndDate };
            
               // Only consumption IDs containing 'Z' (Chinese medicine) are returned, joined to
