@@ -105,9 +105,9 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
               (select Name from BaseInfo Where (MdsType='Z' and NodeType='CD' and Code=ProductionAreaCode)) as ProductionArea,  
               (select Name from BaseInfo Where (MdsType='Z' and NodeType='GY' and Code=SupplyFactoryCode)) as SupplyFactory , 
                ChsMdcID,Name,[Count],Standards,InStorageDate,Worker ,InDate   
-                FROM InChsStorageHistory  where ChsMdcID  like '%*'  and InDate >=@StartDate and InDate<=@EndDate";
-            // Midnight bounds: with <=, only entries at exactly 00:00 on the end day are included.
-            CurReportDocument.SetDataSource(SQLHelper.ExecuteDataTable(strSql, new SqlParameter[] { new SqlParameter("@StartDate", startTime.Date), new SqlParameter("@EndDate", endTime.Date) }));
+                FROM InChsStorageHistory  where ChsMdcID  like '%*'  and InDate >=@StartDate and InDate<@EndDate";
+            // Midnight bounds: the upper bound is midnight after the end day, so the whole end day is included.
+            CurReportDocument.SetDataSource(SQLHelper.ExecuteDataTable(strSql, new SqlParameter[] { new SqlParameter("@StartDate", startTime.Date), new SqlParameter("@EndDate", endTime.Date.AddDays(1)) }));
             Completed(70);
             ShowReport();
             Completed(100);
