@@ -111,11 +111,11 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
               (select Name from BaseInfo Where (MdsType='X' and NodeType='JX' and Code=DrugFormCode)) as DrugForm  ,  
               (  case EffectiveDate when '1753-01-01 00:00:00.000' then '' else cast( year(EffectiveDate) as varchar (4) )+'-'+ cast( month(EffectiveDate) as varchar (2))+ '-'+ cast( day(EffectiveDate) as varchar (2))  end  ) as EffectiveDate,
                BarCode,Name,UnitCode,LicenseTitle,Standards,ProductionFactoryCode  ,[Count] ,BatchNumber,Worker ,InStorageDate ,InDate   
-                FROM InStorageHistory  where BarCode like '%*' and InDate >= @StartDate  and InDate<= @EndDate";
+                FROM InStorageHistory  where BarCode like '%*' and InDate >= @StartDate  and InDate< @EndDate";
 
-            // Midnight bounds: with <=, only InDate values at exactly 00:00 on the end day are
+            // The upper bound is midnight after the end day, exclusive, so the whole end day is
             // included.
-            CurReportDocument.SetDataSource(SQLHelper.ExecuteDataTable(strSql, new SqlParameter[] { new SqlParameter("@StartDate", startTime.Date), new SqlParameter("@EndDate", endTime.Date) }));
+            CurReportDocument.SetDataSource(SQLHelper.ExecuteDataTable(strSql, new SqlParameter[] { new SqlParameter("@StartDate", startTime.Date), new SqlParameter("@EndDate", endTime.Date.AddDays(1)) }));
             Completed(70);
             ShowReport();
             Completed(100);
