@@ -131,7 +131,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
                                     case when len(ItemID)=3 then (select Name  from OutPatientsFees where Code=ItemID) else case when  substring(ItemID,1,1)='X' then '西药费' else '中药费' end end as Name,
                                     Price*Count*Discount/100 as Fees,  Worker,(select Name from PatientInfo where  ID=PatientName) as PatientName,
                                     (  select Name from GuideRecord,UserInfo where  ConsumptionID=ItemFees.ID and Guider=UserInfo.ID) as DoctorName,
-                                    (select Name from BaseInfo where MdsType='C' and NodeType='JS'  and Code=PayWay)  as PayWay ,RetailFees.PayDate from RetailFees,ItemFees where RetailFees.FeesID=ItemFees.ID  and RetailFees.PayDate>=@StartDate and RetailFees.PayDate<=@EndDate order by ItemFees.ID", new SqlParameter[] { new SqlParameter("@StartDate", start.Date), new SqlParameter("@EndDate", end.Date) }));
+                                    (select Name from BaseInfo where MdsType='C' and NodeType='JS'  and Code=PayWay)  as PayWay ,RetailFees.PayDate from RetailFees,ItemFees where RetailFees.FeesID=ItemFees.ID  and RetailFees.PayDate>=@StartDate and RetailFees.PayDate<@EndDate order by ItemFees.ID", new SqlParameter[] { new SqlParameter("@StartDate", start.Date), new SqlParameter("@EndDate", end.Date.AddDays(1)) }));
 
             Completed(75);
 
