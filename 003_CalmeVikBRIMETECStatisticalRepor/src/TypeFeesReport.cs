@@ -138,8 +138,8 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
  from ( RetailFees  left join OutPatientsFees on RetailFees.ItemID=OutPatientsFees.Code) 
  LEFT OUTER JOIN
    BaseInfo ON (OutPatientsFees.TypeCode = BaseInfo.Code and BaseInfo.MdsType='M' and BaseInfo.NodeType='LB')
- where PayDate>=@StartDate and PayDate<=@EndDate and  len(RetailFees.ItemID)<4 group by  BaseInfo.Name,PayDate"
-                          , new SqlParameter[] { new SqlParameter("@StartDate", start.Date), new SqlParameter("@EndDate", end.Date) }));
+ where PayDate>=@StartDate and PayDate<@EndDate and  len(RetailFees.ItemID)<4 group by  BaseInfo.Name,PayDate"
+                          , new SqlParameter[] { new SqlParameter("@StartDate", start.Date), new SqlParameter("@EndDate", end.Date.AddDays(1)) }));
             Completed(75);
 
             base.ShowReport();
