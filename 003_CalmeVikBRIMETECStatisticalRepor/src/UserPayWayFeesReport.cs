@@ -176,8 +176,8 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             // rows are that day's takings per cashier.
             CurReportDocument.SetDataSource(
                            SQLHelper.ExecuteDataTable(
-                          " SELECT   BaseInfo.Name, sum(ItemFees.Pay) as Payed,     ItemFees.Worker\r\n                                        FROM ItemFees LEFT OUTER JOIN\r\n                                              BaseInfo ON ItemFees.PayWay = BaseInfo.Code\r\n                                          where (PayDate>=@StartDate and PayDate<=@EndDate  and BaseInfo.NodeType = 'JS' ) group by Name,worker ",
-                          new SqlParameter[] { new SqlParameter("@StartDate", curDateStart.Date), new SqlParameter("@EndDate", curDateEnd.Date) }));
+                          " SELECT   BaseInfo.Name, sum(ItemFees.Pay) as Payed,     ItemFees.Worker\r\n                                        FROM ItemFees LEFT OUTER JOIN\r\n                                              BaseInfo ON ItemFees.PayWay = BaseInfo.Code\r\n                                          where (PayDate>=@StartDate and PayDate<@EndDate  and BaseInfo.NodeType = 'JS' ) group by Name,worker ",
+                          new SqlParameter[] { new SqlParameter("@StartDate", curDateStart.Date), new SqlParameter("@EndDate", curDateEnd.Date.AddDays(1)) }));
             completedHandler(75);
             // Parameters and data must be bound before the base renders the viewer.
             base.ShowReport();
