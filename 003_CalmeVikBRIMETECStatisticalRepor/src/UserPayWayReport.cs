@@ -265,12 +265,12 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
                 FROM MdcRoom , (select BarCode, sum( Count) as SumCount,sum(InPrice*[Count])  as Cost,sum(OutPrice*[Count]*Discount/100) as RealPay from Retail where ConsumptionID not like 'P%'   and RetailDate>=@StartDate and RetailDate<=@EndDate  and PriceCode=@PriceCode  group by BarCode)
                 as SumSell   where MdcRoom.BarCode=SumSell.BarCode  order by TypeCode, MdcRoom.BarCode"; 
 
-            // Both bounds are cut to midnight, so RetailDate<=@EndDate matches only rows stamped
-            // no later than 00:00 on the end day.
+            // The start is cut to midnight and the end is moved to the last moment of its day, so
+            // RetailDate<=@EndDate takes in the whole end day.
             SqlParameter dateStart = new SqlParameter("@StartDate", SqlDbType.DateTime);
             dateStart.Value = startTime.Date;
             SqlParameter dateEnd = new SqlParameter("@EndDate", SqlDbType.DateTime);
-            dateEnd.Value = endTime.Date;
+            dateEnd.Value = endTime.Date.AddDays(1).AddMilliseconds(-3);
             // A null code is replaced so the parameter always carries a value.
             SqlParameter priceType = new SqlParameter("@PriceCode", priceCodeValue.Value ?? string.Empty);
             SqlParameter[] parames = new SqlParameter[] { dateStart, dateEnd, priceType };
@@ -395,7 +395,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             SqlParameter dateStart = new SqlParameter("@StartDate", SqlDbType.DateTime);
             dateStart.Value = startTime.Date;
             SqlParameter dateEnd = new SqlParameter("@EndDate", SqlDbType.DateTime);
-            dateEnd.Value = endTime.Date;
+            dateEnd.Value = endTime.Date.AddDays(1).AddMilliseconds(-3);
             // A null code is replaced so the parameter always carries a value.
             SqlParameter priceType = new SqlParameter("@PriceCode", priceCodeValue.Value ?? string.Empty);
             SqlParameter[] parames = new SqlParameter[] { dateStart, dateEnd, priceType };
@@ -506,7 +506,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             SqlParameter dateStart = new SqlParameter("@StartDate", SqlDbType.DateTime);
             dateStart.Value = startTime.Date;
             SqlParameter dateEnd = new SqlParameter("@EndDate", SqlDbType.DateTime);
-            dateEnd.Value = endTime.Date;
+            dateEnd.Value = endTime.Date.AddDays(1).AddMilliseconds(-3);
 
             // Each sale is matched to its stock record by both BarCode and InStorageDate, so the
             // batch number shown belongs to the receipt the sold item came from. A Sex value of 1
