@@ -104,7 +104,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             // give 12. Drugs with WorkMoney 0 or less are left out, and the date filter is on
             // RetailDate.
             string strSql = @"select  (select Name from UserInfo where ID=Guider) as GuiderName,Guider,sum( [Count]*WorkMoney) as WorkedMoney from MdcRoom ,
-                                            (SELECT Retail.BarCode,Retail.RetailDate,[Count],Guider from GuideRecord,Retail where GuideRecord.ConsumptionID=Retail.ConsumptionID and  Retail.RetailDate>=@startDate and Retail.RetailDate<=@endDate) GuideRecordTemp
+                                            (SELECT Retail.BarCode,Retail.RetailDate,[Count],Guider from GuideRecord,Retail where GuideRecord.ConsumptionID=Retail.ConsumptionID and  Retail.RetailDate>=@startDate and Retail.RetailDate<dateadd(day,1,@endDate)) GuideRecordTemp
                                             where MdcRoom.BarCode=GuideRecordTemp.BarCode and WorkMoney>0 group by Guider";
             // The SQL parameters are built from the same strings passed to the report.
             SqlParameter[] sqlParams = new SqlParameter[]
@@ -145,7 +145,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
                                        Guider, 
                                        ConsumptionID                                    
                                 FROM  MdcRoom ,
-                                            (SELECT Retail.BarCode,Retail.RetailDate,[Count],Guider ,GuideRecord.ConsumptionID,UnitCode from GuideRecord,Retail where GuideRecord.ConsumptionID=Retail.ConsumptionID and  Retail.RetailDate>=@startDate and Retail.RetailDate<=@endDate) GuideRecordTemp
+                                            (SELECT Retail.BarCode,Retail.RetailDate,[Count],Guider ,GuideRecord.ConsumptionID,UnitCode from GuideRecord,Retail where GuideRecord.ConsumptionID=Retail.ConsumptionID and  Retail.RetailDate>=@startDate and Retail.RetailDate<dateadd(day,1,@endDate)) GuideRecordTemp
                                             where MdcRoom.BarCode=GuideRecordTemp.BarCode and WorkMoney>0 order by GuideRecordTemp.RetailDate ,ConsumptionID";
             SqlParameter[] sqlParams = new SqlParameter[]
             {
