@@ -323,7 +323,7 @@ namespace CalmeVik.BRIMETEC.Facade
             else
                 interPlan.Name = dataRow.Cells["Name"].Value.ToString();
             // An empty InPrice cell means a price of 0. Any other text must parse as a float.
-            if (dataRow.Cells["InPrice"].Value.ToString() == "")
+            if (dataRow.Cells["InPrice"].Value == null || dataRow.Cells["InPrice"].Value.ToString() == "")
                 interPlan.Price = 0;
             else
                 interPlan.Price = float.Parse(dataRow.Cells["InPrice"].Value.ToString());
@@ -380,7 +380,7 @@ namespace CalmeVik.BRIMETEC.Facade
                 interPlan.Name = "";
             else
                 interPlan.Name = dataRow.Cells["Name"].Value.ToString();
-            if (dataRow.Cells["InPrice"].Value.ToString() == "")
+            if (dataRow.Cells["InPrice"].Value == null || dataRow.Cells["InPrice"].Value.ToString() == "")
                 interPlan.Price = 0;
             else
                 interPlan.Price = float.Parse(dataRow.Cells["InPrice"].Value.ToString());
