@@ -1046,7 +1046,7 @@ namespace CalmeVik.BRIMETEC.Facade
             retail.BarCode = curRow.Cells["BarCode"].Value.ToString();
             retail.ConsumptionID = id;
             // SellCount, the three prices and the discount must parse. An empty cell throws
-            // FormatException or NullReferenceException, which SellOut swallows.
+            // FormatException or NullReferenceException, which SellOut passes on to its caller.
             retail.Count = int.Parse(curRow.Cells["SellCount"].Value.ToString());
             retail.Discount = float.Parse(curRow.Cells["Discount"].Value.ToString());
             retail.InPrice = float.Parse(curRow.Cells["InPrice"].Value.ToString());
@@ -1115,19 +1115,15 @@ namespace CalmeVik.BRIMETEC.Facade
         {
             foreach (DataGridViewRow curRow in dataGrid.Rows)
             {
-                try
-                {
-                    // Hitting a row with no OutPrice ends the whole loop, not just that row, so
-                    // any rows after it are not sold. This is usually the empty new-row at the end
-                    // of the grid.
-                    if (curRow.Cells["OutPrice"].Value == null) return;
-                    string barCode = curRow.Cells["BarCode"].Value.ToString();
-                    int sellCount = int.Parse(curRow.Cells["SellCount"].Value.ToString());
-                    // OutSell takes the count from the batch stock and records the retail line
-                    // built from the same row.
-                    mdcBatchBLL.OutSell(barCode, sellCount, ToRetail(curRow, consumpID));
-                }
-                catch { }
+                // Hitting a row with no OutPrice ends the whole loop, not just that row, so
+                // any rows after it are not sold. This is usually the empty new-row at the end
+                // of the grid.
+                if (curRow.Cells["OutPrice"].Value == null) return;
+                string barCode = curRow.Cells["BarCode"].Value.ToString();
+                int sellCount = int.Parse(curRow.Cells["SellCount"].Value.ToString());
+                // OutSell takes the count from the batch stock and records the retail line
+                // built from the same row.
+                mdcBatchBLL.OutSell(barCode, sellCount, ToRetail(curRow, consumpID));
             }
         }
 
@@ -1140,23 +1136,20 @@ namespace CalmeVik.BRIMETEC.Facade
         {
             foreach (DataGridViewRow curRow in dataGrid.Rows)
             {
-                try
+                if (curRow.IsNewRow) continue;
+                string barCode = curRow.Cells["ChsMdcID"].Value.ToString();
+                int sellCount = int.Parse(curRow.Cells["SellCount"].Value.ToString());
+                // Rows with no Amount are skipped, unlike SellOut, which stops at the first
+                // missing price. Note that SellCount is parsed before this check, so an empty
+                // SellCount throws first.
+                if (curRow.Cells["Amount"].Value == null)
                 {
-                    string barCode = curRow.Cells["ChsMdcID"].Value.ToString();
-                    int sellCount = int.Parse(curRow.Cells["SellCount"].Value.ToString());
-                    // Rows with no Amount are skipped, unlike SellOut, which stops at the first
-                    // missing price. Note that SellCount is parsed before this check, so an empty
-                    // SellCount goes to the catch first.
-                    if (curRow.Cells["Amount"].Value == null)
-                    {
-                        continue;
-                    }
-                    int amount = int.Parse(curRow.Cells["Amount"].Value.ToString());
-                    // Stock is reduced by SellCount × Amount. Example: 3 doses of 10 units each
-                    // takes 30 units.
-                    mdcChsBatchBLL.OutSell(barCode, sellCount * amount, ToRetailChs(curRow, consumpID));
+                    continue;
                 }
-                catch { }
+                int amount = int.Parse(curRow.Cells["Amount"].Value.ToString());
+                // Stock is reduced by SellCount × Amount. Example: 3 doses of 10 units each
+                // takes 30 units.
+                mdcChsBatchBLL.OutSell(barCode, sellCount * amount, ToRetailChs(curRow, consumpID));
             }
         }
 
