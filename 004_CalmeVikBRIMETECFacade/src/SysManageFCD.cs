@@ -15,7 +15,7 @@ namespace CalmeVik.BRIMETEC.Facade
        /// <summary>
        /// All three public methods raise this event on the calling thread, between database steps.
        /// </summary>
-       public event PercentCompleteEventHandler PercentCompleting;
+       public event PercentCompleteEventHandler PercentCompleting = delegate { };
 
        /// <summary>
        /// Each facade instance creates its own set of table accessors. The fields are only read
