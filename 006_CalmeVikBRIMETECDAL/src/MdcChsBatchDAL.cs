@@ -195,7 +195,7 @@ namespace CalmeVik.BRIMETEC.DAL
                                                        MdcChsRoom.ChsCode,  MdcChsRoom.Standards, 
                                                        MdcChsBatch.OutPrice, MdcChsBatch.InStorageDate ,Location                                                     
                                                 FROM  MdcChsRoom RIGHT OUTER JOIN
-                                                       MdcChsBatch ON  MdcChsRoom.ID =  MdcChsBatch.ID where PriceEditDate >= @Start and PriceEditDate <= @End  order by Name";
+                                                       MdcChsBatch ON  MdcChsRoom.ID =  MdcChsBatch.ID where PriceEditDate >= @Start and PriceEditDate < @End  order by Name";
         private const string SQL_PRICE_INSTORAGE_DATE = @"SELECT  MdcChsRoom.ID,   MdcChsRoom.Name,
                                                           (SELECT Name
                                                          FROM BaseInfo
@@ -212,13 +212,13 @@ namespace CalmeVik.BRIMETEC.DAL
                                                        MdcChsRoom.ChsCode,  MdcChsRoom.Standards, 
                                                        MdcChsBatch.OutPrice, MdcChsBatch.InStorageDate   ,Location                                                   
                                                 FROM  MdcChsRoom RIGHT OUTER JOIN
-                                                       MdcChsBatch ON  MdcChsRoom.ID =  MdcChsBatch.ID where InStorageDate >= @Start and InStorageDate <= @End  order by Name";
+                                                       MdcChsBatch ON  MdcChsRoom.ID =  MdcChsBatch.ID where InStorageDate >= @Start and InStorageDate < @End  order by Name";
 
         public DataTable GetPriceInfoByInStr(DateTime start, DateTime end) {
             SqlParameter parameterStart = new SqlParameter("@Start", SqlDbType.DateTime);
             parameterStart.Value = start.Date;
             SqlParameter parameterEnd = new SqlParameter("@End", SqlDbType.DateTime);
-            parameterEnd.Value = end.Date;
+            parameterEnd.Value = end.Date.AddDays(1);
             SqlParameter[] PARAM_ARR ={parameterStart, parameterEnd };
             return (SQLHelper.ExecuteDataTable(SQL_PRICE_INSTORAGE_DATE, PARAM_ARR));    
         }
@@ -228,7 +228,7 @@ namespace CalmeVik.BRIMETEC.DAL
             SqlParameter parameterStart = new SqlParameter("@Start", SqlDbType.DateTime);
             parameterStart.Value = start.Date;
             SqlParameter parameterEnd = new SqlParameter("@End", SqlDbType.DateTime);
-            parameterEnd.Value = end.Date;
+            parameterEnd.Value = end.Date.AddDays(1);
             SqlParameter[] PARAM_ARR ={parameterStart, parameterEnd };
             return (SQLHelper.ExecuteDataTable(SQL_PRICE_EDIT_DATE, PARAM_ARR));
         }
