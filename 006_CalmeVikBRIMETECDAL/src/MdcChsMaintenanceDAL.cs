@@ -348,12 +348,11 @@ public int GetMaxID(string head)
             SqlParameter param = new SqlParameter("@TypeCode", SqlDbType.VarChar, 8);
             param.Value = typeCode;
             SqlParameter param1 = new SqlParameter("@StartDate", SqlDbType.DateTime);
-            // Both bounds are cut to midnight, and the query compares inclusively with <=. An
-            // entry made after 00:00 on endDate therefore counts as not cared for in this range,
-            // and is listed.
+            // The start bound is cut to midnight. The end bound keeps its time part, and the query
+            // compares inclusively with <=.
             param1.Value = startDate.Date;
             SqlParameter param2 = new SqlParameter("@EndDate", SqlDbType.DateTime);
-            param2.Value = endDate.Date;
+            param2.Value = endDate;
            
             SqlParameter[] prams = { param, param1, param2 };
             return SQLHelper.ExecuteDataTable(SQL_SELECT_UNMAINRENANCE_TYPE, prams);
