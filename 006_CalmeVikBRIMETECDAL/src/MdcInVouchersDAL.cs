@@ -154,13 +154,13 @@ namespace CalmeVik.BRIMETEC.DAL
                 Value = mdcInVouchers.ID
             };
             SqlParameter parameter = new SqlParameter("@SupplyFactoryCode", SqlDbType.VarChar, 8) {
-                Value = mdcInVouchers.SupplyFactoryCode
+                Value = (object)mdcInVouchers.SupplyFactoryCode ?? DBNull.Value
             };
             SqlParameter parameter2 = new SqlParameter("@VoucherNo", SqlDbType.VarChar, 20) {
-                Value = mdcInVouchers.VoucherNo
+                Value = (object)mdcInVouchers.VoucherNo ?? DBNull.Value
             };
             SqlParameter parameter3 = new SqlParameter("@InWorker", SqlDbType.VarChar, 20) {
-                Value = mdcInVouchers.InWorker
+                Value = (object)mdcInVouchers.InWorker ?? DBNull.Value
             };
             SqlParameter parameter4 = new SqlParameter("@VoucherDate", SqlDbType.DateTime) {
                 Value = mdcInVouchers.VoucherDate
@@ -169,13 +169,13 @@ namespace CalmeVik.BRIMETEC.DAL
                 Value = mdcInVouchers.IsIn
             };
             SqlParameter parameter7 = new SqlParameter("@InStorageTypeCode", SqlDbType.VarChar, 8) {
-                Value = mdcInVouchers.InStorageTypeCode
+                Value = (object)mdcInVouchers.InStorageTypeCode ?? DBNull.Value
             };
             SqlParameter parameter8 = new SqlParameter("@Memo", SqlDbType.VarChar, 100) {
-                Value = mdcInVouchers.Memo
+                Value = (object)mdcInVouchers.Memo ?? DBNull.Value
             };
             SqlParameter parameter9 = new SqlParameter("@PayState", SqlDbType.VarChar, 10) {
-                Value = mdcInVouchers.PayState
+                Value = (object)mdcInVouchers.PayState ?? DBNull.Value
             };
             return new SqlParameter[] { parameter6, parameter, parameter2, parameter3, parameter4, parameter5, parameter7, parameter8, parameter9 };
         }
