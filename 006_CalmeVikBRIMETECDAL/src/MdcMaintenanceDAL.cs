@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using CalmeVik.BRIMETEC.DBUtility;
 using CalmeVik.BRIMETEC.Model;
 
@@ -342,21 +343,20 @@ namespace CalmeVik.BRIMETEC.DAL
         private SqlParameter[] GetParamArr(MdcMaintenance mdcMaintenance)
         {
             SqlParameter sp1 = new SqlParameter("@MaintenancePerson", SqlDbType.VarChar, 20);
-            // A null text field here leaves the parameter without a value rather than sending
-            // DBNull.
-            sp1.Value = mdcMaintenance.MaintenancePerson;
+            // A null text field here is sent as DBNull.
+            sp1.Value = (object)mdcMaintenance.MaintenancePerson ?? DBNull.Value;
 
             SqlParameter sp2 = new SqlParameter("@MaintenanceCount", SqlDbType.Int);
             sp2.Value = mdcMaintenance.MaintenanceCount;
 
             SqlParameter sp3 = new SqlParameter("@MaintenanceInfo", SqlDbType.VarChar, 200);
-            sp3.Value = mdcMaintenance.MaintenanceInfo;
+            sp3.Value = (object)mdcMaintenance.MaintenanceInfo ?? DBNull.Value;
 
             SqlParameter sp4 = new SqlParameter("@Memo", SqlDbType.VarChar, 200);
-            sp4.Value = mdcMaintenance.Memo;
+            sp4.Value = (object)mdcMaintenance.Memo ?? DBNull.Value;
 
             SqlParameter sp5 = new SqlParameter("@BarCode", SqlDbType.VarChar, 30);
-            sp5.Value = mdcMaintenance.BarCode;
+            sp5.Value = (object)mdcMaintenance.BarCode ?? DBNull.Value;
 
             SqlParameter sp6 = new SqlParameter("@InStorageDate", SqlDbType.DateTime);
             sp6.Value = mdcMaintenance.InStorageDate;
@@ -412,9 +412,9 @@ namespace CalmeVik.BRIMETEC.DAL
             // is limited to 8 characters.
             sp1.Value = typeCode;
 
-            // Only the date part reaches the SQL, written with the current culture's ToString
-            // format.
-            return SQLHelper.ExecuteDataTable(string.Format(SQL_SELECT_UNMAINRENANCE_TYPE, startDate.Date.ToString(), endDate.Date.ToString()), new SqlParameter[] { sp1 });
+            // Only the date part reaches the SQL, written in the yyyyMMdd form with the
+            // invariant culture.
+            return SQLHelper.ExecuteDataTable(string.Format(SQL_SELECT_UNMAINRENANCE_TYPE, startDate.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture), endDate.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture)), new SqlParameter[] { sp1 });
 
         }
 
