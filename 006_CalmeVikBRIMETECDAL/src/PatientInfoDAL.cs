@@ -38,12 +38,12 @@ namespace CalmeVik.BRIMETEC.DAL
                                                from PatientInfo where LoginDate='{0}' and State<16 order by State, [ID] desc";
         //待诊通过处方号
         private const string SQL_SELECT_CHS = @"select  ID as PatientID,Name, Age,AgeUnit, Sex =case Sex when 1 then '男' else '女' end , State=case State when 0 then '预约' when 1 then '已挂号' when 3 then '已检查' when 7 then '已诊断' when 11 then '已处方' when 12 then '已结算部分处方' when 13 then '已处方结算'  when 15 then '已取部分' when 16 then '已取药' end ,State as StateCode 
-                                                      ,(select FeesType from PatientInfoMedical where ID=PatientInfo.ID) as FeesType
+                                                      ,(select top 1 FeesType from PatientInfoMedical where ID=PatientInfo.ID) as FeesType
                                                      from PatientInfo where LoginDate='{0}' and ChsCode like '%'+@ChsCode+'%' order by State,[ID] desc";
 
         //抓药
         private const string SQL_SELECT_TAKE = @"select distinct PatientInfo.ID as PatientID,Name,cast( Age as varchar(3)) +AgeUnit as Age, Sex =case Sex when 1 then '男' else '女' end , State=case PatientInfo.State  when 0 then '预约' when 1 then '已挂号' when 3 then '已检查' when 7 then '已诊断' when 11 then '已处方' when 12 then '已结算部分处方' when 13 then '已处方结算'  when 15 then '已取部分' when 16 then '已取药' end ,PatientInfo.State as StateCode from 
-                                                    PatientInfo,RetailFees,ItemFees where  PatientInfo.ID=ItemFees.PatientName and RetailFees.FeesID=ItemFees.ID and {0}
+                                                    PatientInfo,RetailFees,ItemFees where  PatientInfo.ID=ItemFees.PatientID and RetailFees.FeesID=ItemFees.ID and {0}
                                                      and (PatientInfo.State=12 or PatientInfo.State=13 or PatientInfo.State=15)  order by PatientInfo.State, PatientInfo.[ID] desc";
 
         public DataTable GetPatientInfoByPMCID(string pmcID)
