@@ -11,20 +11,32 @@ namespace CalmeVik.BRIMETEC.DAL
     {
         public UserInfoDAL()
         {
-            // Subscribes to a static SQLHelper event. Each new instance adds another handler that
-            // stays alive as long as SQLHelper does, so one database completion reaches every
-            // instance ever created.
-            SQLHelper.DBCompleted += new SQLHelper.DBCompletedEventHandler(DBCompeling);
+            // The static SQLHelper event is subscribed only while this instance has listeners of
+            // its own, so an instance without listeners is not kept alive by SQLHelper.
         }
 
         public delegate void DBCompletedEventHandler(int value);
-        public event DBCompletedEventHandler DBCompleted;
+        private DBCompletedEventHandler dbCompleted;
+        public event DBCompletedEventHandler DBCompleted
+        {
+            add
+            {
+                if (dbCompleted == null) SQLHelper.DBCompleted += new SQLHelper.DBCompletedEventHandler(DBCompeling);
+                dbCompleted += value;
+            }
+            remove
+            {
+                dbCompleted -= value;
+                if (dbCompleted == null) SQLHelper.DBCompleted -= new SQLHelper.DBCompletedEventHandler(DBCompeling);
+            }
+        }
 
         private void DBCompeling(int value)
         {
             // Raises the event only when something has subscribed, so an instance with no
             // listeners ignores SQLHelper completions.
-            if (DBCompleted != null) DBCompleted(value);
+            DBCompletedEventHandler handler = dbCompleted;
+            if (handler != null) handler(value);
         }
 
         #region SQL语句
