@@ -160,9 +160,9 @@ namespace CalmeVik.BRIMETEC
                             sectionFile = sectionFile + "\\" + allSection[i];
                         }
 
-                        // This only changes paths that contain "Application Data", moving them to
-                        // the Local Settings folder.
-                        sectionFile = sectionFile.Replace("Application Data", "Local Settings\\Application Data");                        
+                        // This moves the path from the roaming application data folder to the
+                        // local application data folder.
+                        sectionFile = sectionFile.Replace(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));                        
                         // This deletes user.config for every version and product under that
                         // folder, so all saved settings are lost.
                         string[] Files = Directory.GetFiles(sectionFile.Trim(), "user.config", SearchOption.AllDirectories);
