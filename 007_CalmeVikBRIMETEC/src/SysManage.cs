@@ -493,11 +493,11 @@ namespace CalmeVik.BRIMETEC
             DateTime backUpTime = DateTime.Parse(Facade.SysDispositionFCD.BackUpLastTime.AddDays(Facade.SysDispositionFCD.BackUpPerDay).ToString("yyyy-MM-dd") + Facade.SysDispositionFCD.BackUpTime.ToString(" HH:mm"));
             if (backUpTime > DateTime.Now) return;
             // With a step of zero the due date is the last backup's own day. This check skips the
-            // run when the last backup already happened later in the day than the configured time,
+            // run when the last backup already happened today, later than the configured time,
             // so the schedule fires at most once per day.
             if (Facade.SysDispositionFCD.BackUpPerDay == 0)
             {
-                if (Facade.SysDispositionFCD.BackUpTime.TimeOfDay.TotalMinutes < Facade.SysDispositionFCD.BackUpLastTime.TimeOfDay.TotalMinutes)
+                if (Facade.SysDispositionFCD.BackUpLastTime.Date == DateTime.Today && Facade.SysDispositionFCD.BackUpTime.TimeOfDay.TotalMinutes < Facade.SysDispositionFCD.BackUpLastTime.TimeOfDay.TotalMinutes)
                 {
                     return;
                 }
