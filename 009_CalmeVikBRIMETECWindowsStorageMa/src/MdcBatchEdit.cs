@@ -276,12 +276,12 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 
                 dgvPrice.Rows[i].Cells["Price"].Value = this.storageManageFCD.GetMdcPrice(mdcBatchView.BarCode,pricettype[i].Code);
                 // Only the row whose code matches the batch's PriceCode is checked and selected.
-                // This sets lblPriceType but leaves lblPriceCode at its designer value until the
-                // user clicks or edits a row.
+                // This sets lblPriceType and lblPriceCode from the matching row.
                 if (mdcBatchView.PriceCode == pricettype[i].Code)
                 {
                     dgvPrice.Rows[i].Cells["CurPrice"].Value = true;
                     lblPriceType.Text = pricettype[i].Name;
+                    lblPriceCode.Text = pricettype[i].Code;
                     dgvPrice.Rows[i].Selected = true;
                 }
             }
@@ -303,7 +303,7 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
             CurMdcBatchView.SupplyFactory = this.cboSupplyFactory.Text;
             mdcBatch.InCount = CurMdcBatchView.InCount = int.Parse(this.txtInCount.Text);
 
-            // Comes from the hidden label, not from the grid. It is "000001" from the designer
+            // Comes from the hidden label, not from the grid. It holds the batch's price code
             // unless a CurPrice click or a current-row price edit has changed it.
             mdcBatch.PriceCode = CurMdcBatchView.PriceCode = lblPriceCode.Text.Trim();
             CurMdcBatchView.PriceName = this.lblPriceType.Text;
@@ -419,6 +419,10 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
                         // inserted again, so a price set to 0 removes that price type. The delete
                         // must come before the inserts, or old rows would remain alongside the new
                         // ones.
+                        foreach (DataGridViewRow row in dgvPrice.Rows)
+                        {
+                            float.Parse(Convert.ToString(row.Cells["Price"].Value));
+                        }
                         storageManageFCD.UpdatePriceDate(mdcBatch.BarCode, mdcBatch.InStorageDate);
                         storageManageFCD.DeleteMdcPrice(mdcBatch.BarCode);
                         foreach (DataGridViewRow row in dgvPrice.Rows)
