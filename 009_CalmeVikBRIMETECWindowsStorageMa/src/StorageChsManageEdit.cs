@@ -96,6 +96,7 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
                 this.btnMdcType.Enabled = false;
                 this.btnProductionArea.Enabled = false;
                 this.btnUnit.Enabled = false;
+                this.btnProductionFactory.Enabled = false;
             }
         }
 
