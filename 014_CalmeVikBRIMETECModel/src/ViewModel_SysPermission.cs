@@ -232,7 +232,7 @@ namespace CalmeVik.BRIMETEC.Model
         public MdcRoomPermission(bool value)
         {
             View = value;
-            Add = false;
+            Add = value;
             Edit = value;
             Delete = value;
             Report = value;
