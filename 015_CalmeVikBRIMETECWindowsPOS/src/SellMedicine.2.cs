@@ -131,10 +131,9 @@ namespace CalmeVik.BRIMETEC.Windows.POS
                     if (POSConfig.IsMdcFees)
                     {
                         FeesItem feesItem = new FeesItem();
-                        // Here the count is the number of doses and the price is the full sum. Any
-                        // consumer that computes price times count will multiply the total by the
-                        // dose count.
-                        feesItem.Count = Convert.ToInt16(lblRHPSAmount.Text);
+                        // Here the count is one and the price is the full sum, which already
+                        // covers every dose.
+                        feesItem.Count = 1;
                         feesItem.Discount = 100;
                         feesItem.FeesType = "药品费";
                         feesItem.ItemID = lblRHPS_NO.Text;
