@@ -235,8 +235,8 @@ namespace CalmeVik.BRIMETEC.Windows.POS
         }
         /// <summary>
         /// Finishes a sale: updates visit status, totals per payment method, clears the screen and
-        /// resets the customer display. Any exception in here is swallowed, so a failure part way
-        /// leaves the remaining steps undone without telling the user.
+        /// resets the customer display. Any exception in here is shown to the user, and a failure
+        /// part way leaves the remaining steps undone.
         /// </summary>
         private void PayEnd(FeesTicket ticket)
         {
@@ -318,8 +318,9 @@ namespace CalmeVik.BRIMETEC.Windows.POS
                 // 缴费完成后刷新今日处方信息
                 ShowPrescriptionInfoToday();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -524,7 +525,7 @@ namespace CalmeVik.BRIMETEC.Windows.POS
                 {
                     row = dvgrow;
                     // 人员折扣
-                    row.Cells["PeopleDiscount"].Value = Convert.ToDecimal(row.Cells["Discount"].Value) * discount / 100;
+                    row.Cells["PeopleDiscount"].Value = Convert.ToDecimal(row.Cells["PeopleDiscount"].Value) * discount / 100;
                     // 折扣
                     row.Cells["Discount"].Value = Convert.ToDecimal(row.Cells["Discount"].Value) * discount / 100;
                 }
