@@ -513,10 +513,8 @@ namespace CalmeVik.BRIMETEC.Windows.POS
             {
                 float mFractionBase = 0;
 
-                // When FractionBase is null the base stays 0, so no points are given. An empty
-                // string here would make float.Parse throw, but for members the member branch
-                // above has already turned an empty base into "0".
-                if (curRow.Cells["FractionBase"].Value != null)
+                // When FractionBase is null or empty the base stays 0, so no points are given.
+                if (curRow.Cells["FractionBase"].Value != null && curRow.Cells["FractionBase"].Value.ToString() != "")
                     mFractionBase = float.Parse(curRow.Cells["FractionBase"].Value.ToString());
 
                 // Points are only set when FractionBase is not zero after rounding to two places,
