@@ -348,67 +348,73 @@ namespace CalmeVik.BRIMETEC.Windows.POS
             // exit path clears the flag again, or later scans would be blocked for good.
             if (oneTime) return false;
             oneTime = true;
-
-            DataTable dtChsMdcID = sellMedicineFCD.GetSellMdcChsRoom(chsMdcID);
-            if (dtChsMdcID.Rows.Count > 0)
+            try
             {
-                // IsUnSell must parse as a bool; anything else throws here, before any row is
-                // touched.
-                bool isUnSell = bool.Parse(dtChsMdcID.Rows[0]["IsUnSell"].ToString());
-                if (isUnSell)
+                DataTable dtChsMdcID = sellMedicineFCD.GetSellMdcChsRoom(chsMdcID);
+                if (dtChsMdcID.Rows.Count > 0)
                 {
-                    MessageBox.Show("该中药已经停售！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    txtMdcChsChsCode.Focus();
-                    oneTime = false;
-                    return false;
-                }
-                float OutPrice = 0;
-                // An empty price is treated as 0 and rejected as unpriced below, so a row with no
-                // sale price never enters the grid.
-                if (dtChsMdcID.Rows[0]["OutPrice"].ToString() != "") { OutPrice = float.Parse(dtChsMdcID.Rows[0]["OutPrice"].ToString()); }
-                if (OutPrice == 0)
-                {
-                    MessageBox.Show("未定价！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    txtMdcChsChsCode.Focus();
-                    oneTime = false;
-                    return false;
-                }
-
-
-                // Scanning an item that is already listed raises the count on the selected row
-                // rather than adding a duplicate. A new row starts with a count of 10.
-                if (IsExistID(chsMdcID))
-                    UpdateChsRow();
-                else
-                {
-                    txtSellCount.Text = "10";
-                    AddChsRow(dtChsMdcID.Rows[0]);
-                }
-
-                // The pole display is only told the price when PoleDisplayer is false. A display
-                // failure still counts as a successful add.
-                try
-                {
-                    if (!POSConfig.PoleDisplayer)
+                    // IsUnSell must parse as a bool; anything else throws here, before any row is
+                    // touched.
+                    bool isUnSell = bool.Parse(dtChsMdcID.Rows[0]["IsUnSell"].ToString());
+                    if (isUnSell)
                     {
-                        SerialPortOutput.UnitPrice(OutPrice.ToString("0.00"));
+                        MessageBox.Show("该中药已经停售！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        txtMdcChsChsCode.Focus();
+                        oneTime = false;
+                        return false;
+                    }
+                    float OutPrice = 0;
+                    // An empty price is treated as 0 and rejected as unpriced below, so a row with no
+                    // sale price never enters the grid.
+                    if (dtChsMdcID.Rows[0]["OutPrice"].ToString() != "") { OutPrice = float.Parse(dtChsMdcID.Rows[0]["OutPrice"].ToString()); }
+                    if (OutPrice == 0)
+                    {
+                        MessageBox.Show("未定价！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        txtMdcChsChsCode.Focus();
+                        oneTime = false;
+                        return false;
+                    }
+
+
+                    // Scanning an item that is already listed raises the count on the selected row
+                    // rather than adding a duplicate. A new row starts with a count of 10.
+                    if (IsExistID(chsMdcID))
+                        UpdateChsRow();
+                    else
+                    {
+                        txtSellCount.Text = "10";
+                        AddChsRow(dtChsMdcID.Rows[0]);
+                    }
+
+                    // The pole display is only told the price when PoleDisplayer is false. A display
+                    // failure still counts as a successful add.
+                    try
+                    {
+                        if (!POSConfig.PoleDisplayer)
+                        {
+                            SerialPortOutput.UnitPrice(OutPrice.ToString("0.00"));
+                        }
+                    }
+                    catch
+                    {
+                        oneTime = false;
+                        return true;
                     }
                 }
-                catch
+                else
                 {
+                    MessageBox.Show("未找到该ID的药品！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    txtMdcChsChsCode.Focus();
                     oneTime = false;
-                    return true;
+                    return false;
                 }
-            }
-            else
-            {
-                MessageBox.Show("未找到该ID的药品！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                txtMdcChsChsCode.Focus();
                 oneTime = false;
-                return false;
+                return true;
             }
-            oneTime = false;
-            return true;
+            finally
+            {
+                oneTime = false;
+            }
         }
 
         /// <summary>
@@ -571,7 +577,7 @@ namespace CalmeVik.BRIMETEC.Windows.POS
             if (bool.Parse(curRow.Cells["IsFraction"].Value.ToString()))
             {
                 float Fe = 0;
-                if (curRow.Cells["FractionBase"].Value != null)
+                if (curRow.Cells["FractionBase"].Value != null && curRow.Cells["FractionBase"].Value.ToString() != "")
                     Fe = float.Parse(curRow.Cells["FractionBase"].Value.ToString());
                 // A base that rounds to zero is skipped, so the division below never runs with a
                 // zero divisor. In that case Fraction keeps whatever value it had before.
