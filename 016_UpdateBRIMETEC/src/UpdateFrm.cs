@@ -88,13 +88,9 @@ namespace UpdateBRIMETEC
                     prgUpdate.Maximum = prgUpdate.Maximum + strSql.Length;
                     for (int i = 0; i < strSql.Length; i++)
                     {
-                        try
-                        {
-                            // A failing statement is skipped and the rest still run, and the
-                            // version rows below are written anyway.
-                            Tool.RunSql(strSql[i]);
-                        }
-                        catch { }
+                        // A failing statement stops the upgrade, so the version rows
+                        // below are not written.
+                        Tool.RunSql(strSql[i]);
                         prgUpdate.Value += 1;
                     }
                     Tool.RunSql(string.Format(SQL_UPDATE_DB_VER, SetupInfo.UPDATE_DB_VER.ToString("0.00")));
