@@ -636,6 +636,10 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 						this.error.SetError(this.nebOutPrice, "未定价！");
 						return;
 					}
+					foreach (DataGridViewRow dgvRow in this.dgvPrice.Rows)
+					{
+						float.Parse(Convert.ToString(dgvRow.Cells["Price"].Value));
+					}
 					this.storageManageFCD.UpdateChsPriceDate(mcb.ID, mcb.InStorageDate);
 					this.storageManageFCD.DeleteMdcChsPrice(mcb.ID);
 					foreach (object obj in this.dgvPrice.Rows)
@@ -908,6 +912,7 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 				{
 					this.dgvPrice.Rows[i].Cells["CurPrice"].Value = true;
 					this.lblPriceType.Text = pType[i].Name;
+					this.lblPriceCode.Text = pType[i].Code;
 					this.dgvPrice.Rows[i].Selected = true;
 				}
 			}
