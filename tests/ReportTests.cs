@@ -26,7 +26,8 @@ namespace BRIMETEC.Tests
                 "delete from Retail where ConsumptionID like '%RPT%' or BarCode like 'RPT%'", "delete from RetailChs where ConsumptionID like '%RPT%'",
                 "delete from ConsumptionPay where ConsumptionID like '%RPT%'", "delete from Consumption where ID like '%RPT%'",
                 "delete from MdcBatch where BarCode like 'RPT%'", "delete from MdcRoom where BarCode like 'RPT%'",
-                "delete from InStorageHistory where InStorageID like '%RPT%'", "delete from BaseInfo where Code like 'RPT%'" })
+                "delete from InStorageHistory where InStorageID like '%RPT%'", "delete from BaseInfo where Code like 'RPT%'",
+                "delete from ItemFees where ID like '%RPT%'" })
                 SQLHelper.ExecuteNonQuery(CommandType.Text, sql);
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.Close();
         }
@@ -97,6 +98,14 @@ namespace BRIMETEC.Tests
             }
             DataTable dt = ShowFromHub("结算方式统计图报表", Day, Day.AddDays(1));
             Assert.Equal(new[] { "现金:40", "诊疗卡:5" }, dt.Rows.Cast<DataRow>().Select(r => r["Name"] + ":" + Convert.ToDouble(r["Payed"])).ToArray());
+        }
+
+        [Fact]
+        public void FeesPayWayReportTakesInTheWholeEndDay()
+        {
+            Exec("insert into ItemFees(ID,PayDate,PayWay,Pay) values('MRPT01',@p0,'000001',12.5)", Day.AddHours(10));
+            DataTable dt = ShowFromHub("门诊结算方式统计图报表", Day, Day);
+            Assert.Equal(new[] { "现金:12.5" }, dt.Rows.Cast<DataRow>().Select(r => r["Name"] + ":" + Convert.ToDouble(r["Payed"])).ToArray());
         }
 
         [Fact]
