@@ -298,13 +298,13 @@ namespace CalmeVik.BRIMETEC.DAL
             paramId.Value = mdcInVouchers.ID;
 
             SqlParameter paramSFCode = new SqlParameter("@SupplyFactoryCode", SqlDbType.VarChar, 8);
-            paramSFCode.Value = mdcInVouchers.SupplyFactoryCode;
+            paramSFCode.Value = (object)mdcInVouchers.SupplyFactoryCode ?? DBNull.Value;
 
             SqlParameter paramVoucherNo = new SqlParameter("@VoucherNo", SqlDbType.VarChar, 20);
-            paramVoucherNo.Value = mdcInVouchers.VoucherNo;
+            paramVoucherNo.Value = (object)mdcInVouchers.VoucherNo ?? DBNull.Value;
 
             SqlParameter paramInWorker = new SqlParameter("@InWorker", SqlDbType.VarChar, 20);
-            paramInWorker.Value = mdcInVouchers.InWorker;
+            paramInWorker.Value = (object)mdcInVouchers.InWorker ?? DBNull.Value;
 
 
             SqlParameter paramVoucherDate = new SqlParameter("@VoucherDate", SqlDbType.DateTime);
@@ -314,13 +314,13 @@ namespace CalmeVik.BRIMETEC.DAL
             paramIsIn.Value = mdcInVouchers.IsIn;
 
             SqlParameter paramInStorageTypeCode = new SqlParameter("@InStorageTypeCode", SqlDbType.VarChar, 8);
-            paramInStorageTypeCode.Value = mdcInVouchers.InStorageTypeCode;
+            paramInStorageTypeCode.Value = (object)mdcInVouchers.InStorageTypeCode ?? DBNull.Value;
 
             SqlParameter paramMemo = new SqlParameter("@Memo", SqlDbType.VarChar, 100);
-            paramMemo.Value = mdcInVouchers.Memo;
+            paramMemo.Value = (object)mdcInVouchers.Memo ?? DBNull.Value;
 
             SqlParameter paramPayState = new SqlParameter("@PayState", SqlDbType.VarChar, 10);
-            paramPayState.Value = mdcInVouchers.PayState;
+            paramPayState.Value = (object)mdcInVouchers.PayState ?? DBNull.Value;
 
             // SqlClient binds these parameters by name, so their order does not need to match
             // either SQL_INSERT or SQL_EDIT.
