@@ -292,15 +292,15 @@ public int GetMaxID(string head)
         private SqlParameter[] GetParamArr(MdcChsMaintenance mdcMaintenance)
         {
             SqlParameter param1 = new SqlParameter("@MaintenancePerson", SqlDbType.VarChar, 20);
-            param1.Value = mdcMaintenance.MaintenancePerson;
+            param1.Value = (object)mdcMaintenance.MaintenancePerson ?? DBNull.Value;
             SqlParameter param2 = new SqlParameter("@MaintenanceCount", SqlDbType.Int);
             param2.Value = mdcMaintenance.MaintenanceCount;
             SqlParameter param3 = new SqlParameter("@MaintenanceInfo", SqlDbType.VarChar, 200);
-            param3.Value = mdcMaintenance.MaintenanceInfo;
+            param3.Value = (object)mdcMaintenance.MaintenanceInfo ?? DBNull.Value;
             SqlParameter param4 = new SqlParameter("@Memo", SqlDbType.VarChar, 200);
-            param4.Value = mdcMaintenance.Memo;
+            param4.Value = (object)mdcMaintenance.Memo ?? DBNull.Value;
             SqlParameter param5 = new SqlParameter("@ChsMdcID", SqlDbType.VarChar, 30);
-            param5.Value = mdcMaintenance.ChsMdcID;
+            param5.Value = (object)mdcMaintenance.ChsMdcID ?? DBNull.Value;
             SqlParameter param6 = new SqlParameter("@InStorageDate", SqlDbType.DateTime);
             param6.Value = mdcMaintenance.InStorageDate;
             SqlParameter param7 = new SqlParameter("@MaintenanceDate", SqlDbType.DateTime);
