@@ -402,8 +402,8 @@ namespace CalmeVik.BRIMETEC.DAL
 
 
         /// <summary>
-        /// Lists drugs of one category not cared for in the period. The dates are cut to the day
-        /// and written into the SQL text, so entries dated later on endDate fall outside the range.
+        /// Lists drugs of one category not cared for in the period. The dates are written into the
+        /// SQL text; the start is cut to the day and the end keeps its time of day.
         /// </summary>
         public DataTable GetUnMdcMaintenance(string typeCode, DateTime startDate, DateTime endDate)
         {
@@ -412,9 +412,9 @@ namespace CalmeVik.BRIMETEC.DAL
             // is limited to 8 characters.
             sp1.Value = typeCode;
 
-            // Only the date part reaches the SQL, written in the yyyyMMdd form with the
-            // invariant culture.
-            return SQLHelper.ExecuteDataTable(string.Format(SQL_SELECT_UNMAINRENANCE_TYPE, startDate.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture), endDate.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture)), new SqlParameter[] { sp1 });
+            // Both reach the SQL in the yyyyMMdd form with the invariant culture, the end with
+            // its time of day.
+            return SQLHelper.ExecuteDataTable(string.Format(SQL_SELECT_UNMAINRENANCE_TYPE, startDate.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture), endDate.ToString("yyyyMMdd HH:mm:ss.fff", CultureInfo.InvariantCulture)), new SqlParameter[] { sp1 });
 
         }
 
