@@ -50,7 +50,7 @@ namespace CalmeVik.BRIMETEC.DAL
         /// <summary>
         /// 数据查询的脚本
         /// </summary>
-        private const string SQL_EDIT_TAKE = "select RetailFees.* from RetailFees,ItemFees where RetailFees.FeesID =ItemFees.ID and PatientName=@PatientName and RetailFees.PayDate='{0}'  and (RetailFees.ItemID like 'X%' or RetailFees.ItemID like 'Z%') order by RetailFees.State desc ";
+        private const string SQL_EDIT_TAKE = "select RetailFees.* from RetailFees,ItemFees where RetailFees.FeesID =ItemFees.ID and ItemFees.PatientID=@PatientID and RetailFees.PayDate='{0}'  and (RetailFees.ItemID like 'X%' or RetailFees.ItemID like 'Z%') order by RetailFees.State desc ";
 
         private const string SQL_EDIT_TAKE_ID = "select RetailFees.*,ItemFees.PatientName from RetailFees,ItemFees where RetailFees.FeesID =ItemFees.ID and RetailFees.FeesID=@FeesID and RetailFees.PayDate='{0}'  and (RetailFees.ItemID like 'X%' or RetailFees.ItemID like 'Z%') ";
         #endregion
@@ -115,7 +115,7 @@ namespace CalmeVik.BRIMETEC.DAL
         /// </summary>
         public DataTable GetRetailFeesTake(string pid, DateTime date)
         {
-            return SQLHelper.ExecuteDataTable(string.Format(SQL_EDIT_TAKE, date), new SqlParameter[] { GetTextParam("@PatientName", pid) });
+            return SQLHelper.ExecuteDataTable(string.Format(SQL_EDIT_TAKE, date), new SqlParameter[] { GetTextParam("@PatientID", pid) });
         }
         /// <summary>
         ///  更新药品状态
