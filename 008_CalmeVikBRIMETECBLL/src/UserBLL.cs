@@ -8,7 +8,24 @@ namespace CalmeVik.BRIMETEC.BLL
     public class UserBLL
     {
         public delegate void DBCompletedEventHandler(int value);//定义处理数据接收的事件委托
-        public event DBCompletedEventHandler DBCompleted;//定义委托事件
+        private DBCompletedEventHandler dbCompleted;
+        /// <summary>
+        /// The data layer's event is subscribed only while this event has listeners, so a UserBLL
+        /// without listeners keeps no handler on the static SQLHelper event.
+        /// </summary>
+        public event DBCompletedEventHandler DBCompleted//定义委托事件
+        {
+            add
+            {
+                if (dbCompleted == null) userInfoDAL.DBCompleted += new UserInfoDAL.DBCompletedEventHandler(DBCompeling);
+                dbCompleted += value;
+            }
+            remove
+            {
+                dbCompleted -= value;
+                if (dbCompleted == null) userInfoDAL.DBCompleted -= new UserInfoDAL.DBCompletedEventHandler(DBCompeling);
+            }
+        }
  
         /// <summary>
         /// Raises this class's DBCompleted only when something has subscribed, passing on the value
@@ -16,17 +33,14 @@ namespace CalmeVik.BRIMETEC.BLL
         /// </summary>
         private void DBCompeling(int value)
         {
-            if (DBCompleted!=null)
-                DBCompleted(value);
+            if (dbCompleted!=null)
+                dbCompleted(value);
         }
 
         private UserInfoDAL userInfoDAL = new UserInfoDAL();
 
         public UserBLL()
         {
-            // Subscribes in the constructor, so each UserBLL relays completion events from its own
-            // data-layer instance.
-            userInfoDAL.DBCompleted += new UserInfoDAL.DBCompletedEventHandler(DBCompeling);
         }
 
 
