@@ -622,76 +622,82 @@ namespace CalmeVik.BRIMETEC.Windows.POS
         private bool FindBarCode(string barCode)
         {
             // oneTime is a re-entry guard: while one barcode lookup is running, a second call
-            // returns false without querying. Every exit path below resets it to false; a new
-            // return that skips the reset would leave all later scans refused.
+            // returns false without querying. The finally below resets it to false on every exit,
+            // also when the lookup throws, so later scans are not refused.
             if (oneTime)
                 return false;
 
             oneTime = true;
-
-            // Only the first returned row is used. If the barcode matches several rows, the others
-            // are ignored.
-            DataTable dt = this.sellMedicineFCD.GetSell(barCode);
-            if (dt.Rows.Count > 0)
+            try
             {
-                //停售品种禁止出售
-
-                bool isUnSell = bool.Parse(dt.Rows[0]["IsUnSell"].ToString());
-                // Stopped drugs are refused before the price is checked, so a stopped drug with no
-                // price shows only the stopped warning.
-                if (isUnSell)
+                // Only the first returned row is used. If the barcode matches several rows, the others
+                // are ignored.
+                DataTable dt = this.sellMedicineFCD.GetSell(barCode);
+                if (dt.Rows.Count > 0)
                 {
-                    MessageBox.Show("该药品已经停售！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    this.txtMdcChsCode.Focus();
-                    oneTime = false;
-                    return false;
-                }
+                    //停售品种禁止出售
 
-                float OutPrice = 0;
-                // An empty OutPrice field is treated as price 0, so it falls into the unpriced
-                // check below instead of failing in float.Parse.
-                if (dt.Rows[0]["OutPrice"].ToString() != "")
-                    OutPrice = float.Parse(dt.Rows[0]["OutPrice"].ToString());
-                // A zero price blocks the sale with the "unpriced" warning. The row is never
-                // added, so no zero-value line can reach the sale list.
-                if (OutPrice == 0)
-                {
-                    MessageBox.Show("未定价！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    this.txtMdcChsCode.Focus();
-                    oneTime = false;
-                    return false;
-                }
-
-                ((System.Windows.Forms.Control)nebSellCount).Text = "1";
-                this.AddRow(dt.Rows[0]);
-                try
-                {
-                    // The pole display gets the price only when POSConfig.PoleDisplayer is false.
-                    // The price is sent formatted to two decimals, e.g. 12.5 becomes "12.50".
-                    if (!POSConfig.PoleDisplayer)
+                    bool isUnSell = bool.Parse(dt.Rows[0]["IsUnSell"].ToString());
+                    // Stopped drugs are refused before the price is checked, so a stopped drug with no
+                    // price shows only the stopped warning.
+                    if (isUnSell)
                     {
-                        SerialPortOutput.UnitPrice(OutPrice.ToString("0.00"));
+                        MessageBox.Show("该药品已经停售！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        this.txtMdcChsCode.Focus();
+                        oneTime = false;
+                        return false;
+                    }
+
+                    float OutPrice = 0;
+                    // An empty OutPrice field is treated as price 0, so it falls into the unpriced
+                    // check below instead of failing in float.Parse.
+                    if (dt.Rows[0]["OutPrice"].ToString() != "")
+                        OutPrice = float.Parse(dt.Rows[0]["OutPrice"].ToString());
+                    // A zero price blocks the sale with the "unpriced" warning. The row is never
+                    // added, so no zero-value line can reach the sale list.
+                    if (OutPrice == 0)
+                    {
+                        MessageBox.Show("未定价！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        this.txtMdcChsCode.Focus();
+                        oneTime = false;
+                        return false;
+                    }
+
+                    ((System.Windows.Forms.Control)nebSellCount).Text = "1";
+                    this.AddRow(dt.Rows[0]);
+                    try
+                    {
+                        // The pole display gets the price only when POSConfig.PoleDisplayer is false.
+                        // The price is sent formatted to two decimals, e.g. 12.5 becomes "12.50".
+                        if (!POSConfig.PoleDisplayer)
+                        {
+                            SerialPortOutput.UnitPrice(OutPrice.ToString("0.00"));
+                        }
+                    }
+                    catch
+                    {
+                        // A failure while writing the unit price to the serial pole display is
+                        // swallowed. The row has already been added by then, so the call still reports
+                        // success and the guard is cleared.
+                        oneTime = false;
+                        return true;
                     }
                 }
-                catch
+                else
                 {
-                    // A failure while writing the unit price to the serial pole display is
-                    // swallowed. The row has already been added by then, so the call still reports
-                    // success and the guard is cleared.
+                    MessageBox.Show("未找到该条形码的药品！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    this.txtMdcChsCode.Focus();
                     oneTime = false;
-                    return true;
+                    return false;
                 }
-            }
-            else
-            {
-                MessageBox.Show("未找到该条形码的药品！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.txtMdcChsCode.Focus();
                 oneTime = false;
-                return false;
-            }
-            oneTime = false;
 
-            return true;
+                return true;
+            }
+            finally
+            {
+                oneTime = false;
+            }
         }
 
         /// <summary>
