@@ -160,7 +160,7 @@ namespace CalmeVik.BRIMETEC.Windows.POS
             if (bool.Parse(curRow.Cells["IsFraction"].Value.ToString()))
             {
                 float tempFractionBase = 0;
-                if (curRow.Cells["FractionBase"].Value != null)
+                if (curRow.Cells["FractionBase"].Value != null && curRow.Cells["FractionBase"].Value.ToString() != "")
                     tempFractionBase = float.Parse(curRow.Cells["FractionBase"].Value.ToString());
 
                 // A base that formats as 0.00 is skipped, which avoids dividing by zero; in that

@@ -155,7 +155,7 @@ namespace CalmeVik.BRIMETEC.Windows.POS
 			if (bool.Parse(curRow.Cells["IsFraction"].Value.ToString()) == true)
 			{
 				float FractionBase = 0;
-				if (curRow.Cells["FractionBase"].Value != null)	FractionBase = float.Parse(curRow.Cells["FractionBase"].Value.ToString());
+				if (curRow.Cells["FractionBase"].Value != null && curRow.Cells["FractionBase"].Value.ToString() != "")	FractionBase = float.Parse(curRow.Cells["FractionBase"].Value.ToString());
 				// Points are only worked out when FractionBase is non-zero at two decimals, which
 				// avoids dividing by zero; otherwise Fraction keeps its previous value.
 				if (FractionBase.ToString("0.00") != "0.00")
