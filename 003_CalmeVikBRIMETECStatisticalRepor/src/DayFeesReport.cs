@@ -164,12 +164,12 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
                 new CrystalDecisions.Shared.ParameterDiscreteValue();
             curParameterCurUser.Value = CompanyName;
             pReportFfields["Company"].CurrentValues.Add(curParameterCurUser);
-            // The query gets only the date parts, so both bounds are midnight and inclusive; each
+            // The query gets only the date parts, and the whole end day is included; each
             // PayDate value gives one row with its summed Pay, in date order.
             CurReportDocument.SetDataSource(
                  SQLHelper.ExecuteDataTable(
-                " SELECT PayDate as [DateName], sum(Pay) as SumPay  FROM ItemFees  where(PayDate>=@StartDate and PayDate<=@EndDate)  group by PayDate order by PayDate ",
-                new SqlParameter[] { new SqlParameter("@StartDate", curDateStart.Date), new SqlParameter("@EndDate", curDateEnd.Date) }));
+                " SELECT PayDate as [DateName], sum(Pay) as SumPay  FROM ItemFees  where(PayDate>=@StartDate and PayDate<@EndDate)  group by PayDate order by PayDate ",
+                new SqlParameter[] { new SqlParameter("@StartDate", curDateStart.Date), new SqlParameter("@EndDate", curDateEnd.Date.AddDays(1)) }));
             completedHandler(70);
             // The data source and all parameters must be set before ShowReport renders the viewer.
             base.ShowReport();

@@ -104,7 +104,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             string strSql = @"select (select Name from UserInfo where ID=Guider) as GuiderName, Guider,sum(RealPay) as Pays,
                                                 sum(Cost) as Costs, (sum(RealPay) -sum(Cost)) as Own 
                                                 from Consumption,
-                                                (select ItemID ,Guider from GuideRecord  ,RetailFees where  GuideRecord.ConsumptionID=RetailFees.FeesID and ItemID like 'Z%') as TempGuideRecord where ID=ItemID   and PayDate>=@startDate and   PayDate<=@endDate   group by Guider";
+                                                (select ItemID ,Guider from GuideRecord  ,RetailFees where  GuideRecord.ConsumptionID=RetailFees.FeesID and ItemID like 'Z%') as TempGuideRecord where ID=ItemID   and PayDate>=@startDate and   PayDate<dateadd(day,1,@endDate)   group by Guider";
             // The SQL gets the same yyyy-MM-dd strings shown in the report parameters, so the
             // printed range and the data agree.
             SqlParameter[] sqlParams = new SqlParameter[]
@@ -144,7 +144,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
                                        GuideRecord.ConsumptionID, 
                                        Consumption.Worker as [Work]
                                 FROM (Consumption RIGHT JOIN (GuideRecord LEFT JOIN RetailChs ON GuideRecord.ConsumptionID = RetailChs.ConsumptionID) ON Consumption.ID = GuideRecord.ConsumptionID) LEFT JOIN MdcChsRoom ON RetailChs.ChsMdcID = MdcChsRoom.ID
-                                where RetailChs.RetailDate>=@startDate and RetailChs.RetailDate<=@endDate  order by RetailChs.RetailDate ,GuideRecord.ConsumptionID";
+                                where RetailChs.RetailDate>=@startDate and RetailChs.RetailDate<dateadd(day,1,@endDate)  order by RetailChs.RetailDate ,GuideRecord.ConsumptionID";
             SqlParameter[] sqlParams = new SqlParameter[]
             {
                 new SqlParameter("@startDate", startValue.Value.ToString()),

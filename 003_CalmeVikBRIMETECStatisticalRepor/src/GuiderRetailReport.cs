@@ -149,7 +149,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
                                        GuideRecord.ConsumptionID, 
                                        Consumption.Worker as [Work]
                                 FROM (Consumption RIGHT JOIN (GuideRecord LEFT JOIN Retail ON GuideRecord.ConsumptionID = Retail.ConsumptionID) ON Consumption.ID = GuideRecord.ConsumptionID) LEFT JOIN MdcRoom ON Retail.BarCode = MdcRoom.BarCode
-                                where Retail.RetailDate>=@startDate and Retail.RetailDate<=@endDate  order by Retail.RetailDate ,GuideRecord.ConsumptionID";
+                                where Retail.RetailDate>=@startDate and Retail.RetailDate<dateadd(day,1,@endDate)  order by Retail.RetailDate ,GuideRecord.ConsumptionID";
             SqlParameter[] sqlParams = new SqlParameter[]
             {
                 new SqlParameter("@startDate", startValue.Value.ToString()),

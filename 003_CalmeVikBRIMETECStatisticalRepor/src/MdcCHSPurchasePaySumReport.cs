@@ -125,8 +125,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             pdvProjectValue.Value = this.Title;
 
             ParameterDiscreteValue pdv = new ParameterDiscreteValue();
-            // Only the date part is kept, so rows later than midnight on the end date fall outside
-            // the range.
+            // Only the date part is kept; the query covers the whole of the end date.
             DateTime startTime = ((DateTimePicker)paramGPBControl.Controls["dtpStart"]).Value;
             pdv.Value = startTime.Date.ToString("yyyy年MM月dd日");
 
@@ -145,11 +144,11 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             // Only voucher entries are counted, dated by VoucherDate, with codes ending in an
             // asterisk excluded. Totals are grouped by PayState and supplier, so one supplier
             // appears once per payment state.
-            string sql = @"SELECT  (select Name from BaseInfo Where (MdsType='Z' and NodeType='GY' and Code=SupplyFactoryCode))as SupplyFactory , SupplyFactoryCode,PayState,  sum(Price*[Count]) as InSum FROM (  select [Count], Price ,MdcChsInVouchers.*  from MdcChsInVouchers,InChsStorageHistory where MdcChsInVouchers.ID=InChsStorageHistory.InStorageID  and  ChsMdcID not like '%*' and   VoucherDate>=@StartDate and VoucherDate<=@EndDate ) tempInStorageHistory group by PayState,SupplyFactoryCode ";
+            string sql = @"SELECT  (select Name from BaseInfo Where (MdsType='Z' and NodeType='GY' and Code=SupplyFactoryCode))as SupplyFactory , SupplyFactoryCode,PayState,  sum(Price*[Count]) as InSum FROM (  select [Count], Price ,MdcChsInVouchers.*  from MdcChsInVouchers,InChsStorageHistory where MdcChsInVouchers.ID=InChsStorageHistory.InStorageID  and  ChsMdcID not like '%*' and   VoucherDate>=@StartDate and VoucherDate<@EndDate ) tempInStorageHistory group by PayState,SupplyFactoryCode ";
             SqlParameter[] parameters = new SqlParameter[]
             {
                 new SqlParameter("@StartDate", startTime.Date),
-                new SqlParameter("@EndDate", endTime.Date)
+                new SqlParameter("@EndDate", endTime.Date.AddDays(1))
             };
             DataTable dt = SQLHelper.ExecuteDataTable(sql, parameters);
 

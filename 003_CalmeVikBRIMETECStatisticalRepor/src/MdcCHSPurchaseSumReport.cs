@@ -123,8 +123,8 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             pdvProjectValue.Value = this.Title;
 
             ParameterDiscreteValue pdv = new ParameterDiscreteValue();
-            // Only the date part of each picker is used, so an end date of the 31st includes rows
-            // stamped 31st 00:00 but not later that day.
+            // Only the date part of each picker is used, and an end date of the 31st includes rows
+            // stamped at any time on the 31st.
             DateTime startTime = ((DateTimePicker)paramGPBControl.Controls["dtpStart"]).Value;
             pdv.Value = startTime.Date.ToString("yyyy年MM月dd日");
 
@@ -156,12 +156,12 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             // an asterisk are excluded. {0} adds the supplier filter to both halves. Rows are
             // summed per date and supplier, for example 3 at 2.50 plus 4 at 1.00 gives 11.50.
             string sql = @"SELECT  (select Name from BaseInfo Where (MdsType='Z' and NodeType='GY' and Code=SupplyFactoryCode))as SupplyFactory , SupplyFactoryCode,InsertDate as VoucherDate ,  sum(Price*[Count]) as InSum FROM (
-                                select InChsStorageHistory.* ,InStorageDate as InsertDate from InChsStorageHistory where  ChsMdcID not like '%*' and InStorageDate>=@StartDate and InStorageDate<=@EndDate and len(InStorageID)=11 {0} UNION all
-                                select InChsStorageHistory.* ,VoucherDate as InsertDate from MdcChsInVouchers,InChsStorageHistory where MdcChsInVouchers.ID=InChsStorageHistory.InStorageID  and  ChsMdcID not like '%*' and   VoucherDate>=@StartDate and VoucherDate<=@EndDate {0}) tempInStorageHistory group by InsertDate,SupplyFactoryCode order by InsertDate";
+                                select InChsStorageHistory.* ,InStorageDate as InsertDate from InChsStorageHistory where  ChsMdcID not like '%*' and InStorageDate>=@StartDate and InStorageDate<@EndDate and len(InStorageID)=11 {0} UNION all
+                                select InChsStorageHistory.* ,VoucherDate as InsertDate from MdcChsInVouchers,InChsStorageHistory where MdcChsInVouchers.ID=InChsStorageHistory.InStorageID  and  ChsMdcID not like '%*' and   VoucherDate>=@StartDate and VoucherDate<@EndDate {0}) tempInStorageHistory group by InsertDate,SupplyFactoryCode order by InsertDate";
             SqlParameter[] parameters = new SqlParameter[]
             {
                 new SqlParameter("@StartDate", startTime.Date),
-                new SqlParameter("@EndDate", endTime.Date),
+                new SqlParameter("@EndDate", endTime.Date.AddDays(1)),
                 new SqlParameter("@SupplyFactoryCode", bind_supplyfactory.Code)
             };
             // The supplier condition is placed in the text with string.Format, while the code

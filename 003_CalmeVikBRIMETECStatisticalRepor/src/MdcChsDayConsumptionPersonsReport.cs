@@ -175,8 +175,8 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             // from the outer join.
             this.CurReportDocument.SetDataSource(
                                                     SQLHelper.ExecuteDataTable(@"select count(ID) as PersonTimes,count(ConsumptionID ) as MemberTimes  ,PayDate as [Date] from Consumption  left  OUTER JOIN MemberConsumption on Consumption.ID=MemberConsumption.ConsumptionID  
-                                    where(PayDate>=@StartDate and PayDate<=@EndDate and ID like 'Z%')  group by PayDate order by PayDate ",
-                                                        new SqlParameter[] { new SqlParameter("@StartDate", start.Date), new SqlParameter("@EndDate", enden.Date) })
+                                    where(PayDate>=@StartDate and PayDate<@EndDate and ID like 'Z%')  group by PayDate order by PayDate ",
+                                                        new SqlParameter[] { new SqlParameter("@StartDate", start.Date), new SqlParameter("@EndDate", enden.Date.AddDays(1)) })
                                                  );
             #endregion
 

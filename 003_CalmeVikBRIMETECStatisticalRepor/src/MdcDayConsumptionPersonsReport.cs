@@ -179,12 +179,12 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             // count(ID) counts every visit; count(ConsumptionID) counts only rows with a member
             // match, since the outer join leaves it null otherwise. IDs starting with X select
             // Western-medicine visits. Grouping is by the raw PayDate value, so one row per day
-            // only if PayDate carries no time part; both bounds are midnight, so with times,
-            // visits later on the end date are excluded.
+            // only if PayDate carries no time part; the end bound is the next day's midnight, so
+            // visits at any time on the end date are included.
             this.CurReportDocument.SetDataSource(
                                                     SQLHelper.ExecuteDataTable(@"select count(ID) as PersonTimes,count(ConsumptionID ) as MemberTimes  ,PayDate as [Date] from Consumption  left  OUTER JOIN MemberConsumption on Consumption.ID=MemberConsumption.ConsumptionID  
-                                    where(PayDate>=@StartDate and PayDate<=@EndDate and ID like 'X%')  group by PayDate order by PayDate ",
-                                                        new SqlParameter[] { new SqlParameter("@StartDate", start.Date), new SqlParameter("@EndDate", enden.Date) })
+                                    where(PayDate>=@StartDate and PayDate<@EndDate and ID like 'X%')  group by PayDate order by PayDate ",
+                                                        new SqlParameter[] { new SqlParameter("@StartDate", start.Date), new SqlParameter("@EndDate", enden.Date.AddDays(1)) })
                                                  );
             #endregion
 

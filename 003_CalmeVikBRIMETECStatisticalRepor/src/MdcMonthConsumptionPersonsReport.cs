@@ -179,8 +179,8 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             // medicine.
             this.CurReportDocument.SetDataSource(
                                                     SQLHelper.ExecuteDataTable(@"select count(ID) as PersonTimes,count(ConsumptionID ) as MemberTimes  ,month(PayDate) as [Date] from Consumption  left  OUTER JOIN MemberConsumption on Consumption.ID=MemberConsumption.ConsumptionID  
-                                    where(PayDate>=@StartDate and PayDate<=@EndDate and ID like 'X%')  group by year(PayDate), month(PayDate)  order by year(PayDate), month(PayDate) ",
-                                                        new SqlParameter[] { new SqlParameter("@StartDate", start.Date), new SqlParameter("@EndDate", enden.Date) })
+                                    where(PayDate>=@StartDate and PayDate<@EndDate and ID like 'X%')  group by year(PayDate), month(PayDate)  order by year(PayDate), month(PayDate) ",
+                                                        new SqlParameter[] { new SqlParameter("@StartDate", start.Date), new SqlParameter("@EndDate", enden.Date.AddDays(1)) })
                                                  );
             #endregion
 

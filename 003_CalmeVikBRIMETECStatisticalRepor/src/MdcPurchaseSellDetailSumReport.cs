@@ -109,7 +109,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
               (select Name from BaseInfo Where (MdsType='X' and NodeType='GY' and Code=SupplyFactoryCode)) as SupplyFactory ,RetailDate,
                MdcRoom.BarCode,Name,TypeCode,ChsCode,MdcRoom.UnitCode,LicenseTitle,Standards,ProductionFactoryCode  ,SumSell.SumCount,SumSell.Cost,SumSell.RealPay , SumSell.RealPay-SumSell.Cost as InCome                   
                 FROM MdcRoom , (select BarCode,SupplyFactoryCode,RetailDate, sum( Count) as SumCount,  sum(InPrice*[Count])  as Cost,sum(OutPrice*[Count]*Discount/100) as RealPay 
-               from (select distinct Retail.*, SupplyFactoryCode from   Retail , InStorageHistory  where   Retail.BarCode= InStorageHistory.BarCode  and Retail.InStorageDate= InStorageHistory.InStorageDate ) as TempRetail where ConsumptionID not like 'P%'  and    RetailDate>=@StartDate and RetailDate<=@EndDate {0} group by BarCode,SupplyFactoryCode,RetailDate)     as SumSell   
+               from (select distinct Retail.*, SupplyFactoryCode from   Retail , InStorageHistory  where   Retail.BarCode= InStorageHistory.BarCode  and Retail.InStorageDate= InStorageHistory.InStorageDate ) as TempRetail where ConsumptionID not like 'P%'  and    RetailDate>=@StartDate and RetailDate<@EndDate {0} group by BarCode,SupplyFactoryCode,RetailDate)     as SumSell   
                where MdcRoom.BarCode=SumSell.BarCode order by TypeCode,MdcRoom.BarCode";
             // The filtered variant differs only by the supplier condition; edits to one query must
             // be made to both.
@@ -120,7 +120,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
               (select Name from BaseInfo Where (MdsType='X' and NodeType='GY' and Code=SupplyFactoryCode)) as SupplyFactory ,RetailDate,
                MdcRoom.BarCode,Name,TypeCode,ChsCode,MdcRoom.UnitCode,LicenseTitle,Standards,ProductionFactoryCode  ,SumSell.SumCount,SumSell.Cost,SumSell.RealPay , SumSell.RealPay-SumSell.Cost as InCome                   
                 FROM MdcRoom , (select BarCode,SupplyFactoryCode,RetailDate, sum( Count) as SumCount,  sum(InPrice*[Count])  as Cost,sum(OutPrice*[Count]*Discount/100) as RealPay 
-               from (select distinct Retail.*, SupplyFactoryCode from   Retail , InStorageHistory  where   Retail.BarCode= InStorageHistory.BarCode  and Retail.InStorageDate= InStorageHistory.InStorageDate ) as TempRetail where ConsumptionID not like 'P%'  and   SupplyFactoryCode=@SupplyFactoryCode and RetailDate>=@StartDate and RetailDate<=@EndDate {0} group by BarCode,SupplyFactoryCode,RetailDate)     as SumSell   
+               from (select distinct Retail.*, SupplyFactoryCode from   Retail , InStorageHistory  where   Retail.BarCode= InStorageHistory.BarCode  and Retail.InStorageDate= InStorageHistory.InStorageDate ) as TempRetail where ConsumptionID not like 'P%'  and   SupplyFactoryCode=@SupplyFactoryCode and RetailDate>=@StartDate and RetailDate<@EndDate {0} group by BarCode,SupplyFactoryCode,RetailDate)     as SumSell   
                where MdcRoom.BarCode=SumSell.BarCode order by TypeCode,MdcRoom.BarCode";
             }
 
@@ -134,7 +134,7 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             SqlParameter par_Start = new SqlParameter("@StartDate", SqlDbType.DateTime);
             par_Start.Value = start.Date;
             SqlParameter par_End = new SqlParameter("@EndDate", SqlDbType.DateTime);
-            par_End.Value = endDate.Date;
+            par_End.Value = endDate.Date.AddDays(1);
             SqlParameter par_SupplyFactoryCode = new SqlParameter("@SupplyFactoryCode", SqlDbType.VarChar);
             // Coalesced to empty so the parameter never carries a null value.
             par_SupplyFactoryCode.Value = type.Code ?? "";

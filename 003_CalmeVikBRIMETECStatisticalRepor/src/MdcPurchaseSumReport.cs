@@ -111,11 +111,11 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
 
             #region  ***********执行数据库查询
             SqlParameter par_Start = new SqlParameter("@StartDate", SqlDbType.DateTime);
-            // Dates are truncated to midnight, so a stored end value later than 00:00 on the end
-            // day falls outside the range.
+            // Dates are truncated to midnight; the end bound is the next day's midnight, exclusive,
+            // so the whole end day is included.
             par_Start.Value = start.Date;
             SqlParameter par_End = new SqlParameter("@EndDate", SqlDbType.DateTime);
-            par_End.Value = endDate.Date;
+            par_End.Value = endDate.Date.AddDays(1);
             SqlParameter par_SupplyFactoryCode = new SqlParameter("@SupplyFactoryCode", SqlDbType.VarChar);
             // Passed even when the clause is absent; an unused parameter is ignored by the query.
             par_SupplyFactoryCode.Value = type.Code;
@@ -126,8 +126,8 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             // Totals are Price × Count grouped by day and supplier, e.g. 3 × 12.50 + 2 × 8.00 =
             // 53.50.
             string sql = @"SELECT  (select Name from BaseInfo Where (MdsType='X' and NodeType='GY' and Code=SupplyFactoryCode))as SupplyFactory , SupplyFactoryCode,InsertDate as VoucherDate ,  sum(Price*[Count]) as InSum FROM (
-                                select InStorageHistory.* ,InStorageDate as InsertDate from InStorageHistory where  BarCode not like '%*' and InStorageDate>=@StartDate and InStorageDate<=@EndDate and len(InStorageID)=11 {0} UNION all
-                                select InStorageHistory.* ,VoucherDate as InsertDate from MdcInVouchers,InStorageHistory where MdcInVouchers.ID=InStorageHistory.InStorageID  and  BarCode not like '%*' and   VoucherDate>=@StartDate and VoucherDate<=@EndDate {0}) tempInStorageHistory group by InsertDate,SupplyFactoryCode order by InsertDate";
+                                select InStorageHistory.* ,InStorageDate as InsertDate from InStorageHistory where  BarCode not like '%*' and InStorageDate>=@StartDate and InStorageDate<@EndDate and len(InStorageID)=11 {0} UNION all
+                                select InStorageHistory.* ,VoucherDate as InsertDate from MdcInVouchers,InStorageHistory where MdcInVouchers.ID=InStorageHistory.InStorageID  and  BarCode not like '%*' and   VoucherDate>=@StartDate and VoucherDate<@EndDate {0}) tempInStorageHistory group by InsertDate,SupplyFactoryCode order by InsertDate";
             DataTable table = SQLHelper.ExecuteDataTable(string.Format(sql, typeCodesClause), pmss);
 
 

@@ -164,8 +164,8 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             // spanning two years lists March of both years as two rows 3.
             CurReportDocument.SetDataSource(
                 SQLHelper.ExecuteDataTable(
-               "SELECT month(PayDate)  as [DateName], sum(Pay) as SumPay  FROM ItemFees where(PayDate>=@StartDate and PayDate<=@EndDate)   group by  year(PayDate), month(PayDate) order by year(PayDate), month(PayDate)",
-               new SqlParameter[] { new SqlParameter("@StartDate", curDateStart.Date), new SqlParameter("@EndDate", curDateEnd.Date) }));
+               "SELECT month(PayDate)  as [DateName], sum(Pay) as SumPay  FROM ItemFees where(PayDate>=@StartDate and PayDate<@EndDate)   group by  year(PayDate), month(PayDate) order by year(PayDate), month(PayDate)",
+               new SqlParameter[] { new SqlParameter("@StartDate", curDateStart.Date), new SqlParameter("@EndDate", curDateEnd.Date.AddDays(1)) }));
             completedHandler(70);
             // Render only after every parameter and the data table are in place.
             base.ShowReport();

@@ -168,12 +168,12 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             curParameterCurUser.Value = CompanyName;
             pReportFfields["Company"].CurrentValues.Add(curParameterCurUser);
             // Gives one row per method name and PayDate, counting only JS-type BaseInfo rows; the
-            // bounds are inclusive dates at midnight. Rows are unordered, so any order comes from
+            // whole end day is included. Rows are unordered, so any order comes from
             // the report.
             CurReportDocument.SetDataSource(
                    SQLHelper.ExecuteDataTable(
-                  "SELECT   BaseInfo.Name, sum(ItemFees.Pay)  as  PaySum, ItemFees.PayDate\r\n                                              FROM ItemFees LEFT OUTER JOIN\r\n                                              BaseInfo ON ItemFees.PayWay = BaseInfo.Code\r\n                                        where( PayDate>=@StartDate and PayDate<=@EndDate  and BaseInfo.NodeType = 'JS'  )  group by Name, PayDate",
-                  new SqlParameter[] { new SqlParameter("@StartDate", curDateStart.Date), new SqlParameter("@EndDate", curDateEnd.Date) }));
+                  "SELECT   BaseInfo.Name, sum(ItemFees.Pay)  as  PaySum, ItemFees.PayDate\r\n                                              FROM ItemFees LEFT OUTER JOIN\r\n                                              BaseInfo ON ItemFees.PayWay = BaseInfo.Code\r\n                                        where( PayDate>=@StartDate and PayDate<@EndDate  and BaseInfo.NodeType = 'JS'  )  group by Name, PayDate",
+                  new SqlParameter[] { new SqlParameter("@StartDate", curDateStart.Date), new SqlParameter("@EndDate", curDateEnd.Date.AddDays(1)) }));
             completedHandler(75);
             // Render after every parameter and the data table are bound.
             base.ShowReport();

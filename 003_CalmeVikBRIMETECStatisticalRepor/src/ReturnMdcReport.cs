@@ -147,12 +147,12 @@ namespace CalmeVik.BRIMETEC.StatisticalReport
             if (Completed != null)
                 Completed(65);//给进度赋值
 
-            // Time of day is kept, so ReturnDate<=@EndDate excludes returns later in the end day
-            // than the picked time.
+            // The end bound is the last instant of the end day, so ReturnDate<=@EndDate includes
+            // every return made on the end day.
             SqlParameter StartDate = new SqlParameter("@StartDate", SqlDbType.DateTime);
             StartDate.Value = start.Date;
             SqlParameter EndDate = new SqlParameter("@EndDate", SqlDbType.DateTime);
-            EndDate.Value = end;
+            EndDate.Value = end.Date.AddDays(1).AddMilliseconds(-3);
             SqlParameter[] spBase = { StartDate, EndDate};
             // Only consumption IDs containing 'X' (western medicine) are returned, and lookups use
             // BaseInfo rows of MdsType 'X' (pay way uses 'C'). ReturnPay treats Discount as a
