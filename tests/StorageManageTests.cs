@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using CalmeVik.BRIMETEC.DBUtility;
 using CalmeVik.BRIMETEC.Facade;
 using CalmeVik.BRIMETEC.Model;
 using CalmeVik.BRIMETEC.Windows.StorageManage;
@@ -193,6 +195,24 @@ namespace BRIMETEC.Tests
 
             Assert.Equal("不能变更为拆零药品，即不能带有“*”！", error);
             Assert.True(fcd.IsMdcRoomExistBarCode(barCode));
+        }
+
+        [Fact]
+        public void BatchEditKeepsTheBatchPriceType()
+        {
+            string barCode = AddMedicine("测试板蓝根");
+            SQLHelper.ExecuteNonQuery(CommandType.Text, "insert into BaseInfo(MdsType,NodeType,Code,Name) values('C','JG','TSM002','会员价')");
+            SQLHelper.ExecuteNonQuery(CommandType.Text, "update MdcBatch set PriceCode='TSM002' where BarCode=@BarCode", new SqlParameter("@BarCode", barCode));
+            try
+            {
+                StorageManageFrm frm = OpenWith(barCode);
+                List<string> messages = WithDialogs(() => Call(frm, "dgvMdcBatch_CellDoubleClick", null, null),
+                    dialog => Call(dialog, "btnSave_Click", null, EventArgs.Empty));
+                frm.Close();
+                Assert.Empty(messages);
+                Assert.Equal("TSM002", SQLHelper.ExecuteDataTable("select PriceCode from MdcBatch where BarCode=@BarCode", new SqlParameter("@BarCode", barCode)).Rows[0][0]);
+            }
+            finally { SQLHelper.ExecuteNonQuery(CommandType.Text, "delete from BaseInfo where Code='TSM002'"); }
         }
 
         [Fact]
