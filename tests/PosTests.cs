@@ -232,6 +232,17 @@ namespace BRIMETEC.Tests
         }
 
         [Fact]
+        public void HerbScanWorksAfterAHerbThatFailsToLoad()
+        {
+            Exec("INSERT INTO MdcChsRoom(ID,ChsCode,Name) VALUES(@ID,'GC',@Name)", "POSH2", "测试无状态甘草");
+            Exec("INSERT INTO MdcChsBatch(ID,[Count],OutPrice,InStorageDate) VALUES(@ID,500,0.2,'2026-02-01')", "POSH2");
+            ScanHerb("POSH2");
+            Assert.NotEmpty(messages);
+            ScanHerb(H1);
+            Assert.Equal(1, Grid("dgvSellChsList").Rows.Count);
+        }
+
+        [Fact]
         public void PrintedTicketCarriesTheSoldLines()
         {
             Scan(W1);
