@@ -1,4 +1,4 @@
--- Procedures behind the Crystal reports (003 statistical reports, 021 ReportTemplate).
+-- Procedures behind the Crystal reports (the statistical reports, Windows.Report's ReportTemplate).
 -- Sales are Retail/RetailChs rows; ConsumptionID: X/Z = retail sale, CX/CZ = out-storage (出库), PX/PZ = stock check (盘点).
 -- @IsContanOut = 1 counts out-storage to the outpatient pharmacy as sales. RealPay takes Discount as a percentage.
 CREATE PROCEDURE DayInComeReport @StartDate datetime, @EndDate datetime, @IsContanOut bit AS

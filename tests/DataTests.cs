@@ -145,7 +145,7 @@ namespace BRIMETEC.Tests
             Data.Sell(barCode, 3);
             string typeCode = new StorageManageFCD().GetMdcRoomByCode(barCode).TypeCode;
 
-            // as 003 MdcSellTypeReport calls it
+            // as the statistical reports' MdcSellTypeReport calls it
             SqlParameter start = new SqlParameter("@StartDate", SqlDbType.DateTime) { Value = DateTime.Now.Date.AddDays(-1).ToString("yyyy年MM月dd日") };
             SqlParameter end = new SqlParameter("@EndDate", SqlDbType.DateTime) { Value = DateTime.Now.Date.ToString("yyyy年MM月dd日") };
             SqlParameter type = new SqlParameter("@TypeCode", SqlDbType.VarChar, 8) { Value = typeCode };
@@ -270,7 +270,7 @@ namespace BRIMETEC.Tests
             card.IsEffective = true; card.Cash = 20; card.Discount = 100; card.CardState = "0";
             new MemberCardBLL().Insert(card);
 
-            // the card keeps the money: balance written, the fill recorded (as 012 ReturnedFeesItemFrm does)
+            // the card keeps the money: balance written, the fill recorded (as BaseCommon's ReturnedFeesItemFrm does)
             ReturnedMedicineFCD returned = new ReturnedMedicineFCD();
             returned.UpdateMemberCard(identity, identity, 20 + 50, 0);
             MemberFillCash fill = new MemberFillCash { CardID = identity, IdentityCard = identity, Cash = 50, Surplus = 20, Date = DateTime.Now.Date, Worker = "H0" };

@@ -10,7 +10,7 @@ using Xunit;
 namespace BRIMETEC.Tests
 {
     /// <summary>
-    /// The medicine cloud example (027) against stubs/MedicineCloud (started by stubs/start). It runs as its own
+    /// The medicine cloud example (NormeTra.MIRIVEX.MedicineCloud.Example) against stubs/MedicineCloud (started by stubs/start). It runs as its own
     /// program does, in a domain of its own with its own config: Mono's settings provider, once another test has used
     /// it, leaves this domain's system.serviceModel sections empty.
     /// </summary>

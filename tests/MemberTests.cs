@@ -16,7 +16,7 @@ using Xunit;
 namespace BRIMETEC.Tests
 {
     /// <summary>
-    /// 诊疗卡 (011 MemberCardFrm and its dialogs), the automatic points rebate and voiding a fee bill (012
+    /// 诊疗卡 (Windows.Member's MemberCardFrm and its dialogs), the automatic points rebate and voiding a fee bill (BaseCommon's
     /// ReturnedFeesItemFrm), against the database stand-in. Every test makes its own card and bill.
     /// </summary>
     public class MemberTests : IDisposable

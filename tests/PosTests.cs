@@ -12,7 +12,7 @@ using Xunit;
 namespace BRIMETEC.Tests
 {
     /// <summary>
-    /// The point of sale (015 SellMedicine) against the database stand-in, as its menus and keys drive it.
+    /// The point of sale (Windows.POS's SellMedicine) against the database stand-in, as its menus and keys drive it.
     /// </summary>
     public class PosTests : IDisposable
     {

@@ -16,7 +16,7 @@ using Xunit;
 namespace BRIMETEC.Tests
 {
     /// <summary>
-    /// Storage management (009) through StorageManageFrm and its dialogs, on the database of stubs/start.
+    /// Storage management (Windows.StorageManage) through StorageManageFrm and its dialogs, on the database of stubs/start.
     /// Each test adds its own medicine (bar code TSM…, category 未分类) and removes it again.
     /// </summary>
     public class StorageManageTests : IDisposable

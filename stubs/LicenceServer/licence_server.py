@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 """Stand-in for the vendor's registration web service CalmeVikServer.asmx (注册中心: ActivateProduct, RegBook, Update),
-reached by the CalmeVikClient proxies of 016 (UpdateBRIMETEC), 019 (OnLineUpdate) and 020 (Register) at the address of
+reached by the CalmeVikClient proxies of UpdateBRIMETEC, CalmeVik.Windows.OnLineUpdate and CalmeVik.BRIMETEC.Register at the address of
 their settings (http://127.0.0.1:8091/CalmeVikService/CalmeVikServer.asmx).
 The real licence server can't be had, so this one refuses every request: ActivateProduct and RegBook get a SOAP fault,
 and the licence check Update gets a verification that does not match (Alike -2, state Stop, no key code). No key code

@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 # Stands in for the medicine cloud web service (MedicineService.asmx, SOAP 1.1, namespace http://tempuri.org/) that
-# 013 MedicineCloudClient calls: Find (drug dictionary by bar code or licence title), GetMdcChs (herbal dictionary,
+# NormeTra.MIRIVEX.MedicineCloud's MedicineCloudClient calls: Find (drug dictionary by bar code or licence title), GetMdcChs (herbal dictionary,
 # paged by the last ID) and Insert. It serves a small dictionary of its own on 127.0.0.1 (port MEDICINECLOUD_PORT,
 # default 8092) and answers requests without a Credentials header with Result 1.
 import os
