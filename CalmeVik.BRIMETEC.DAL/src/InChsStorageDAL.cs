@@ -194,7 +194,7 @@ namespace CalmeVik.BRIMETEC.DAL
             // Convert.ToInt32 rounds TotalSeconds to the nearest whole number, with halves going
             // to the even one. So 2.5 s becomes 2 and 3.5 s becomes 4. A query faster than half a
             // second gives 0, which is then saved as the timeout.
-            int time1 = (int)Convert.ToInt32(ts.TotalSeconds);
+            int time1 = Convert.ToInt32(ts.TotalSeconds);
 
             // Re-tunes the stored timeout only when it is shorter than the measured time or more
             // than one second longer. For example, with a stored value of 5 and a measured 3 s
