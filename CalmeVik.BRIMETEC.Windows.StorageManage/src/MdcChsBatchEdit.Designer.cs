@@ -642,9 +642,8 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 					}
 					this.storageManageFCD.UpdateChsPriceDate(mcb.ID, mcb.InStorageDate);
 					this.storageManageFCD.DeleteMdcChsPrice(mcb.ID);
-					foreach (object obj in this.dgvPrice.Rows)
+					foreach (DataGridViewRow dgvRow in this.dgvPrice.Rows)
 					{
-						DataGridViewRow dgvRow = (DataGridViewRow)obj;
 						MdcChsPrice mcp = new MdcChsPrice();
 						mcp.ChsMdcID = mcb.ID;
 						mcp.PriceCode = dgvRow.Cells["PriceCode"].Value.ToString();
@@ -657,8 +656,7 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 					break;
 				case MdcChsBatchEdit.EditType.InStorage:
 				{
-					bool flag = this.nebCount.Text.Equals(mcb.Count.ToString());
-					if (flag)
+					if (this.nebCount.Text.Equals(mcb.Count.ToString()))
 					{
 						mcb.Count = mcb.InCount;
 						this.CurMdcChsBatchView.Count = mcb.InCount;
@@ -670,8 +668,7 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 					this.storageManageFCD.UpdateMdcChsInStorageBatch(mcb);
 					break;
 				}
-				bool flag2 = this.storageManageFCD.UpdateMdcChsBatch(mcb) > 0;
-				if (flag2)
+				if (this.storageManageFCD.UpdateMdcChsBatch(mcb) > 0)
 				{
 					base.DialogResult = DialogResult.OK;
 				}
@@ -707,14 +704,11 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 
 		private void dgvPrice_CellContentClick(object sender, DataGridViewCellEventArgs e)
 		{
-			bool flag = this.dgvPrice.Columns[e.ColumnIndex].Name == "CurPrice";
-			if (flag)
+			if (this.dgvPrice.Columns[e.ColumnIndex].Name == "CurPrice")
 			{
-				foreach (object obj in this.dgvPrice.Rows)
+				foreach (DataGridViewRow dgvRow in this.dgvPrice.Rows)
 				{
-					DataGridViewRow dgvRow = (DataGridViewRow)obj;
-					bool flag2 = dgvRow.Index == e.RowIndex;
-					if (flag2)
+					if (dgvRow.Index == e.RowIndex)
 					{
 						dgvRow.Cells[e.ColumnIndex].Value = true;
 						this.lblPriceType.Text = dgvRow.Cells["PriceName"].Value.ToString();
@@ -731,14 +725,11 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 
 		private void dgvPrice_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
 		{
-			bool flag = this.dgvPrice.Columns[e.ColumnIndex].Name == "Price";
-			if (flag)
+			if (this.dgvPrice.Columns[e.ColumnIndex].Name == "Price")
 			{
-				bool flag2 = this.dgvPrice.SelectedRows[0].Cells["CurPrice"].Value == null;
-				if (!flag2)
+				if (this.dgvPrice.SelectedRows[0].Cells["CurPrice"].Value != null)
 				{
-					bool flag3 = bool.Parse(this.dgvPrice.SelectedRows[0].Cells["CurPrice"].Value.ToString());
-					if (flag3)
+					if (bool.Parse(this.dgvPrice.SelectedRows[0].Cells["CurPrice"].Value.ToString()))
 					{
 						this.nebOutPrice.Text = e.FormattedValue.ToString();
 						this.lblPriceType.Text = this.dgvPrice.SelectedRows[0].Cells["PriceName"].Value.ToString();
@@ -756,11 +747,9 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 				decimal inCome = decimal.Parse(this.numInCome.Text);
 				decimal outPrice = Math.Round(inPrice * inCome, 4);
 				this.nebOutPrice.Text = outPrice.ToString();
-				foreach (object obj in this.dgvPrice.Rows)
+				foreach (DataGridViewRow dgvRow in this.dgvPrice.Rows)
 				{
-					DataGridViewRow dgvRow = (DataGridViewRow)obj;
-					bool flag = Convert.ToBoolean(dgvRow.Cells["CurPrice"].Value);
-					if (flag)
+					if (Convert.ToBoolean(dgvRow.Cells["CurPrice"].Value))
 					{
 						dgvRow.Cells["Price"].Value = outPrice.ToString();
 						break;
@@ -800,8 +789,7 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 			price.DataPropertyName = "Price";
 			price.SortMode = DataGridViewColumnSortMode.NotSortable;
 			price.Name = "Price";
-			bool flag = eType == MdcChsBatchEdit.EditType.Price;
-			if (flag)
+			if (eType == MdcChsBatchEdit.EditType.Price)
 			{
 				price.DefaultCellStyle.BackColor = Color.LightGreen;
 			}
@@ -843,8 +831,7 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 		{
 			UserFCD uf = new UserFCD();
 			DataTable dt = uf.GetRolePermissionSubCode(UserLogin.RoleID, "Z11");
-			bool flag = UserLogin.RoleID != 0 && dt.Rows.Count <= 0;
-			if (flag)
+			if (UserLogin.RoleID != 0 && dt.Rows.Count <= 0)
 			{
 				this.btnSupplyFactory.Enabled = false;
 			}
@@ -864,8 +851,7 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 			this.cboUnit.Tag = mdcChsRoom.UnitCode;
 			this.cboProductionFactory.Text = mdcChsRoom.ProductionFactory;
 			this.cboProductionFactory.Tag = mdcChsRoom.ProductionFactoryCode;
-			bool flag = mdcChsRoom.ID.IndexOf('*') > 0;
-			if (flag)
+			if (mdcChsRoom.ID.IndexOf('*') > 0)
 			{
 				this.lblInCount.Text = "拆零数量";
 			}
@@ -884,19 +870,16 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 			this.txtLocation.Text = mdcChsBatchView.Location;
 			this.nebOutPrice.Text = mdcChsBatchView.OutPrice.ToString();
 			this.txtInCount.Text = mdcChsBatchView.InCount.ToString();
-			bool flag = mdcChsBatchView.InStorageDate.ToString("yyyy-MM-dd") != "1753-01-01" && !mdcChsBatchView.InStorageDate.ToString("yyyy-MM-dd").Equals("0001-01-01");
-			if (flag)
+			if (mdcChsBatchView.InStorageDate.ToString("yyyy-MM-dd") != "1753-01-01" && !mdcChsBatchView.InStorageDate.ToString("yyyy-MM-dd").Equals("0001-01-01"))
 			{
 				this.dtpInStorageDate.Value = mdcChsBatchView.InStorageDate.ToString("yyyy-MM-dd");
 			}
 			this.txtBatchNumber.Text = mdcChsBatchView.BatchNumber;
-			bool flag2 = mdcChsBatchView.EffectiveDate.ToString("yyyy-MM-dd") != "1753-01-01" && !mdcChsBatchView.EffectiveDate.ToString("yyyy-MM-dd").Equals("0001-01-01");
-			if (flag2)
+			if (mdcChsBatchView.EffectiveDate.ToString("yyyy-MM-dd") != "1753-01-01" && !mdcChsBatchView.EffectiveDate.ToString("yyyy-MM-dd").Equals("0001-01-01"))
 			{
 				this.dtpEffectiveDate.Value = mdcChsBatchView.EffectiveDate.ToString("yyyy-MM-dd");
 			}
-			bool flag3 = mdcChsBatchView.ProductionDate.ToString("yyyy-MM-dd") != "1753-01-01" && !mdcChsBatchView.ProductionDate.ToString("yyyy-MM-dd").Equals("0001-01-01");
-			if (flag3)
+			if (mdcChsBatchView.ProductionDate.ToString("yyyy-MM-dd") != "1753-01-01" && !mdcChsBatchView.ProductionDate.ToString("yyyy-MM-dd").Equals("0001-01-01"))
 			{
 				this.dtpProductionDate.Value = mdcChsBatchView.ProductionDate.ToString("yyyy-MM-dd");
 			}
@@ -907,8 +890,7 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 				this.dgvPrice.Rows[i].Cells["PriceName"].Value = pType[i].Name;
 				this.dgvPrice.Rows[i].Cells["PriceCode"].Value = pType[i].Code;
 				this.dgvPrice.Rows[i].Cells["Price"].Value = this.storageManageFCD.GetMdcChsPrice(mdcChsBatchView.ID, pType[i].Code);
-				bool flag4 = mdcChsBatchView.PriceCode == pType[i].Code;
-				if (flag4)
+				if (mdcChsBatchView.PriceCode == pType[i].Code)
 				{
 					this.dgvPrice.Rows[i].Cells["CurPrice"].Value = true;
 					this.lblPriceType.Text = pType[i].Name;
@@ -930,8 +912,7 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 			this.CurMdcChsBatchView.OutPrice = (mcb.OutPrice = float.Parse(this.nebOutPrice.Text));
 			this.CurMdcChsBatchView.PriceCode = (mcb.PriceCode = this.lblPriceCode.Text);
 			this.CurMdcChsBatchView.PriceName = this.lblPriceType.Text;
-			bool flag = this.dtpInStorageDate.Value.Equals("0001-01-01") || this.dtpInStorageDate.Value.Equals("    -  -");
-			if (flag)
+			if (this.dtpInStorageDate.Value.Equals("0001-01-01") || this.dtpInStorageDate.Value.Equals("    -  -"))
 			{
 				mcb.InStorageDate = DateTime.Parse("1753-01-01");
 			}
@@ -940,8 +921,7 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 				this.CurMdcChsBatchView.InStorageDate = (mcb.InStorageDate = DateTime.Parse(this.dtpInStorageDate.Value));
 			}
 			this.CurMdcChsBatchView.BatchNumber = (mcb.BatchNumber = this.txtBatchNumber.Text);
-			bool flag2 = this.dtpEffectiveDate.Value.Equals("0001-01-01") || this.dtpEffectiveDate.Value.Equals("    -  -");
-			if (flag2)
+			if (this.dtpEffectiveDate.Value.Equals("0001-01-01") || this.dtpEffectiveDate.Value.Equals("    -  -"))
 			{
 				mcb.EffectiveDate = DateTime.Parse("1753-01-01");
 			}
@@ -949,8 +929,7 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 			{
 				this.CurMdcChsBatchView.EffectiveDate = (mcb.EffectiveDate = DateTime.Parse(this.dtpEffectiveDate.Value));
 			}
-			bool flag3 = this.dtpProductionDate.Value.Equals("0001-01-01") || this.dtpProductionDate.Value.Equals("    -  -");
-			if (flag3)
+			if (this.dtpProductionDate.Value.Equals("0001-01-01") || this.dtpProductionDate.Value.Equals("    -  -"))
 			{
 				mcb.ProductionDate = DateTime.Parse("1753-01-01");
 			}
@@ -958,8 +937,7 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 			{
 				this.CurMdcChsBatchView.ProductionDate = (mcb.ProductionDate = DateTime.Parse(this.dtpProductionDate.Value));
 			}
-			bool flag4 = this.dtpInStorageDate.Value.Equals("0001-01-01") || this.dtpInStorageDate.Value.Equals("    -  -");
-			if (flag4)
+			if (this.dtpInStorageDate.Value.Equals("0001-01-01") || this.dtpInStorageDate.Value.Equals("    -  -"))
 			{
 				mcb.InStorageDate = DateTime.Parse("1753-01-01");
 			}
@@ -967,16 +945,14 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 			{
 				this.CurMdcChsBatchView.InStorageDate = (mcb.InStorageDate = DateTime.Parse(this.dtpInStorageDate.Value));
 			}
-			bool enabled = this.nebCount.Enabled;
-			if (enabled)
+			if (this.nebCount.Enabled)
 			{
 				this.CurMdcChsBatchView.Count = (mcb.Count = int.Parse(this.nebCount.Text));
 			}
 			else
 			{
 				MdcChsBatch mcbResult = this.storageManageFCD.GetMdcChsBatch(mcb.ID, mcb.InStorageDate);
-				bool flag5 = !string.IsNullOrEmpty(mcbResult.ID);
-				if (flag5)
+				if (!string.IsNullOrEmpty(mcbResult.ID))
 				{
 					this.CurMdcChsBatchView.Count = (mcb.Count = mcbResult.Count);
 				}
