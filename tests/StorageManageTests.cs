@@ -216,6 +216,28 @@ namespace BRIMETEC.Tests
         }
 
         [Fact]
+        public void CodeSearchWithNoMatchOffersANewMedicine()
+        {
+            StorageManageFrm frm = OpenWith("TSMNONE");
+            ((TextBox)Field(frm, "txtChsCode")).Text = "TSMNONE";
+            Form shown = null;
+            List<string> messages = WithDialogs(() => Call(frm, "txtChsCode_KeyDown", null, new KeyEventArgs(Keys.Return)),
+                dialog => { shown = dialog; dialog.Close(); });
+            frm.Close();
+            Assert.Empty(messages);
+            Assert.IsType<StorageManageEdit>(shown);
+        }
+
+        [Fact]
+        public void InChsStorageGridShowsTheNameThird()
+        {
+            StorageManageFrm frm = OpenWith("TSMNONE");
+            int nameIndex = ((DataGridView)Field(frm, "dgveInChsStorage")).Columns["Name"].DisplayIndex;
+            frm.Close();
+            Assert.Equal(2, nameIndex);
+        }
+
+        [Fact]
         public void TrackBatch()
         {
             string barCode = AddMedicine("测试维生素C");

@@ -218,8 +218,8 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
 		private void GridInChsStorageColumnOrder()
 		{
 			dgveInChsStorage.Columns["InStorageDate"].DisplayIndex = 0;
-			dgveInChsStorage.Columns["Name"].DisplayIndex = 2;
 			dgveInChsStorage.Columns["Count"].DisplayIndex = 1;
+			dgveInChsStorage.Columns["Name"].DisplayIndex = 2;
 			dgveInChsStorage.Columns["Unit"].DisplayIndex = 3;
 			dgveInChsStorage.Columns["PriceState"].DisplayIndex = 4;
 			dgveInChsStorage.Columns["Price"].DisplayIndex = 5;

@@ -478,17 +478,18 @@ namespace CalmeVik.BRIMETEC.Windows.StorageManage
                         this.tabChsMdc.SelectedIndex = 0;
                     }
 
-                    // The selected result row must exist here. If its BarCode (Western) or ID
-                    // (Chinese) is empty, the add routine is started for a new medicine.
+                    // ShowData and ShowChsData leave at least one row, a blank one when nothing
+                    // matched. If the first row's BarCode (Western) or ID (Chinese) is empty, the
+                    // add routine is started for a new medicine.
                     if (this.tbcMedicine.SelectedTab.Name == "tabMdcPage")
                     {
-                        string curBarCode = this.dgveStorageManage.SelectedRows[0].Cells["BarCode"].Value.ToString();
+                        string curBarCode = this.dgveStorageManage.Rows[0].Cells["BarCode"].Value.ToString();
                         if (curBarCode.Equals(""))
                             this.Add();
                     }
                     else
                     {
-                        string curID = this.dgveStorageChsManage.SelectedRows[0].Cells["ID"].Value.ToString();
+                        string curID = this.dgveStorageChsManage.Rows[0].Cells["ID"].Value.ToString();
                         if (curID.Equals(""))
                             this.AddChs();
                     }
