@@ -413,6 +413,43 @@ namespace BRIMETEC.Tests
             Assert.Contains(messages, m => m.Contains("退药失败"));
         }
 
+        [Fact]
+        public void CardBillRefundedThroughItsPlugInStaysOffTheCard()
+        {
+            Tool.PayDllList["诊疗卡"] = new TestPay();
+            NewCard(5, 120);
+            string bill = Bill("000002", 30, 15);
+            Void(bill);
+            AssertBillVoided(bill);
+            DataRow card = Card();
+            Assert.Equal(5f, Convert.ToSingle(card["Cash"]));
+            Assert.Equal(105f, Convert.ToSingle(card["Fraction"]));
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM MemberFillCash WHERE IdentityCard=@P0", identity));
+        }
+
+        [Fact]
+        public void VoidOfACardBillWithoutIdentityLeavesTheCardOfTheBillLoadedBefore()
+        {
+            NewCard(5, 120);
+            string bill = Bill("000002", 30, 15);
+            string other = bill.Substring(0, bill.Length - 1) + "X";
+            Exec("INSERT INTO ItemFees(Pay,PayDate,Worker,PayWay,PatientName,PatientID,ID) VALUES(30,GETDATE(),'Admin','000002','测试会员','',@P0)", other);
+            Exec("INSERT INTO RetailFees(Price,[Count],Discount,PayDate,ItemID,FeesID,State,PayWayCode,KeyData) VALUES(15,2,100,GETDATE(),'T91',@P0,0,'000002','K1')", other);
+            Exec("INSERT INTO MemberConsumption(CardID,IdentityCard,Fraction,ConsumptionID,Consumption) VALUES('','',15,@P0,30)", other);
+            using (ReturnedFeesItemFrm frm = new ReturnedFeesItemFrm(bill))
+            {
+                frm.Show();
+                Ctl(frm, "txtConsumptionID").Text = bill;
+                Call(frm, "txtConsumptionID_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Ctl(frm, "txtConsumptionID").Text = other;
+                Call(frm, "txtConsumptionID_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Call(frm, "btnReturn_Click", null, EventArgs.Empty);
+            }
+            AssertBillVoided(other);
+            Assert.Equal(5f, Convert.ToSingle(Card()["Cash"]));
+            Assert.Equal(120f, Convert.ToSingle(Card()["Fraction"]));
+        }
+
         /// <summary>A payment plug-in that allows refunds and answers with State.</summary>
         private class TestPay : IPay
         {

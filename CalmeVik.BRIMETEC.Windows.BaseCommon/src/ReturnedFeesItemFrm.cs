@@ -283,8 +283,7 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
         private void GetMember(string consumptionID)
         {
             var mc = returnedMedicineFCD.GetMemberConsumption(consumptionID);
-            // When the consumption has no identity card, the member panel keeps its previous
-            // contents.
+            // When the consumption has no identity card, the member panel stays empty.
             if (!("" == mc.IdentityCard || null == mc.IdentityCard))
             {
                 this.ShowMember(returnedMedicineFCD.GetMemberCardByIdentity(mc.IdentityCard));
@@ -404,7 +403,8 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
                 #endregion
 
                 // The card-or-cash question is asked only when no third-party refund took place.
-                // After a successful channel refund, the card update below always runs.
+                // After a successful channel refund, the card update below always runs, but the
+                // money went back through the channel and is not put on the card.
                 if (!isAllowThirdPay)
                 {
 
@@ -431,17 +431,21 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
 
                 #region 更新病人会员信息
                 // Reached when the third-party refund succeeded, or when staff chose to keep the
-                // money on the card. The balance becomes the bill's consumption plus the current
-                // card cash. The points drop by this bill's points.
+                // money on the card. Kept on the card, the balance becomes the bill's consumption
+                // plus the current card cash; after a channel refund it stays as it is. The points
+                // drop by this bill's points.
                 returnedMedicineFCD.UpdateMemberCard(userID, identityCard,
-                        empConsumption + float.Parse(nebCash.Text),
+                        (isPaySuccess ? 0 : empConsumption) + float.Parse(nebCash.Text),
                         float.Parse(this.nebFraction.Text) - float.Parse(this.nebCurFraction.Text));
 
                 #region 退现金业务（原来算在卡内现金上）
-                // The refund is recorded as a top-up. Worker is the logged-in user ID prefixed
-                // with "R", and Surplus is the card cash as it was before this void.
-                var mfc = new MemberFillCash { CardID = userID, Cash = float.Parse(nebSum.Text), Date = (DateTime.Now).Date, IdentityCard = identityCard, Surplus = float.Parse(nebCash.Text), Worker = "R" + UserLogin.UserID };
-                returnedMedicineFCD.MemberCardFillCash(mfc);
+                // A refund kept on the card is recorded as a top-up. Worker is the logged-in user
+                // ID prefixed with "R", and Surplus is the card cash as it was before this void.
+                if (!isPaySuccess)
+                {
+                    var mfc = new MemberFillCash { CardID = userID, Cash = float.Parse(nebSum.Text), Date = (DateTime.Now).Date, IdentityCard = identityCard, Surplus = float.Parse(nebCash.Text), Worker = "R" + UserLogin.UserID };
+                    returnedMedicineFCD.MemberCardFillCash(mfc);
+                }
                 #endregion
 
                 strMsg = string.Format("该单据已作废！\n返回诊疗卡内现金：{0}元 \n扣除积分：{1}",
@@ -556,6 +560,9 @@ namespace CalmeVik.BRIMETEC.Windows.BaseCommon
                     InitGridOutPatientsFees();
 
                     dgvReturn.DataSource = returnedMedicineFCD.GetRetailFeesItems(lblItemID.Text);
+                    // The member panel of a bill loaded before is emptied, so a void never
+                    // reaches the card of another bill.
+                    this.ClearMember();
 
                     var mc = returnedMedicineFCD.GetMemberConsumption(lblItemID.Text);
                     // The bill counts as a card bill only when its card consumption is above zero.
